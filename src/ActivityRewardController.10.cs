@@ -1,5 +1,4 @@
 using UnityEngine;
-using consts;
 public partial class ActivityRewardController : MonoBehaviour
 {
 
@@ -84,7 +83,7 @@ public partial class ActivityRewardController : MonoBehaviour
             UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Sprite3").GetComponent<UISprite>().enabled = true;
             // Raised only after both stored values are written, so listeners reading gold see the
             // new balance.
-            consts.shijian.Invoke(Date.jinbi);
+            shijian.Invoke(Date.jinbi);
 
         }
         else
@@ -221,7 +220,7 @@ public partial class ActivityRewardController : MonoBehaviour
                     break;
             }
             // Raised after the writes so listeners see the reduced gold.
-            consts.shijian.Invoke(Date.jinbi);
+            shijian.Invoke(Date.jinbi);
 
         }
         else
@@ -303,7 +302,7 @@ public partial class ActivityRewardController : MonoBehaviour
             UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").gameObject.SetActive(false);
             UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Sprite3").GetComponent<UISprite>().enabled = true;
             // Raised after both writes, like the other purchases.
-            consts.shijian.Invoke(Date.jinbi);
+            shijian.Invoke(Date.jinbi);
 
         }
         else
@@ -426,7 +425,7 @@ public partial class ActivityRewardController : MonoBehaviour
                     break;
             }
             // Raised after gold and level are stored.
-            consts.shijian.Invoke(Date.jinbi);
+            shijian.Invoke(Date.jinbi);
 
         }
         else
@@ -506,7 +505,7 @@ public partial class ActivityRewardController : MonoBehaviour
             UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").gameObject.SetActive(false);
             UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Sprite3").GetComponent<UISprite>().enabled = true;
             // Raised after the writes so listeners see the new balance.
-            consts.shijian.Invoke(Date.jinbi);
+            shijian.Invoke(Date.jinbi);
 
         }
         else

@@ -37,7 +37,7 @@ public class Npc : ByDamage
     public void StartFangFa()
     {
         TraCamera = GameObject.FindGameObjectWithTag("MainCamera").transform;
-        intHp = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
+        health = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
 
         floatSpeedy2 = oneSpeedy;
         oneSpeedx2 = oneSpeedx;
@@ -54,7 +54,7 @@ public class Npc : ByDamage
             }
             if (DieBool2)
             {
-                Die2();
+                UpdateDeathTimer();
             }
 
             if (_npctype == npcType.one)

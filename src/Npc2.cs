@@ -17,7 +17,7 @@ public class Npc2 : ByDamage
     // Use this for initialization
     void Start () {
         TraCamera = GameObject.FindGameObjectWithTag("MainCamera").transform;
-        intHp = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
+        health = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
 
         // Random extra speed is added before halving, so the slow speed keeps the same proportion.
         speedx += Random.Range(0f, 2f);
@@ -43,7 +43,7 @@ public class Npc2 : ByDamage
             }
             if (DieBool2)
             {
-                Die2();
+                UpdateDeathTimer();
             }
             // The edge distance is re-rolled every step, between 1 and 4 on each side, so the
             // switch to half speed near the centre flickers instead of happening at a fixed line.

@@ -13,7 +13,7 @@ public class NpcCoin : ByDamage {
     void Start()
     {
         traCamera = GameObject.Find("Main Camera").transform;
-        intHp = 1;
+        health = 1;
     }
     void FixedUpdate()
     {

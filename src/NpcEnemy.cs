@@ -30,7 +30,7 @@ public class NpcEnemy : ByDamage
 	{
 		TraCamera = GameObject.FindWithTag ("MainCamera").transform;
 		// Hit points depend on the current level.
-		intHp = Tools.Getinstance ().LeveHp (Tools.Getinstance ().IntLeve);  //血量
+		health = Tools.Getinstance ().LeveHp (Tools.Getinstance ().IntLeve);  //血量
 
 		// speedx comes from the inspector. speedx2 keeps its full value and speedx3 half. For
 		// example, 2 gives 2 and 1; only their magnitudes are used later.
@@ -147,7 +147,7 @@ public class NpcEnemy : ByDamage
 
 			if (DieBool2)
 			{
-				Die2 ();
+				UpdateDeathTimer ();
 			}
 				
 			// Enemies that play DIE fall at 5 units per second and are destroyed once 8 units

@@ -21,7 +21,7 @@ public class PatrolNpc : ByDamage
     void Start()
     {
         TraCamera = GameObject.FindWithTag("MainCamera").transform;
-        intHp = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
+        health = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
         NpcAni = this.GetComponent<SkeletonAnimation>();
         // The int overload of Random.Range excludes the max, so this is only ever 1 or 2, never a
         // value in between.
@@ -66,7 +66,7 @@ public class PatrolNpc : ByDamage
             }
             if (DieBool2)
             {
-                Die2();
+                UpdateDeathTimer();
             }
             Color();
             // BoolAttack2 is a one-shot trigger: it starts ATTACK once and arms the shot timer

@@ -20,7 +20,7 @@ public class RoamerNpc : ByDamage
     void Start()
     {
         TraCamera = GameObject.FindWithTag("MainCamera").transform;
-        intHp = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
+        health = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
         npcAni = this.GetComponent<SkeletonAnimation>();
         // Keeps the base speeds and their halves. The sign is reapplied each frame, so only the
         // magnitudes from these values are used.
@@ -65,7 +65,7 @@ public class RoamerNpc : ByDamage
             }
             if (DieBool2)
             {
-                Die2();
+                UpdateDeathTimer();
             }
             // A dying npc22 falls at 5 units/s and is destroyed once it is 5 below the camera.
             if (this.gameObject.name == "npc22" && DieBool == true)

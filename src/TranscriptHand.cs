@@ -50,7 +50,7 @@ public class TranscriptHand : MonoBehaviour {
 	void Update () {
 
         // Input is ignored entirely while the manager's JumpBool2 is set, after end is set, or
-        // while the player's _type is none. These checks come before any state block, so no panel
+        // while the player's _type is one. These checks come before any state block, so no panel
         // is shown or moved in those frames.
         if (TranscriptUIManager._instance.JumpBool2)
         {
@@ -59,7 +59,7 @@ public class TranscriptHand : MonoBehaviour {
         if (end) {
             return;
         }
-        if (TranscriptUIManager._instance.playerGo.GetComponent<player>()._type == player.type2.none)
+        if (TranscriptUIManager._instance.playerGo.GetComponent<player>()._type == player.PlayerState.one)
         {
             return;
         }

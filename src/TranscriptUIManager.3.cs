@@ -931,9 +931,9 @@ public partial class TranscriptUIManager : MonoBehaviour
 					shengliGo.SetActive(true);
 					shengliGo.GetComponent<TweenScale>().AddOnFinished(Tweenkapai);
 					Ended = true;
-					// A player still in state zero is moved to state two so it stops acting once
+					// A player still in state one is moved to state two so it stops acting once
 					// the level is over. The same change is made on every end path.
-					if (playerGo.GetComponent<player>()._type == player.PlayerState.zero)
+					if (playerGo.GetComponent<player>()._type == player.PlayerState.one)
 					{
 						playerGo.GetComponent<player>()._type = player.PlayerState.two;
 					}
@@ -1025,7 +1025,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					UiDataStore.GetInstance().WriteUiDate("wujinmishu", csenum.finish, Distance);
 				}
 				BloodGo.gameObject.SetActive(false);
-				if (playerGo.GetComponent<player>()._type == player.PlayerState.zero)
+				if (playerGo.GetComponent<player>()._type == player.PlayerState.one)
 				{
 					playerGo.GetComponent<player>()._type = player.PlayerState.two;
 				}
@@ -1121,7 +1121,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 						}
 					}
 				}
-				if (playerGo.GetComponent<player>()._type == player.PlayerState.zero)
+				if (playerGo.GetComponent<player>()._type == player.PlayerState.one)
 				{
 					playerGo.GetComponent<player>()._type = player.PlayerState.two;
 				}
@@ -1213,7 +1213,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					UiDataStore.GetInstance().WriteUiDate("wujinmishu", csenum.finish, Distance);
 				}
 				BloodGo.gameObject.SetActive(false);
-				if (playerGo.GetComponent<player>()._type == player.PlayerState.zero)
+				if (playerGo.GetComponent<player>()._type == player.PlayerState.one)
 				{
 					playerGo.GetComponent<player>()._type = player.PlayerState.two;
 				}

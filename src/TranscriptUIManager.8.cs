@@ -183,7 +183,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 
     public enum NpcKind
     {
-        one,
+        One,
         Two,
         three,
         four

@@ -104,15 +104,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 	public UISprite[] kaipai2;
 	public GameObject Hand;
 
-	public enum buytype{
-		Revive,
-		two
-	}
 	public buytype _buytype;
-	public enum NpcKind{
-		idle,
-		move
-	}
 	private NpcKind _type;
 
 	public UIWidget UIEndGame;

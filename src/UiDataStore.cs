@@ -157,3 +157,19 @@ public class UiDataStore
 
 
 }
+
+/// <summary>
+/// One line of the progress file.
+/// </summary>
+public struct ResourceEntry
+{
+    public string id;
+    public int finish;
+    public int cishu;
+}
+
+public enum csenum
+{
+    finish,
+    cishu
+}

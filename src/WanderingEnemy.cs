@@ -49,7 +49,7 @@ public class WanderingEnemy : ByDamage {
         speedx3 = speedx / 2;
         TraCamera = GameObject.FindWithTag("MainCamera").transform;
       
-        intHp = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
+        health = Tools.Getinstance().LeveHp(Tools.Getinstance().IntLeve);
         npcAni = GetComponent<SkeletonAnimation>();
 
         npcAni.state.Complete += npcEvent;
@@ -111,7 +111,7 @@ public class WanderingEnemy : ByDamage {
             }
             if (DieBool2)
             {
-                Die2();
+                UpdateDeathTimer();
             }
             Color();
             if (BoolAttack2)
