@@ -8,6 +8,8 @@ namespace UnityEngine
     {
         public static Object Load(string path) { throw new NotImplementedException(); }
         public static AsyncOperation UnloadUnusedAssets() { return null; }
+        /// <summary>Host side: registers an asset built in code under its path.</summary>
+        public static void Add(string path, Object asset) { throw new NotImplementedException(); }
     }
     public sealed class TextAsset : Object { public string text { get; set; } }
     public class Texture : Object { public virtual int width { get; set; } public virtual int height { get; set; } }
@@ -59,6 +61,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
+        public static void LogException(Exception exception) { Console.WriteLine(exception); }
     }
 
     public static class Time
@@ -70,6 +73,8 @@ namespace UnityEngine
 
     public static class Input
     {
+        /// <summary>Host side: a key goes down or up; the edge shows in the next frame.</summary>
+        public static void SetKey(KeyCode key, bool down) { throw new NotImplementedException(); }
         public static bool GetKey(KeyCode key) { throw new NotImplementedException(); }
         public static bool GetKeyDown(KeyCode key) { throw new NotImplementedException(); }
         public static bool GetKeyUp(KeyCode key) { throw new NotImplementedException(); }

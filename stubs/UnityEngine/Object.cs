@@ -44,6 +44,7 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public bool CompareTag(string tag) { return gameObject.CompareTag(tag); }
         public void SendMessage(string methodName) { throw new NotImplementedException(); }
+        public void SendMessage(string methodName, object value) { throw new NotImplementedException(); }
     }
 
     public class Transform : Component
@@ -56,6 +57,8 @@ namespace UnityEngine
         public Transform Find(string n) { throw new NotImplementedException(); }
         public Transform GetChild(int index) { throw new NotImplementedException(); }
         public void Translate(Vector3 translation) { throw new NotImplementedException(); }
+        public int childCount { get { throw new NotImplementedException(); } }
+        public void SetParent(Transform parent, bool worldPositionStays) { throw new NotImplementedException(); }
     }
 
     public class Behaviour : Component
