@@ -55,6 +55,7 @@ namespace UnityEngine
     public sealed class Application
     {
         public static string persistentDataPath { get; set; }
+        public static string version { get { return "1.0"; } }
         public static void Quit() { throw new NotImplementedException(); }
     }
 

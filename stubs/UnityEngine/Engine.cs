@@ -15,6 +15,8 @@ namespace UnityEngine
         public static void Clear() { throw new NotImplementedException(); }
         /// <summary>The live root objects, in creation order.</summary>
         public static IEnumerable<GameObject> Roots { get { throw new NotImplementedException(); } }
+        /// <summary>Runs an action at the start of the first frame that begins at least delay seconds from now.</summary>
+        public static void Post(float delay, Action action) { throw new NotImplementedException(); }
         /// <summary>Set by Application.Quit.</summary>
         public static bool QuitRequested { get; internal set; }
         public static int FrameCount { get; internal set; }
