@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class Tools
 {
-	static Tools _instance;
+	public static Tools _instance;
 	public static Tools Getinstance()
 	{
 		if (_instance == null)
