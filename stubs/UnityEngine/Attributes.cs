@@ -1,4 +1,5 @@
-// Stand-in for the attributes of the Unity engine that the game's scripts carry; they change nothing here.
+// Stand-in for the attributes of the Unity engine that the game's scripts carry; only RequireComponent acts
+// (AddComponent adds the component it names).
 using System;
 
 namespace UnityEngine
@@ -6,7 +7,11 @@ namespace UnityEngine
     public sealed class HideInInspector : Attribute { }
     public sealed class ExecuteInEditMode : Attribute { }
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    public sealed class RequireComponent : Attribute { public RequireComponent(Type requiredComponent) { } }
+    public sealed class RequireComponent : Attribute
+    {
+        public Type m_Type0;
+        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+    }
 }
 
 namespace UnityEngine.Serialization
