@@ -9,6 +9,9 @@
 //   Engine.Post(delay, action)           runs an action at the start of a later frame
 //   Engine.Clear()                       a fresh engine (objects, scenes, assets, keys, posts, time, quit flag)
 //   Engine.Roots, Engine.FrameCount, Engine.QuitRequested, Engine.ActiveSceneIndex
+//   Resources.Add(path, asset), Input.SetKey(key, down), Application.persistentDataPath = dir (other files)
+// Messages (found by name, private and inherited ones included): Awake, OnEnable, Start, FixedUpdate, Update,
+// LateUpdate, OnDisable, OnDestroy. Scene objects made in a build step get Awake after the step returns.
 // Prefab assets: Engine.NewAsset(name) makes a root object that belongs to no scene; objects parented under it
 // (NewAsset(name, parent), or new GameObject + SetParent before AddComponent) are assets too. Assets get no
 // messages, are not seen by the finders, survive scene loads and cannot be destroyed; use them as Instantiate
@@ -206,7 +209,7 @@ namespace UnityEngine
         }
 
         // ---- messages ----
-        static readonly string[] MessageNames = { "Awake", "Start", "FixedUpdate", "Update", "LateUpdate", "OnDestroy" };
+        static readonly string[] MessageNames = { "Awake", "Start", "FixedUpdate", "Update", "LateUpdate", "OnDestroy", "OnEnable", "OnDisable" };
         static readonly Dictionary<Type, MethodInfo[]> messageCache = new Dictionary<Type, MethodInfo[]>();
         static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> methodCache = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
 
@@ -265,6 +268,25 @@ namespace UnityEngine
             b.awoken = true;
             pendingStart.Add(b);
             Call(b, 0);
+            Enable(b);
+        }
+
+        // OnEnable/OnDisable, as in Unity: when an awoken behaviour becomes enabled and active, and back.
+        static void Enable(MonoBehaviour b)
+        {
+            if (b.onEnabled || !b._enabled || !b.awoken || b.destroyed || !b.go.LiveInScene) return;
+            b.onEnabled = true;
+            Call(b, 6);
+        }
+        static void Disable(MonoBehaviour b)
+        {
+            if (!b.onEnabled) return;
+            b.onEnabled = false;
+            Call(b, 7);
+        }
+        internal static void EnabledChanged(MonoBehaviour b)
+        {
+            if (b._enabled) Enable(b); else Disable(b);
         }
 
         static void RunStarts()
@@ -301,7 +323,11 @@ namespace UnityEngine
         internal static void ActiveChanged(GameObject g, bool was)
         {
             bool now = g.activeInHierarchy;
-            if (was && !now) StopCoroutines(g._transform);
+            if (was && !now)
+            {
+                foreach (MonoBehaviour mb in g.GetComponentsInChildren<MonoBehaviour>(true)) Disable(mb);
+                StopCoroutines(g._transform);
+            }
             if (!was && now && !building && g.LiveInScene) Wake(g._transform);
         }
 
@@ -309,7 +335,10 @@ namespace UnityEngine
         {
             if (!t.go._active || t.go.destroyed) return;
             foreach (Component c in t.go.components.ToArray())
-                if (c is MonoBehaviour mb && !mb.awoken && !mb.destroyed && t.go.LiveInScene) CallAwake(mb);
+                if (c is MonoBehaviour mb && !mb.destroyed && t.go.LiveInScene)
+                {
+                    if (!mb.awoken) CallAwake(mb); else Enable(mb);
+                }
             foreach (Transform ch in t.children.ToArray()) Wake(ch);
         }
 
@@ -401,7 +430,7 @@ namespace UnityEngine
                 Subtree(g._transform, all);
                 foreach (GameObject x in all)
                     foreach (Component c in x.components.ToArray())
-                        if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) Call(mb, 5);
+                        if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) { Disable(mb); Call(mb, 5); }
                 StopCoroutines(g._transform);
                 foreach (GameObject x in all)
                 {
@@ -415,6 +444,7 @@ namespace UnityEngine
             {
                 if (c is MonoBehaviour mb)
                 {
+                    Disable(mb);
                     if (mb.awoken) Call(mb, 5);
                     StopCoroutines(mb);
                 }
