@@ -32,7 +32,7 @@ namespace UnityEngine
         /// <summary>Host side: registers an asset built in code under its path.</summary>
         public static void Add(string path, Object asset)
         {
-            if (asset != null && asset.name == null) asset.name = Path.GetFileName(path);
+            if (asset != null && string.IsNullOrEmpty(asset.name)) asset.name = Path.GetFileName(path);
             table[path] = asset;
         }
         internal static void Reset() { table.Clear(); }

@@ -361,6 +361,7 @@ namespace UnityEngine
                 object[] args = m.GetParameters().Length == 0 ? null : new object[] { hasValue ? value : null };
                 try { m.Invoke(c, args); }
                 catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+                catch (Exception e) { Debug.LogException(e); }
             }
             if (!any) Debug.LogError("SendMessage " + name + " has no receiver!");
         }
@@ -571,6 +572,7 @@ namespace UnityEngine
                 invokes.RemoveAt(i--); n--;
                 try { v.method.Invoke(v.owner, null); }
                 catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+                catch (Exception e) { Debug.LogException(e); }
             }
         }
     }

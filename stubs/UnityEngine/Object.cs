@@ -11,7 +11,7 @@ namespace UnityEngine
         static int nextId;
         internal readonly int id = ++nextId;
         internal bool destroyed;
-        string _name;
+        string _name = "";
         public virtual string name { get { return _name; } set { _name = value; } }
         public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -314,6 +314,11 @@ namespace UnityEngine
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             if ((object)parent == _parent) return;
+            if (parent != null && parent.IsChildOf(this))
+            {
+                Debug.LogError("Cannot make " + go.name + " a child of its own child " + parent.go.name + ".");
+                return;
+            }
             Vector3 wp = position, we = WorldAngles(), wsc = lossyScale;
             bool was = go.activeInHierarchy;
             if (_parent != null) _parent.children.Remove(this);
