@@ -27,7 +27,6 @@ namespace UnityEngine
             Object asset;
             return table.TryGetValue(path, out asset) ? asset : null;
         }
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { done = true }; }
         /// <summary>Host side: registers an asset built in code under its path.</summary>
         public static void Add(string path, Object asset)
@@ -39,21 +38,11 @@ namespace UnityEngine
     }
     public sealed class TextAsset : Object { public string text { get; set; } }
     public class Texture : Object { public virtual int width { get; set; } public virtual int height { get; set; } }
-    public sealed class Texture2D : Texture
-    {
-        /// <summary>A blank placeholder of 64 x 64.</summary>
-        public Texture2D() : this(64, 64) { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
-    }
+    public sealed class Texture2D : Texture { }
     public sealed class Sprite : Object
     {
         public Rect rect { get; private set; }
-        public Texture2D texture { get; private set; }
-        public Vector2 pivot { get; private set; }
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
-        {
-            return new Sprite { rect = rect, texture = texture, pivot = pivot, name = texture.name };
-        }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { rect = rect, name = texture.name }; }
     }
     public sealed class AudioClip : Object { }
     public sealed class Font : Object { }
@@ -61,7 +50,7 @@ namespace UnityEngine
     {
         public Color color { get; set; } = new Color(1, 1, 1, 1);
         public Material() { }
-        public Material(Material source) { name = source.name; color = source.color; }
+        internal Material(Material source) { name = source.name; color = source.color; }
     }
 
     public class Renderer : Component
@@ -83,7 +72,6 @@ namespace UnityEngine
             }
             set { _material = value; _materialOwner = id; }
         }
-        public Material sharedMaterial { get { return _material; } set { _material = value; _materialOwner = 0; } }
     }
     public sealed class SpriteRenderer : Renderer { public Sprite sprite { get; set; } }
     public class MeshRenderer : Renderer { }
@@ -91,12 +79,8 @@ namespace UnityEngine
     public sealed class AudioSource : Behaviour
     {
         public AudioClip clip { get; set; }
-        public bool isPlaying { get; private set; }
-        /// <summary>The last clip given to PlayOneShot (null clips are ignored, as by Unity).</summary>
-        public AudioClip lastOneShot { get; private set; }
-        public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
-        public void PlayOneShot(AudioClip clip) { if (clip != null) lastOneShot = clip; }
+        public void Play() { }
+        public void PlayOneShot(AudioClip clip) { }
     }
 
     public sealed class Camera : Behaviour
@@ -133,7 +117,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine(message); }
         public static void LogError(object message) { Console.WriteLine(message); }
         public static void LogException(Exception exception) { Console.WriteLine(exception); }
     }
@@ -142,11 +125,13 @@ namespace UnityEngine
     {
         /// <summary>The frame length given to Engine.Step; the fixed step (0.02 s) inside FixedUpdate.</summary>
         public static float deltaTime { get; set; }
-        public static float time { get { return (float)Engine.time; } }
     }
 
     public enum KeyCode { None, Return, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, KeypadEnter, JoystickButton0, K }
 
+    // Keys fed by the host. The state changes at the start of a frame; GetKeyDown/GetKeyUp are true for that one
+    // frame, FixedUpdate steps of the frame included (as in Unity, a frame without a fixed step shows its edges to
+    // Update only; frames of 0.02 s have exactly one step each).
     public static class Input
     {
         static readonly HashSet<KeyCode> wanted = new HashSet<KeyCode>(), held = new HashSet<KeyCode>(),
@@ -174,19 +159,14 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; set; }
-        public int buildIndex { get; set; }
-    }
+    public struct Scene { public string name { get; set; } }
     public class SceneManager
     {
         /// <summary>Takes effect at the end of the frame.</summary>
         public static void LoadScene(int sceneBuildIndex) { Engine.RequestLoad(sceneBuildIndex); }
-        public static void LoadScene(string sceneName) { Engine.RequestLoad(Engine.SceneIndex(sceneName)); }
         /// <summary>Loads at the end of the first frame in which allowSceneActivation is true; isDone then.</summary>
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return Engine.RequestLoadAsync(sceneBuildIndex); }
-        public static Scene GetActiveScene() { return new Scene { name = Engine.activeScene, buildIndex = Engine.ActiveSceneIndex }; }
+        public static Scene GetActiveScene() { return new Scene { name = Engine.activeScene }; }
     }
 }
 

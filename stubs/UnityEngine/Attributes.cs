@@ -1,5 +1,4 @@
-// Stand-in for the attributes of the Unity engine that the game's scripts carry; only RequireComponent acts
-// (AddComponent adds the component it names).
+// Stand-in for the attributes of the Unity engine that the game's scripts carry; they change nothing here.
 using System;
 
 namespace UnityEngine
@@ -7,11 +6,7 @@ namespace UnityEngine
     public sealed class HideInInspector : Attribute { }
     public sealed class ExecuteInEditMode : Attribute { }
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    public sealed class RequireComponent : Attribute
-    {
-        public Type m_Type0;
-        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-    }
+    public sealed class RequireComponent : Attribute { public RequireComponent(Type requiredComponent) { } }
 }
 
 namespace UnityEngine.Serialization

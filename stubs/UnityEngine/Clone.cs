@@ -15,20 +15,17 @@ namespace UnityEngine
         static readonly Dictionary<Type, FieldInfo[]> fieldCache = new Dictionary<Type, FieldInfo[]>();
         static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        internal static T Instantiate<T>(T original, Transform parent, bool place, Vector3 position, Quaternion rotation) where T : Object
+        internal static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             var pairs = new List<KeyValuePair<Component, Component>>();
-            GameObject root = CloneObject(source, parent, map, pairs);
+            GameObject root = CloneObject(source, null, map, pairs);
             root.name = source.name + "(Clone)";
             foreach (var p in pairs) CopyFields(p.Key, p.Value, map);
-            if (place)
-            {
-                root.transform.position = position;
-                root.transform.rotation = rotation;
-            }
+            root.transform.position = position;
+            root.transform.eulerAngles = new Vector3(0, 0, rotation.AngleZ);
             Engine.Instantiated(root);
             return original is GameObject ? (T)(Object)root : (T)map[original];
         }
@@ -38,7 +35,6 @@ namespace UnityEngine
             GameObject g = new GameObject(o.name);
             g._active = o._active;
             g.tag = o.tag;
-            g.layer = o.layer;
             map[o] = g;
             map[o.transform] = g.transform;
             Transform t = g.transform, ot = o.transform;

@@ -1,17 +1,15 @@
 // Stand-in for the Unity engine: the host's side (scene registry, frame loop, messages, coroutines, deferred
 // destruction). Engine is not part of Unity's API; the host drives the game through it:
 //   Engine.AddScene(index, name, build)  registers a scene's build step (it creates the scene's objects in code)
-//   Engine.Load(index)                   loads a scene now (destroys the current one, builds, runs Awake); the
-//                                        host's way to load the first scene. SceneManager.LoadScene waits for
-//                                        the end of the frame instead.
-//   Engine.Step(dt)                      runs one frame of dt seconds
+//   Engine.Step(dt)                      runs one frame of dt seconds; SceneManager.LoadScene(0) and a Step
+//                                        load the first scene (loads happen at the end of a frame)
 //   Engine.NewAsset(name[, parent])      a prefab object outside every scene (see below)
 //   Engine.Post(delay, action)           runs an action at the start of a later frame
 //   Engine.Clear()                       a fresh engine (objects, scenes, assets, keys, posts, time, quit flag)
-//   Engine.Roots, Engine.FrameCount, Engine.QuitRequested, Engine.ActiveSceneIndex
+//   Engine.Roots, Engine.FrameCount, Engine.QuitRequested
 //   Resources.Add(path, asset), Input.SetKey(key, down), Application.persistentDataPath = dir (other files)
-// Messages (found by name, private and inherited ones included): Awake, OnEnable, Start, FixedUpdate, Update,
-// LateUpdate, OnDisable, OnDestroy. Scene objects made in a build step get Awake after the step returns.
+// Messages (found by name, private and inherited ones included): Awake, Start, FixedUpdate, Update, LateUpdate,
+// OnDestroy. Scene objects made in a build step get Awake after the step returns, in creation order.
 // Prefab assets: Engine.NewAsset(name) makes a root object that belongs to no scene; objects parented under it
 // (NewAsset(name, parent), or new GameObject + SetParent before AddComponent) are assets too. Assets get no
 // messages, are not seen by the finders, survive scene loads and cannot be destroyed; use them as Instantiate
@@ -54,9 +52,6 @@ namespace UnityEngine
         {
             scenes[buildIndex] = new KeyValuePair<string, Action>(name, build);
         }
-        /// <summary>Loads a registered scene now: destroys the current scene, runs the build step, then Awake.</summary>
-        public static void Load(int buildIndex) { LoadNow(buildIndex); }
-        public static int ActiveSceneIndex { get; private set; } = -1;
 
         /// <summary>A prefab root object outside every scene (with a parent: a child of that asset).</summary>
         public static GameObject NewAsset(string name, Transform parent = null)
@@ -79,7 +74,7 @@ namespace UnityEngine
             destroys.Clear(); coroutines.Clear(); invokes.Clear(); asyncLoads.Clear();
             pendingLoad = -1; building = inEndOfFrame = frameRunning = false;
             time = fixedTime = 0; FrameCount = 0; QuitRequested = false;
-            activeScene = ""; ActiveSceneIndex = -1;
+            activeScene = "";
             Time.deltaTime = 0;
             Input.Reset();
             Resources.Reset();
@@ -158,11 +153,6 @@ namespace UnityEngine
             if (scenes.ContainsKey(index)) pendingLoad = index;
             else Debug.LogError("Scene with build index " + index + " couldn't be loaded: it is not registered.");
         }
-        internal static int SceneIndex(string name)
-        {
-            foreach (var s in scenes) if (s.Value.Key == name) return s.Key;
-            return -1;
-        }
         internal static AsyncOperation RequestLoadAsync(int index)
         {
             AsyncOperation op = new AsyncOperation { sceneIndex = index };
@@ -183,7 +173,6 @@ namespace UnityEngine
                 if (!g.destroyed && g._transform._parent == null && !g.isAssetRoot) DestroyNow(g);
             Compact();
             activeScene = scene.Key;
-            ActiveSceneIndex = index;
             building = true;
             try { scene.Value(); }
             catch (Exception e) { Debug.LogException(e); }
@@ -209,7 +198,7 @@ namespace UnityEngine
         }
 
         // ---- messages ----
-        static readonly string[] MessageNames = { "Awake", "Start", "FixedUpdate", "Update", "LateUpdate", "OnDestroy", "OnEnable", "OnDisable" };
+        static readonly string[] MessageNames = { "Awake", "Start", "FixedUpdate", "Update", "LateUpdate", "OnDestroy" };
         static readonly Dictionary<Type, MethodInfo[]> messageCache = new Dictionary<Type, MethodInfo[]>();
         static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> methodCache = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
 
@@ -268,25 +257,6 @@ namespace UnityEngine
             b.awoken = true;
             pendingStart.Add(b);
             Call(b, 0);
-            Enable(b);
-        }
-
-        // OnEnable/OnDisable, as in Unity: when an awoken behaviour becomes enabled and active, and back.
-        static void Enable(MonoBehaviour b)
-        {
-            if (b.onEnabled || !b._enabled || !b.awoken || b.destroyed || !b.go.LiveInScene) return;
-            b.onEnabled = true;
-            Call(b, 6);
-        }
-        static void Disable(MonoBehaviour b)
-        {
-            if (!b.onEnabled) return;
-            b.onEnabled = false;
-            Call(b, 7);
-        }
-        internal static void EnabledChanged(MonoBehaviour b)
-        {
-            if (b._enabled) Enable(b); else Disable(b);
         }
 
         static void RunStarts()
@@ -323,11 +293,7 @@ namespace UnityEngine
         internal static void ActiveChanged(GameObject g, bool was)
         {
             bool now = g.activeInHierarchy;
-            if (was && !now)
-            {
-                foreach (MonoBehaviour mb in g.GetComponentsInChildren<MonoBehaviour>(true)) Disable(mb);
-                StopCoroutines(g._transform);
-            }
+            if (was && !now) StopCoroutines(g._transform);
             if (!was && now && !building && g.LiveInScene) Wake(g._transform);
         }
 
@@ -335,10 +301,7 @@ namespace UnityEngine
         {
             if (!t.go._active || t.go.destroyed) return;
             foreach (Component c in t.go.components.ToArray())
-                if (c is MonoBehaviour mb && !mb.destroyed && t.go.LiveInScene)
-                {
-                    if (!mb.awoken) CallAwake(mb); else Enable(mb);
-                }
+                if (c is MonoBehaviour mb && !mb.awoken && !mb.destroyed && t.go.LiveInScene) CallAwake(mb);
             foreach (Transform ch in t.children.ToArray()) Wake(ch);
         }
 
@@ -431,7 +394,7 @@ namespace UnityEngine
                 Subtree(g._transform, all);
                 foreach (GameObject x in all)
                     foreach (Component c in x.components.ToArray())
-                        if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) { Disable(mb); Call(mb, 5); }
+                        if (c is MonoBehaviour mb && mb.awoken && !mb.destroyed) Call(mb, 5);
                 StopCoroutines(g._transform);
                 foreach (GameObject x in all)
                 {
@@ -445,7 +408,6 @@ namespace UnityEngine
             {
                 if (c is MonoBehaviour mb)
                 {
-                    Disable(mb);
                     if (mb.awoken) Call(mb, 5);
                     StopCoroutines(mb);
                 }

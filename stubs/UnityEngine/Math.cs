@@ -36,14 +36,8 @@ namespace UnityEngine
     public struct Quaternion
     {
         public float x, y, z, w;
-        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
-        // 2D: only the rotation about z is kept.
-        public static Quaternion Euler(float x, float y, float z)
-        {
-            double r = z * Math.PI / 360;
-            return new Quaternion(0, 0, (float)Math.Sin(r), (float)Math.Cos(r));
-        }
+        // The angle about z, all that the 2D transforms keep.
         internal float AngleZ { get { return x == 0 && y == 0 && z == 0 && w == 0 ? 0 : (float)(2 * Math.Atan2(z, w) * 180 / Math.PI); } }
     }
 

@@ -13,21 +13,11 @@ namespace UnityEngine
         internal bool destroyed;
         string _name = "";
         public virtual string name { get { return _name; } set { _name = value; } }
-        public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            return Cloner.Instantiate(original, null, true, position, rotation);
-        }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-        {
-            return Cloner.Instantiate(original, parent, true, position, rotation);
-        }
-        /// <summary>Clone keeping the original's local position, rotation and scale (under parent, if given).</summary>
-        public static T Instantiate<T>(T original, Transform parent = null) where T : Object
-        {
-            return Cloner.Instantiate(original, parent, false, default(Vector3), Quaternion.identity);
+            return Cloner.Instantiate(original, position, rotation);
         }
         public static void Destroy(Object obj) { Engine.Destroy(obj, 0); }
         public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
@@ -51,9 +41,7 @@ namespace UnityEngine
         internal bool _active = true;
         internal bool isAssetRoot;
         string _tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -122,53 +110,16 @@ namespace UnityEngine
                 if (c is T t) return t;
             return default(T);
         }
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in components)
-                if (type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-        public T[] GetComponents<T>()
-        {
-            List<T> list = new List<T>();
-            foreach (Component c in components)
-                if (c is T t) list.Add(t);
-            return list.ToArray();
-        }
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : default(T);
-        }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
-        {
-            List<T> list = new List<T>();
-            Collect(_transform, includeInactive, list);
-            return list.ToArray();
-        }
-        static void Collect<T>(Transform t, bool includeInactive, List<T> list)
-        {
-            if (!includeInactive && !t.go.activeInHierarchy) return;
-            foreach (Component c in t.go.components)
-                if (c is T x) list.Add(x);
-            foreach (Transform ch in t.children) Collect(ch, includeInactive, list);
-        }
 
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-        public Component AddComponent(Type type)
+        public T AddComponent<T>() where T : Component
         {
-            // As in Unity, components named by [RequireComponent] come first.
-            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-                if (r.m_Type0 != null && GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
-            Component c = (Component)Activator.CreateInstance(type, true);
+            T c = (T)Activator.CreateInstance(typeof(T), true);
             Attach(c);
             if (c is MonoBehaviour mb) Engine.Added(mb);
             return c;
         }
 
         public bool CompareTag(string tag) { return this.tag == tag; }
-        public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false); }
-        public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true); }
 
         public static GameObject Find(string name) { return Engine.Find(name); }
         public static GameObject FindGameObjectWithTag(string tag)
@@ -195,27 +146,22 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentInChildren<T>(includeInactive); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
         public bool CompareTag(string tag) { return gameObject.CompareTag(tag); }
         public void SendMessage(string methodName) { Engine.SendMessage(gameObject, methodName, null, false); }
         public void SendMessage(string methodName, object value) { Engine.SendMessage(gameObject, methodName, value, true); }
     }
 
     // 2D transform: position, scale and a rotation about z (x/y angles are kept but play no part).
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform _parent;
         internal readonly List<Transform> children = new List<Transform>();
         internal Vector3 lp, le, ls = Vector3.one;
 
         public Transform parent { get { return _parent; } set { SetParent(value, true); } }
-        public Transform root { get { Transform t = this; while (t._parent != null) t = t._parent; return t; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
-        public bool IsChildOf(Transform p)
+        internal bool IsChildOf(Transform p)
         {
             for (Transform t = this; t != null; t = t._parent)
                 if (t == p) return true;
@@ -224,16 +170,13 @@ namespace UnityEngine
 
         public Vector3 localPosition { get { return lp; } set { lp = value; } }
         public Vector3 localScale { get { return ls; } set { ls = value; } }
-        public Vector3 localEulerAngles { get { return Norm(le); } set { le = value; } }
-        public Quaternion localRotation { get { return Quaternion.Euler(le.x, le.y, le.z); } set { le = new Vector3(0, 0, value.AngleZ); } }
-        public Quaternion rotation { get { return Quaternion.Euler(0, 0, WorldAngles().z); } set { eulerAngles = new Vector3(0, 0, value.AngleZ); } }
 
         public Vector3 eulerAngles
         {
             get { return Norm(WorldAngles()); }
             set { le = _parent == null ? value : value - _parent.WorldAngles(); }
         }
-        public Vector3 lossyScale
+        Vector3 lossyScale
         {
             get
             {
@@ -273,12 +216,12 @@ namespace UnityEngine
                 sz = p.sz * l.sz, tz = p.sz * l.tz + p.tz
             };
         }
-        public Vector3 TransformPoint(Vector3 v)
+        Vector3 TransformPoint(Vector3 v)
         {
             M m = World();
             return new Vector3((float)(m.a * v.x + m.c * v.y + m.tx), (float)(m.b * v.x + m.d * v.y + m.ty), (float)(m.sz * v.z + m.tz));
         }
-        public Vector3 InverseTransformPoint(Vector3 v)
+        Vector3 InverseTransformPoint(Vector3 v)
         {
             M m = World();
             double x = v.x - m.tx, y = v.y - m.ty, det = m.a * m.d - m.b * m.c;
@@ -288,7 +231,7 @@ namespace UnityEngine
                 (float)(m.sz == 0 ? v.z - m.tz : (v.z - m.tz) / m.sz));
         }
         /// <summary>A direction rotated by the world rotation (scale ignored).</summary>
-        public Vector3 TransformDirection(Vector3 v)
+        Vector3 TransformDirection(Vector3 v)
         {
             double r = WorldAngles().z * Math.PI / 180, cos = Math.Cos(r), sin = Math.Sin(r);
             return new Vector3((float)(cos * v.x - sin * v.y), (float)(sin * v.x + cos * v.y), v.z);
@@ -310,7 +253,6 @@ namespace UnityEngine
             return t;
         }
 
-        public void SetParent(Transform parent) { SetParent(parent, true); }
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             if ((object)parent == _parent) return;
@@ -338,26 +280,15 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         internal bool _enabled = true;
-        public bool enabled
-        {
-            get { return _enabled; }
-            set
-            {
-                if (_enabled == value) return;
-                _enabled = value;
-                if (this is MonoBehaviour mb) Engine.EnabledChanged(mb);
-            }
-        }
-        public bool isActiveAndEnabled { get { return _enabled && gameObject.activeInHierarchy; } }
+        public bool enabled { get { return _enabled; } set { _enabled = value; } }
     }
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool awoken, started, onEnabled;
+        internal bool awoken, started;
         internal Action[] msgs;
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
     }
 
     public class YieldInstruction { }
