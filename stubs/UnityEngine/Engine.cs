@@ -1,8 +1,10 @@
 // Stand-in for the Unity engine: the host's side (scene registry, frame loop, messages, coroutines, deferred
 // destruction). Engine is not part of Unity's API; the host drives the game through it:
 //   Engine.AddScene(index, name, build)  registers a scene's build step (it creates the scene's objects in code)
-//   Engine.Step(dt)                      runs one frame of dt seconds; SceneManager.LoadScene(0) and a Step
-//                                        load the first scene (loads happen at the end of a frame)
+//   Engine.Load(index)                   loads a scene now (destroys the current one, builds, runs Awake): the
+//                                        host's way to load the first scene (SceneManager.LoadScene waits for the
+//                                        end of the frame)
+//   Engine.Step(dt)                      runs one frame of dt seconds
 //   Engine.NewAsset(name[, parent])      a prefab object outside every scene (see below)
 //   Engine.Post(delay, action)           runs an action at the start of a later frame
 //   Engine.Clear()                       a fresh engine (objects, scenes, assets, keys, posts, time, quit flag)
@@ -52,6 +54,9 @@ namespace UnityEngine
         {
             scenes[buildIndex] = new KeyValuePair<string, Action>(name, build);
         }
+
+        /// <summary>Loads a registered scene now: destroys the current scene, runs the build step, then Awake.</summary>
+        public static void Load(int buildIndex) { LoadNow(buildIndex); }
 
         /// <summary>A prefab root object outside every scene (with a parent: a child of that asset).</summary>
         public static GameObject NewAsset(string name, Transform parent = null)

@@ -110,6 +110,13 @@ namespace UnityEngine
                 if (c is T t) return t;
             return default(T);
         }
+        public T[] GetComponents<T>()
+        {
+            List<T> list = new List<T>();
+            foreach (Component c in components)
+                if (c is T t) list.Add(t);
+            return list.ToArray();
+        }
 
         public T AddComponent<T>() where T : Component
         {
@@ -120,6 +127,8 @@ namespace UnityEngine
         }
 
         public bool CompareTag(string tag) { return this.tag == tag; }
+        public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false); }
+        public void SendMessage(string methodName, object value) { Engine.SendMessage(this, methodName, value, true); }
 
         public static GameObject Find(string name) { return Engine.Find(name); }
         public static GameObject FindGameObjectWithTag(string tag)
