@@ -1,6 +1,6 @@
 // Stand-in for the Android platform and its billing (UnityEngine.AndroidJavaClass/AndroidJavaObject): the
 // UnityPlayer class gives the stand-in activity; "pay" answers unpaid on a later frame by the message cancelPay
-// to the object "SbyPort" (as UnitySendMessage does), "exit" quits. It also reports the app's version to "SbyPort".
+// to the object "SbyPort" (as UnitySendMessage does), "exit" quits; it also sends "SbyPort" the app's version.
 using System;
 
 namespace UnityEngine
@@ -32,7 +32,24 @@ namespace UnityEngine
         {
             GameObject go = GameObject.Find(objectName);
             if (go == null) Debug.Log("UnitySendMessage: object " + objectName + " not found");
-            else go.transform.SendMessage(methodName, arg);
+            else go.SendMessage(methodName, arg);
+        }
+
+        // The platform reports the app's version once the menu is up: on the first frame after a load of the
+        // scene "UI" in which an active "SbyPort" exists (the engine calls this after each scene load).
+        static int loads;
+        internal static void SceneLoaded(string scene)
+        {
+            int load = ++loads;
+            if (scene == "UI") Engine.Post(0, () => ReportVersion(load));
+        }
+
+        static void ReportVersion(int load)
+        {
+            if (load != loads) return; // another scene was loaded since
+            GameObject go = GameObject.Find("SbyPort");
+            if (go != null) go.SendMessage("setVersion", Application.version);
+            else Engine.Post(0, () => ReportVersion(load));
         }
     }
 
