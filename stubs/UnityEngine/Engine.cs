@@ -190,6 +190,7 @@ namespace UnityEngine
                 foreach (Component c in g.components.ToArray())
                     if (c is MonoBehaviour mb && !mb.awoken && !mb.destroyed && g.LiveInScene) CallAwake(mb);
             }
+            AndroidJavaObject.SceneLoaded(scene.Key); // the platform stand-in reports the version to the menu
         }
 
         static void Compact()
