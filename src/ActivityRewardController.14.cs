@@ -243,11 +243,11 @@ public partial class ActivityRewardController : MonoBehaviour
 
     /// <summary>
     /// Picks the nearest button above the pointer (this transform) within fanwei horizontally. It
-    /// returns null when no button qualifies.
+    /// returns the current button when no button qualifies.
     /// </summary>
     GameObject handUpMove(UISprite[] shuzu, float fanwei)
     {
-        GameObject _go = null;
+        GameObject _go = currentButton;
         GameObject[] shuzuS = new GameObject[shuzu.Length];
         int nNum = 0;
         for (int i = 0; i < shuzu.Length; i++)
@@ -301,7 +301,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 }
 
                 // Whenever any candidate exists, shuzuS[0] is non-null here, so _go becomes the
-                // nearest button. With no candidates, this block never runs and _go stays null.
+                // nearest button. With no candidates, this block never runs and _go stays the current button.
                 if(shuzuS[0] != null)
                 {
                     _go = shuzuS[0];
@@ -322,7 +322,7 @@ public partial class ActivityRewardController : MonoBehaviour
     GameObject handDownMove(UISprite[] shuzu, float fanwei)
     {
 
-        GameObject _go = null;
+        GameObject _go = currentButton;
         GameObject[] shuzuS = new GameObject[shuzu.Length];
         int nNum = 0;
         for (int i = 0; i < shuzu.Length; i++)
@@ -380,12 +380,12 @@ public partial class ActivityRewardController : MonoBehaviour
         return _go;
     }
     /// <summary>
-    /// Picks the nearest button to the right within fanwei vertically. It returns null when no
-    /// button qualifies.
+    /// Picks the nearest button to the right within fanwei vertically. It returns the current
+    /// button when no button qualifies.
     /// </summary>
     GameObject handRigthMove(UISprite[] shuzu, float fanwei)
     {
-        GameObject _go = null;
+        GameObject _go = currentButton;
         GameObject[] shuzuS = new GameObject[shuzu.Length];
         int nNum = 0;
         for (int i = 0; i < shuzu.Length; i++)
@@ -447,12 +447,12 @@ public partial class ActivityRewardController : MonoBehaviour
         return _go;
     }
     /// <summary>
-    /// This mirrors handRigthMove for buttons at or to the left of the pointer. It returns null
-    /// when no button qualifies.
+    /// This mirrors handRigthMove for buttons at or to the left of the pointer. It returns the
+    /// current button when no button qualifies.
     /// </summary>
     GameObject handLeftMove(UISprite[] shuzu, float fanwei)
     {
-        GameObject _go = null;
+        GameObject _go = currentButton;
         GameObject[] shuzuS = new GameObject[shuzu.Length];
         int nNum = 0;
         for (int i = 0; i < shuzu.Length; i++)

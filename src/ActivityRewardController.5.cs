@@ -536,7 +536,7 @@ public partial class ActivityRewardController : MonoBehaviour
             // path until the stored day changes.
             if (UiDataStore.GetInstance().loadUiData("choujiang").cishu == 0)//当天还有免费抽奖机会
             {
-                _choujiangtype = choujiangtype.one;
+                _choujiangtype = choujiangtype.inui;
                 // VIP players get a second free draw: choujiang2.cishu counts VIP free draws, and
                 // only when it reaches 2 is choujiang.cishu set to 1. choujiang2 is never reset
                 // here, so after the first two VIP draws on any day the counter is already at 2 or
@@ -585,7 +585,7 @@ public partial class ActivityRewardController : MonoBehaviour
         {
             // Gold is taken before the spin starts, so a spin that is cut short still costs 10000.
             UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish - 10000);
-            _choujiangtype = choujiangtype.one;
+            _choujiangtype = choujiangtype.inui;
             // Raised after the gold change so listeners redraw the currency display.
             shijian.Invoke(ActivityRewardController.Date.All);
             // Range with ints excludes the upper bound, so gailv is 1..100. Worked split: 1-49

@@ -541,6 +541,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 			_type = PanelKind.jineng;
 			break;
 
+		case ercitype2.huodong: _type = PanelKind.huodong; break;
 		default:     break;
 
 		}

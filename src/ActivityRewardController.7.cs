@@ -248,6 +248,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 //技能
                 _type = PanelKind.jineng;
                 break;
+            case ercitype2.huodong: _type = PanelKind.huodong; break;
             default:
                 break;
         }
