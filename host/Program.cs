@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>The game driven by text commands; Main uses it, and tests drive the same code in-process.</summary>
 public static class Play
@@ -25,7 +24,7 @@ public static class Play
         MenuScene.AddAssets();
         BattleScene.AddAssets();
         ScreenText.Reset();
-        SceneManager.LoadScene(0);
+        Engine.Load(0);
     }
 
     /// <summary>
@@ -107,12 +106,25 @@ public static class Play
             Console.WriteLine("tap: no active object " + name);
             return;
         }
-        go.transform.SendMessage("OnPress", true);
+        Send(go, "OnPress", true);
         Frames(1);
-        if (go == null) return;
-        go.transform.SendMessage("OnPress", false);
-        go.transform.SendMessage("OnClick");
+        Send(go, "OnPress", false);
+        Send(go, "OnClick", null);
         Frames(1);
+    }
+
+    // As NGUI sends them: only to an active object, and only where some script has the method.
+    static void Send(GameObject go, string message, object arg)
+    {
+        if (go == null || !go.activeInHierarchy) return;
+        foreach (MonoBehaviour b in go.GetComponents<MonoBehaviour>())
+            for (Type t = b.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                if (t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) != null)
+                {
+                    if (arg == null) go.SendMessage(message);
+                    else go.SendMessage(message, arg);
+                    return;
+                }
     }
 }
 

@@ -22,7 +22,7 @@ public static class ScreenText
         foreach (var entry in now)
         {
             string before;
-            if (!shown.TryGetValue(entry.Key, out before) || before != entry.Value)
+            if (shown.TryGetValue(entry.Key, out before) ? before != entry.Value : entry.Value != "")
                 sb.Append("label ").Append(entry.Key).Append(" = ").Append(entry.Value.Replace("\n", "\\n")).Append('\n');
         }
         shown = now;
