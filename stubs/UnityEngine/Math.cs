@@ -37,6 +37,8 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+        // The angle about z, all that the 2D transforms keep.
+        internal float AngleZ { get { return x == 0 && y == 0 && z == 0 && w == 0 ? 0 : (float)(2 * Math.Atan2(z, w) * 180 / Math.PI); } }
     }
 
     public struct Rect
