@@ -94,26 +94,28 @@ public static class MenuScene
         GameObject[] J = m.jiemian;
 
         // J[0] main function menu: the opener buttons in three rows of five, named after their tags.
+        // VIP and hero select are found by name: their tags are not in the table.
         string[] gongneng = { "jia1", "jia2", "chongzhi", "qiandao", "shezhi",
                               "juqing", "xunbao", "wujing", "yingxiong", "tujian",
-                              "renwujiangli", "libao", "shangcheng", "choujiang", "fenxiangyouli" };
+                              "renwujiangli", "libao", "shangcheng", "choujiang", "fenxiangyouli", "vip", "jineng" };
         m.gongnengSprite = new UISprite[gongneng.Length];
         for (int i = 0; i < gongneng.Length; i++)
-            m.gongnengSprite[i] = Btn(gongneng[i], J[0], -500 + 250 * (i % 5), 250 - 150 * (i / 5));
+            m.gongnengSprite[i] = i < 15 ? Btn(gongneng[i], J[0], -500 + 250 * (i % 5), 250 - 150 * (i / 5))
+                : Add<UISprite>(gongneng[i], J[0], -500 + 250 * (i % 5), 250 - 150 * (i / 5));
         Label("Label", m.gongnengSprite[6].gameObject, "3/3");
 
-        // J[2] shop: five tabs and the close button in the top row, one item row per tab at y -243,
-        // 250 apart, four of them inside -364..384.
+        // J[2] shop: five tabs in the top row over the item columns, the close button above the last; one
+        // item row per tab at y -243, 250 apart, four of them inside -364..384.
         string[] types = { "libao", "jinbi", "zuanshi", "juese", "daoju" };
         var fixedButtons = new List<UISprite>();
         for (int i = 0; i < types.Length; i++)
         {
-            UISprite tab = Btn(types[i] + "type", J[2], -500 + 250 * i, 250);
+            UISprite tab = Btn(types[i] + "type", J[2], -365 + 250 * i, 250);
             tab.gameObject.name = types[i] + "Type";
             Add<UISprite>("Sprite", tab.gameObject);
             fixedButtons.Add(tab);
         }
-        fixedButtons.Add(Btn("chongzhiclose", J[2], 600, 250));
+        fixedButtons.Add(Btn("chongzhiclose", J[2], 635, 330));
         GameObject scroll = Go("Scroll View", J[2]);
         int[] counts = { 9, 4, 3, 4, 5 };
         var rows = new UISprite[5][];
@@ -133,7 +135,7 @@ public static class MenuScene
         m.chongzhiSprite5 = rows[4];
 
         // J[3] gift pack.
-        m.libaoSprite = new[] { Btn("libaoclose", J[3], 550, 300), Btn("libaojiemianbuy", J[3], 0, -250) };
+        m.libaoSprite = new[] { Btn("libaojiemianbuy", J[3], 0, -250), Btn("libaoclose", J[3], 0, 250) };
 
         // J[4] tasks: the tab/close button, the two list headers, rows 103 apart at floatRenwu2 (four visible:
         // the top one above 112, the bottom one below -195) inside x -92..248.
@@ -151,7 +153,7 @@ public static class MenuScene
         chengjiu.SetActive(false);
 
         // J[5] hero upgrades: per attribute/skill a bar, a one-level button and a max button, in rows 100 apart.
-        var yingxiong = new List<UISprite> { Btn("yingxiongclose", J[5], 550, 300) };
+        var yingxiong = new List<UISprite>();
         string[] groups = { "shuxing", "jineng" };
         for (int g = 0; g < 2; g++)
         {
@@ -175,6 +177,7 @@ public static class MenuScene
                 yingxiong.Add(max);
             }
         }
+        yingxiong.Add(Btn("yingxiongclose", J[5], 350, 300));
         m.yingxiongSprite = yingxiong.ToArray();
 
         // J[6] handbook: gezi1..39 in five columns, rows 110 apart (three visible: the top one above 34, the
@@ -186,8 +189,8 @@ public static class MenuScene
             m.tujianSprite[i] = Add<UISprite>("gezi" + (i + 1), J[6], -520 + 110 * (i % 5), 35 - 110 * (i / 5));
         m.tujianSprite[39] = Add<UISprite>("tujianclose", J[6], 550, 300);
 
-        // J[7] story select: guan1..4 over guan5..8, the chest under guan8, the close button apart.
-        var juqing = new List<UISprite> { Btn("juqingclose", J[7], 550, 300) };
+        // J[7] story select: guan1..4 over guan5..8, the close button above guan4, the chest under guan8.
+        var juqing = new List<UISprite>();
         GameObject guan = Go("guan", J[7]);
         for (int i = 1; i <= 8; i++)
         {
@@ -203,6 +206,7 @@ public static class MenuScene
         baoxiang.gameObject.name = "baoxiang";
         Label("Label", baoxiang.gameObject, "0");
         juqing.Add(baoxiang);
+        juqing.Add(Btn("juqingclose", J[7], 375, 280));
         m.juqingSprite = juqing.ToArray();
 
         // J[8] check-in: the normal and VIP claim buttons, seven slots of each kind.
@@ -219,10 +223,10 @@ public static class MenuScene
                 Go("skele", slot);
                 Go("Sprite", slot).SetActive(false);
             }
-        m.qiandaoSprite = new[] { btn, btn2, Add<UISprite>("back", J[8], 550, 300) };
+        m.qiandaoSprite = new[] { btn, btn2, Add<UISprite>("back", J[8], 450, -250) };
 
-        // J[9] pre-battle: four blessings, the hero buttons, start, back.
-        var zhanqian = new List<UISprite>();
+        // J[9] pre-battle, in the order of its handlers: back, four blessings, hero upgrades, hero select, start.
+        var zhanqian = new List<UISprite> { Add<UISprite>("back", J[9], -375, -250) };
         for (int i = 1; i <= 4; i++)
         {
             UISprite b = Add<UISprite>("btn" + i, J[9], -375 + 250 * (i - 1), 0);
@@ -231,18 +235,17 @@ public static class MenuScene
             Go("Sprite__", b.gameObject).SetActive(false);
             zhanqian.Add(b);
         }
-        zhanqian.Add(Add<UISprite>("yingxiong", J[9], -250, -250));
-        zhanqian.Add(Add<UISprite>("jineng", J[9], 0, -250));
-        zhanqian.Add(Add<UISprite>("kaishi", J[9], 250, -250));
-        zhanqian.Add(Add<UISprite>("back", J[9], 550, 300));
+        zhanqian.Add(Add<UISprite>("yingxiong", J[9], -125, -250));
+        zhanqian.Add(Add<UISprite>("jineng", J[9], 125, -250));
+        zhanqian.Add(Add<UISprite>("kaishi", J[9], 375, -250));
         m.zhanqianSprite = zhanqian.ToArray();
 
-        // J[10] lottery: the wheel and its buttons.
+        // J[10] lottery: the wheel and its buttons (close, one draw, five draws).
         GameObject lunpan = Go("Panel", J[10]);
         Add<UISprite>("OneSprite", lunpan, -150, -250);
         Go("bg", lunpan);
-        m.choujiangSprite = new[] { Add<UISprite>("one", J[10], -150, -250), Add<UISprite>("five", J[10], 150, -250),
-                                    Add<UISprite>("back", J[10], 550, 300) };
+        m.choujiangSprite = new[] { Add<UISprite>("back", J[10], 450, -250), Add<UISprite>("one", J[10], -150, -250),
+                                    Add<UISprite>("five", J[10], 150, -250) };
 
         // J[12] start screen: enter, help, sound.
         GameObject container = Go("Container", J[12]);
@@ -254,13 +257,13 @@ public static class MenuScene
         m.kaishiSprite[2].spriteName = "5";
         m.shezhiSprite = m.kaishiSprite;
 
-        // J[13] VIP, J[14] purchase confirm, J[17] "not enough" prompt.
-        m.vipSprite = new[] { Add<UISprite>("back", J[13], 550, 300), Add<UISprite>("buy", J[13], 0, -250) };
+        // J[13] VIP (close, buy), J[14] purchase confirm and J[17] "not enough" prompt (no, yes).
+        m.vipSprite = new[] { Add<UISprite>("back", J[13], 150, -250), Add<UISprite>("buy", J[13], -150, -250) };
         Label("Label", J[14], "");
         Add<UISprite>("tu", J[14]);
-        m.erciSprite = new[] { Add<UISprite>("queding", J[14], -150, -150), Add<UISprite>("quxiao", J[14], 150, -150) };
+        m.erciSprite = new[] { Add<UISprite>("quxiao", J[14], 150, -150), Add<UISprite>("queding", J[14], -150, -150) };
         Label("Label", J[17], "");
-        m.tishi2Sprite = new[] { Add<UISprite>("queding", J[17], -150, -150), Add<UISprite>("quxiao", J[17], 150, -150) };
+        m.tishi2Sprite = new[] { Add<UISprite>("quxiao", J[17], 150, -150), Add<UISprite>("queding", J[17], -150, -150) };
 
         // J[15] tip and J[16] reward popups open and close by a scale tween.
         foreach (int i in new[] { 15, 16 })
@@ -283,7 +286,7 @@ public static class MenuScene
         // J[18] help, holding the version label.
         Label("varLabel", J[18], "", 0, -300);
 
-        // J[19] hero select: btn1..btn6 in a row (only -450..450 shown), back apart.
+        // J[19] hero select: btn1..btn6 in a row (only -450..450 shown), back under the first column.
         var jineng = new List<UISprite>();
         float[] heroX = { -430, -144, 142, 430, 716, 1002 };
         for (int i = 0; i < 6; i++)
@@ -293,7 +296,7 @@ public static class MenuScene
             b.gameObject.SetActive(heroX[i] <= 450);
             jineng.Add(b);
         }
-        jineng.Add(Add<UISprite>("back", J[19], 550, 300));
+        jineng.Add(Add<UISprite>("back", J[19], -430, -250));
         m.jinengSprite = jineng.ToArray();
 
         BuildHuodong(m, managerGo);

@@ -1,5 +1,6 @@
 // What the screen shows, as text: the panels that are up, the button under the cursor, and the label texts that
-// appeared or changed since the last print. Read from the scene's objects and the scripts' own fields.
+// appeared or changed since the last print (by path from the root, or from the UIManager object inside the menu).
+// Read from the scene's objects and the scripts' own fields.
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
@@ -109,7 +110,7 @@ public static class ScreenText
         for (int i = 0; i < t.childCount; i++)
         {
             Transform child = t.GetChild(i);
-            Labels(child, path + "/" + child.name, into);
+            Labels(child, t.GetComponent<UIManager>() != null ? child.name : path + "/" + child.name, into);
         }
     }
 
