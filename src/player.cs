@@ -52,7 +52,7 @@ public class player : MonoBehaviour
 	bool Boolyinshen3;
 	public bool Boolyinshen2 { get { return Boolyinshen; } set { Boolyinshen = value; } }
 	GameObject lianji;
-	int intlianji;
+	int intlianji=1;
 	bool Boolnuqi;
 	bool BoolAttackNuqi;//判断女猪的按空格键发动的近身攻击
 	bool SevenBool;
@@ -452,6 +452,7 @@ public class player : MonoBehaviour
 										{
 												npcGo = NpcGo;
 												NpcGo.GetComponent<ByDamage>().byDamage(intAttack);
+												lianji.GetComponent<Lianji>().Number(intlianji++);//连击数
 												boolshangsheng = true;//让玩家上升
 												if (enumZuoyou == FacingDirection.Left || enumZuoyou == FacingDirection.AttackLeft) {//判断是否播放动画,并切换动画值
 
