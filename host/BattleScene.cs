@@ -11,7 +11,7 @@ public static partial class BattleScene
         GameObject cam = Go("Main Camera", null, 0, 0);
         cam.tag = "MainCamera";
         cam.transform.position = new Vector3(0, 0, -10);
-        cam.AddComponent<Camera>().orthographicSize = 3.6f;
+        cam.AddComponent<Camera>();
         cam.AddComponent<AudioSource>().clip = Resources.Load("Audio/attackBGM") as AudioClip;
         Go("audio", cam).AddComponent<AudioSource>();
         // The hint animation played before a bomb, skill or rage; its Complete fires the action.
