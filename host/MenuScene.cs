@@ -29,7 +29,7 @@ public static class MenuScene
         GameObject dianying = Go("dianying", null);
         dianying.SetActive(false);
         GameObject bj = Go("bj", null);
-        bj.AddComponent<SpriteRenderer>().sprite = Blank("bj");
+        bj.AddComponent<SpriteRenderer>();
         GameObject load = Go("load", null);
         load.SetActive(false);
         GameObject heidi = Go("heidi", null);
@@ -61,7 +61,7 @@ public static class MenuScene
         GameObject cam = Go("Camera", uiRoot, 0, 0, "MainCamera");
         cam.AddComponent<Camera>();
         GameObject root = Go("Root", uiRoot);
-        root.AddComponent<AudioSource>().clip = Resources.Load("Audio/忍着怪兽 uibg") as AudioClip;
+        root.AddComponent<AudioSource>();
         test.MenuPanel = root;
         Go("SbyPort", uiRoot).AddComponent<SbyPort>();
 
@@ -75,8 +75,8 @@ public static class MenuScene
         GameObject bg = Go("gongnengbg", managerGo);
         m.gongnengbg = bg.AddComponent<UIWidget>();
         bg.SetActive(false);
-        m.CoinLabel = Label("CoinLabel", bg, "0", -400, 320);
-        m.zuanshiLabel = Label("zuanshiLabel", bg, "0", -150, 320);
+        m.CoinLabel = Label("CoinLabel", bg, "", -400, 320);
+        m.zuanshiLabel = Label("zuanshiLabel", bg, "", -150, 320);
         m.quan = Add<UISprite>("quan", managerGo);
         m.quan.gameObject.SetActive(false);
         m.DialogObj = Go("DialogObj", managerGo);
@@ -102,7 +102,7 @@ public static class MenuScene
         for (int i = 0; i < gongneng.Length; i++)
             m.gongnengSprite[i] = i < 15 ? Btn(gongneng[i], J[0], -500 + 250 * (i % 5), 250 - 150 * (i / 5))
                 : Add<UISprite>(gongneng[i], J[0], -500 + 250 * (i % 5), 250 - 150 * (i / 5));
-        Label("Label", m.gongnengSprite[6].gameObject, "3/3");
+        Label("Label", m.gongnengSprite[6].gameObject, "");
 
         // J[2] shop: five tabs in the top row over the item columns, the close button above the last; one
         // item row per tab at y -243, 250 apart, four of them inside -364..384.
@@ -254,7 +254,6 @@ public static class MenuScene
         m.kaishiSprite[0].gameObject.name = "btn1";
         m.kaishiSprite[1].gameObject.name = "btn2";
         m.kaishiSprite[2].gameObject.name = "btn3";
-        m.kaishiSprite[2].spriteName = "5";
         m.shezhiSprite = m.kaishiSprite;
 
         // J[13] VIP (close, buy), J[14] purchase confirm and J[17] "not enough" prompt (no, yes).
@@ -318,7 +317,6 @@ public static class MenuScene
         Label("Label", Go("aixinBg", showBg), "");
         GameObject close = Go("close", huodong, 560, 300);
         GameObject aixin = Go("aixinBtn", showBg, 100, 0);
-        Add<UISprite>("Sprite", aixin);
         showBg.SetActive(false);
 
         GameObject scroll = Go("Scroll View", huodong);

@@ -92,9 +92,14 @@ public static class Play
         Frames(1);
     }
 
+    // The last frame of a command is described by Run.
     static void Frames(int n)
     {
-        for (int i = 0; i < n && !Engine.QuitRequested; i++) Engine.Step(Frame);
+        for (int i = 0; i < n && !Engine.QuitRequested; i++)
+        {
+            if (i > 0) ScreenText.Watch();
+            Engine.Step(Frame);
+        }
     }
 
     // What NGUI sends a touched object: the press, then on release the press end and the click.

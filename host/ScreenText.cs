@@ -9,13 +9,23 @@ using UnityEngine;
 public static class ScreenText
 {
     static Dictionary<string, string> shown = new Dictionary<string, string>();
+    static string panels = "";
 
-    public static void Reset() { shown.Clear(); }
+    public static void Reset() { shown.Clear(); panels = ""; }
+
+    /// <summary>Between the frames of a command: the panels, when they changed (so a long wait shows each screen).</summary>
+    public static void Watch()
+    {
+        string now = Panels();
+        if (now != panels) System.Console.WriteLine("frame " + Engine.FrameCount + " screen:" + now);
+        panels = now;
+    }
 
     public static string Describe()
     {
         var sb = new StringBuilder();
-        sb.Append("screen:").Append(Panels()).Append('\n');
+        panels = Panels();
+        sb.Append("screen:").Append(panels).Append('\n');
         string cursor = Cursor();
         if (cursor != null) sb.Append("cursor: ").Append(cursor).Append('\n');
         var now = new Dictionary<string, string>();
