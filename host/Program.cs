@@ -16,7 +16,7 @@ public static class Play
         Engine.Clear();
         // The game's own singletons outlive scene loads, not a fresh start.
         UiDataStore._instance = null;
-        typeof(Tools).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Tools._instance = null;
         Directory.CreateDirectory(dataDir);
         Application.persistentDataPath = Path.GetFullPath(dataDir);
         Engine.AddScene(0, "UI", MenuScene.Build);
