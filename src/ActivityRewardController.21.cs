@@ -4,11 +4,11 @@ using System;
 public partial class ActivityRewardController : MonoBehaviour
 {
     /// <summary>
-    /// The menu's per-frame driver. On the first frame in a panel (its OneBool flag still false,
-    /// InitiaHand clears them all) the panel is shown and the hand put on its first button. After
-    /// that the arrows move the hand, Return, KeypadEnter or JoystickButton0 press the button under
-    /// it and Escape backs out. Keys act on release, as in TranscriptHand, and every branch returns
-    /// at once, so a handler that changes _type is not followed by the next panel in the same frame.
+    /// The menu's per-frame driver. A panel is first shown with the hand on its first button
+    /// (FirstFrame); then the arrows move the hand, Return, KeypadEnter or JoystickButton0 press the
+    /// button under it (chosen by its tag in UIManager's tag tables, or by its name where a panel
+    /// has none; close buttons are named "back") and Escape backs out. Keys act on release, as in
+    /// TranscriptHand, and each key is taken by one panel only.
     /// </summary>
     void Update()
     {
@@ -22,37 +22,29 @@ public partial class ActivityRewardController : MonoBehaviour
         {
             Choujiang();
         }
+        if (FirstFrame())
+        {
+            return;
+        }
         switch (_type)
         {
             case PanelKind.huodong:
                 MoveForHuodong();
+                // It reads key presses, so a panel it opens waits for the next frame,
+                // where the release of the same key is not taken again.
                 return;
 
             case PanelKind.kaishi:
-                if (!kaishiOneBool)
-                {
-                    ShowPanel(12, UIManager._intance.kaishiSprite);
-                    kaishiOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.kaishiSprite);
                 if (Queding())
                 {
-                    // Button i runs Onkaishi(i+1); of the settings tags shezhiclose leaves like
-                    // the start button, yinyue and yingxiao toggle the sound.
-                    int n = TagIndex(UIManager._intance.ShezhiTag);
-                    int i = HandIndex(UIManager._intance.kaishiSprite);
-                    if (n == 0 || i == 0)
+                    // Container/btn3 is the sound button; btn1 enters the game, btn2 is help.
+                    switch (currentButton.name)
                     {
-                        Onkaishi1();
-                    }
-                    else if (i == 1)
-                    {
-                        Onkaishi2();
-                    }
-                    else if (n > 0 || i == 2)
-                    {
-                        Onkaishi3();
+                        case "btn1": Onkaishi1(); break;
+                        case "btn2": Onkaishi2(); break;
+                        case "btn3": Onkaishi3(); break;
+                        default: break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -63,22 +55,16 @@ public partial class ActivityRewardController : MonoBehaviour
                     UIManager._intance.Jiemian[17].transform.Find("Label").GetComponent<UILabel>().text = "是否退出游戏？";
                     InitiaHand();
                 }
-                return;
+                break;
 
             case PanelKind.bangzhu:
                 if (Queding() || Input.GetKeyUp(KeyCode.Escape))
                 {
                     Onbangzhu();
                 }
-                return;
+                break;
 
             case PanelKind.gongneng:
-                if (!gongnengOneBool)
-                {
-                    ShowPanel(0, UIManager._intance.gongnengSprite);
-                    gongnengOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.gongnengSprite);
                 if (Queding())
                 {
@@ -116,26 +102,10 @@ public partial class ActivityRewardController : MonoBehaviour
                     // Back to the start screen, where the main menu was entered from.
                     OnShezhi();
                 }
-                return;
+                break;
 
             case PanelKind.chongzhi:
             case PanelKind.shangcheng:
-                if (!chongzhiOneBool)
-                {
-                    UIManager._intance.Jiemian[2].SetActive(true);
-                    GetComponent<UISprite>().enabled = true;
-                    // The tab handler shows the tab's list and puts the hand on the tab button.
-                    switch (_gongnengtype)
-                    {
-                        case gongnengtype.libao: OnChongzhiLibao(); break;
-                        case gongnengtype.zuanshi: OnChongzhiZuanshi(); break;
-                        case gongnengtype.juese: OnChongzhiJuese(); break;
-                        case gongnengtype.daoju: OnChongzhiDaoju(); break;
-                        default: OnChongzhiJinbi(); break;
-                    }
-                    chongzhiOneBool = true;
-                    return;
-                }
                 if (Input.GetKeyUp(KeyCode.LeftArrow))
                 {
                     // The row scrolls at its left edge, then the hand follows.
@@ -154,8 +124,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 }
                 if (Queding())
                 {
-                    int n = TagIndex(UIManager._intance.ChongzhiTag);
-                    switch (n)
+                    switch (TagIndex(UIManager._intance.ChongzhiTag))
                     {
                         case 0: OnChongzhiFanhui(); break;
                         case 1: OnChongzhiLizuo(); break;
@@ -197,15 +166,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     OnChongzhiFanhui();
                 }
-                return;
+                break;
 
             case PanelKind.libao:
-                if (!libaoOneBool)
-                {
-                    ShowPanel(3, UIManager._intance.libaoSprite);
-                    libaoOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.libaoSprite);
                 if (Queding())
                 {
@@ -223,15 +186,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onlibao2();
                 }
-                return;
+                break;
 
             case PanelKind.Quests:
-                if (!renwuOneBool)
-                {
-                    ShowPanel(4, UIManager._intance.renwuSprite);
-                    renwuOneBool = true;
-                    return;
-                }
                 if (Input.GetKeyUp(KeyCode.UpArrow))
                 {
                     OnTaskPointerUp();
@@ -249,17 +206,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onrenwuback();
                 }
-                return;
+                break;
 
             case PanelKind.yingxiong:
-                if (!yingxiongOneBool)
-                {
-                    ShowPanel(5, UIManager._intance.yingxiongSprite);
-                    // Draws the eight upgrade bars from the stored levels.
-                    shijian.Invoke(Date.shuxingAndjineng);
-                    yingxiongOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.yingxiongSprite);
                 if (Queding())
                 {
@@ -290,15 +239,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onyingxiong17();
                 }
-                return;
+                break;
 
             case PanelKind.jineng:
-                if (!jinengneBool)
-                {
-                    ShowPanel(19, UIManager._intance.jinengSprite);
-                    jinengneBool = true;
-                    return;
-                }
                 // Onjineng7 takes the hand right and Onjineng8 left, scrolling the row at its ends.
                 if (Input.GetKeyUp(KeyCode.RightArrow))
                 {
@@ -330,16 +273,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onjineng9();
                 }
-                return;
+                break;
 
             case PanelKind.tujian:
-                if (!tujianOneBool)
-                {
-                    ShowPanel(6, UIManager._intance.tujianSprite);
-                    Tujian();
-                    tujianOneBool = true;
-                    return;
-                }
                 if (Input.GetKeyUp(KeyCode.UpArrow))
                 {
                     Ontujian2();
@@ -360,18 +296,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Ontujian1();
                 }
-                return;
+                break;
 
             case PanelKind.juqing:
-                if (!juqingOneBool)
-                {
-                    ShowPanel(7, UIManager._intance.juqingSprite);
-                    // One step forward and one back draws the chapter that is shown.
-                    xingyou();
-                    AdvanceStage();
-                    juqingOneBool = true;
-                    return;
-                }
                 if (Input.GetKeyUp(KeyCode.LeftArrow))
                 {
                     Onjuqing11();
@@ -420,66 +347,35 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onjuqing9();
                 }
-                return;
+                break;
 
             case PanelKind.CheckIn:
-                if (!qiandaoOneBool)
-                {
-                    ShowPanel(8, UIManager._intance.qiandaoSprite);
-                    // A new day opens both daily claims again; "qiandao" holds the day of the last claim.
-                    if (UiDataStore.GetInstance().loadUiData("qiandao").finish != DateTime.Now.DayOfYear)
-                    {
-                        UiDataStore.GetInstance().WriteUiDate("qiandao3", csenum.finish, 0);
-                        UiDataStore.GetInstance().WriteUiDate("qiandao3", csenum.cishu, 0);
-                    }
-                    qiandaoOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.qiandaoSprite);
                 if (Queding())
                 {
-                    if (currentButton.name == "btn")
+                    switch (currentButton.name)
                     {
-                        OnNormalCheckInClaim();
-                    }
-                    else if (currentButton.name == "btn2")
-                    {
-                        OnVipCheckInClaim();
-                    }
-                    else
-                    {
-                        OnCheckInBack();
+                        case "btn": OnNormalCheckInClaim(); break;
+                        case "btn2": OnVipCheckInClaim(); break;
+                        case "back": OnCheckInBack(); break;
+                        default: break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
                 {
                     OnCheckInBack();
                 }
-                return;
+                break;
 
             case PanelKind.choujiang:
-                if (!choujiangOneBool)
-                {
-                    ShowPanel(10, UIManager._intance.choujiangSprite);
-                    // A new day gives the free draws again: Onchoujiang2 offers them while
-                    // "choujiang" holds today's day of the year.
-                    if (UiDataStore.GetInstance().loadUiData("choujiang").finish != DateTime.Now.DayOfYear)
-                    {
-                        UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.finish, DateTime.Now.DayOfYear);
-                        UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.cishu, 0);
-                        UiDataStore.GetInstance().WriteUiDate("choujiang2", csenum.cishu, 0);
-                    }
-                    choujiangOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.choujiangSprite);
                 if (Queding())
                 {
-                    switch (HandIndex(UIManager._intance.choujiangSprite))
+                    switch (currentButton.name)
                     {
-                        case 0: Onchoujiang1(); break;
-                        case 1: Onchoujiang2(); break;
-                        case 2: Onchoujiang3(); break;
+                        case "back": Onchoujiang1(); break;
+                        case "one": Onchoujiang2(); break;
+                        case "five": Onchoujiang3(); break;
                         default: break;
                     }
                 }
@@ -487,28 +383,23 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onchoujiang1();
                 }
-                return;
+                break;
 
             case PanelKind.Battle:
-                if (!zhanqianOneBool)
-                {
-                    ShowPanel(9, UIManager._intance.zhanqianSprite);
-                    zhanqianOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.zhanqianSprite);
                 if (Queding())
                 {
-                    switch (HandIndex(UIManager._intance.zhanqianSprite))
+                    // btn1..btn4 are the blessings, kaishi starts the battle.
+                    switch (currentButton.name)
                     {
-                        case 0: Onzhanqian1(); break;
-                        case 1: Onzhanqian2(); break;
-                        case 2: Onzhanqian3(); break;
-                        case 3: Onzhanqian4(); break;
-                        case 4: Onzhanqian5(); break;
-                        case 5: Onzhanqian6(); break;
-                        case 6: Onzhanqian7(); break;
-                        case 7: Onzhanqian8(); break;
+                        case "back": Onzhanqian1(); break;
+                        case "btn1": Onzhanqian2(); break;
+                        case "btn2": Onzhanqian3(); break;
+                        case "btn3": Onzhanqian4(); break;
+                        case "btn4": Onzhanqian5(); break;
+                        case "yingxiong": Onzhanqian6(); break;
+                        case "jineng": Onzhanqian7(); break;
+                        case "kaishi": Onzhanqian8(); break;
                         default: break;
                     }
                 }
@@ -516,22 +407,16 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onzhanqian1();
                 }
-                return;
+                break;
 
             case PanelKind.Vip:
-                if (!vipOneBool)
-                {
-                    ShowPanel(13, UIManager._intance.vipSprite);
-                    vipOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.vipSprite);
                 if (Queding())
                 {
-                    switch (HandIndex(UIManager._intance.vipSprite))
+                    switch (currentButton.name)
                     {
-                        case 0: Onvip1(); break;
-                        case 1: Onvip2(); break;
+                        case "back": Onvip1(); break;
+                        case "buy": Onvip2(); break;
                         default: break;
                     }
                 }
@@ -539,22 +424,16 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onvip1();
                 }
-                return;
+                break;
 
             case PanelKind.Secondary:
-                if (!erciOneBool)
-                {
-                    ShowPanel(14, UIManager._intance.erciSprite);
-                    erciOneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.erciSprite);
                 if (Queding())
                 {
-                    switch (HandIndex(UIManager._intance.erciSprite))
+                    switch (currentButton.name)
                     {
-                        case 0: Onerci1(); break;
-                        case 1: Onerci2(); break;
+                        case "queding": Onerci2(); break;
+                        case "quxiao": Onerci1(); break;
                         default: break;
                     }
                 }
@@ -562,22 +441,16 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Onerci1();
                 }
-                return;
+                break;
 
             case PanelKind.tishi2:
-                if (!tishi2OneBool)
-                {
-                    ShowPanel(17, UIManager._intance.tishi2Sprite);
-                    tishi2OneBool = true;
-                    return;
-                }
                 HandMove(UIManager._intance.tishi2Sprite);
                 if (Queding())
                 {
-                    switch (HandIndex(UIManager._intance.tishi2Sprite))
+                    switch (currentButton.name)
                     {
-                        case 0: Ontishi1(); break;
-                        case 1: Ontishi2(); break;
+                        case "queding": Ontishi2(); break;
+                        case "quxiao": Ontishi1(); break;
                         default: break;
                     }
                 }
@@ -585,26 +458,208 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     Ontishi1();
                 }
-                return;
+                break;
+
+            default:
+                break;
+        }
+        // A panel opened by the key just taken is shown at once.
+        FirstFrame();
+    }
+
+    /// <summary>
+    /// First frame in a panel (its OneBool flag false): shows the panel and puts the hand on its
+    /// first button. Returns false when the panel is already set up or has no first frame.
+    /// </summary>
+    bool FirstFrame()
+    {
+        switch (_type)
+        {
+            case PanelKind.kaishi:
+                if (kaishiOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(12, UIManager._intance.kaishiSprite);
+                kaishiOneBool = true;
+                return true;
+
+            case PanelKind.gongneng:
+                if (gongnengOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(0, UIManager._intance.gongnengSprite);
+                gongnengOneBool = true;
+                return true;
+
+            case PanelKind.chongzhi:
+            case PanelKind.shangcheng:
+                if (chongzhiOneBool)
+                {
+                    return false;
+                }
+                UIManager._intance.Jiemian[2].SetActive(true);
+                GetComponent<UISprite>().enabled = true;
+                // The tab handler shows the tab's list and puts the hand on the tab button.
+                switch (_gongnengtype)
+                {
+                    case gongnengtype.libao: OnChongzhiLibao(); break;
+                    case gongnengtype.zuanshi: OnChongzhiZuanshi(); break;
+                    case gongnengtype.juese: OnChongzhiJuese(); break;
+                    case gongnengtype.daoju: OnChongzhiDaoju(); break;
+                    default: OnChongzhiJinbi(); break;
+                }
+                chongzhiOneBool = true;
+                return true;
+
+            case PanelKind.libao:
+                if (libaoOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(3, UIManager._intance.libaoSprite);
+                libaoOneBool = true;
+                return true;
+
+            case PanelKind.Quests:
+                if (renwuOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(4, UIManager._intance.renwuSprite);
+                renwuOneBool = true;
+                return true;
+
+            case PanelKind.yingxiong:
+                if (yingxiongOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(5, UIManager._intance.yingxiongSprite);
+                // Draws the eight upgrade bars from the stored levels.
+                shijian.Invoke(Date.shuxingAndjineng);
+                yingxiongOneBool = true;
+                return true;
+
+            case PanelKind.jineng:
+                if (jinengneBool)
+                {
+                    return false;
+                }
+                ShowPanel(19, UIManager._intance.jinengSprite);
+                jinengneBool = true;
+                return true;
+
+            case PanelKind.tujian:
+                if (tujianOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(6, UIManager._intance.tujianSprite);
+                Tujian();
+                tujianOneBool = true;
+                return true;
+
+            case PanelKind.juqing:
+                if (juqingOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(7, UIManager._intance.juqingSprite);
+                // One step forward and one back draws the chapter that is shown.
+                xingyou();
+                AdvanceStage();
+                juqingOneBool = true;
+                return true;
+
+            case PanelKind.CheckIn:
+                if (qiandaoOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(8, UIManager._intance.qiandaoSprite);
+                // A new day opens both daily claims again; "qiandao" holds the day of the last claim.
+                if (UiDataStore.GetInstance().loadUiData("qiandao").finish != DateTime.Now.DayOfYear)
+                {
+                    UiDataStore.GetInstance().WriteUiDate("qiandao3", csenum.finish, 0);
+                    UiDataStore.GetInstance().WriteUiDate("qiandao3", csenum.cishu, 0);
+                }
+                qiandaoOneBool = true;
+                return true;
+
+            case PanelKind.choujiang:
+                if (choujiangOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(10, UIManager._intance.choujiangSprite);
+                // A new day gives the free draws again: Onchoujiang2 offers them while
+                // "choujiang" holds today's day of the year.
+                if (UiDataStore.GetInstance().loadUiData("choujiang").finish != DateTime.Now.DayOfYear)
+                {
+                    UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.finish, DateTime.Now.DayOfYear);
+                    UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.cishu, 0);
+                    UiDataStore.GetInstance().WriteUiDate("choujiang2", csenum.cishu, 0);
+                }
+                choujiangOneBool = true;
+                return true;
+
+            case PanelKind.Battle:
+                if (zhanqianOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(9, UIManager._intance.zhanqianSprite);
+                zhanqianOneBool = true;
+                return true;
+
+            case PanelKind.Vip:
+                if (vipOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(13, UIManager._intance.vipSprite);
+                vipOneBool = true;
+                return true;
+
+            case PanelKind.Secondary:
+                if (erciOneBool)
+                {
+                    return false;
+                }
+                ShowPanel(14, UIManager._intance.erciSprite);
+                erciOneBool = true;
+                return true;
+
+            case PanelKind.tishi2:
+                if (tishi2OneBool)
+                {
+                    return false;
+                }
+                ShowPanel(17, UIManager._intance.tishi2Sprite);
+                tishi2OneBool = true;
+                return true;
 
             case PanelKind.load:
                 // The loading screen hides the hand; Loading shows it again.
-                if (!loadOneBool)
+                if (loadOneBool)
                 {
-                    UIManager._intance.Jiemian[11].SetActive(true);
-                    GetComponent<UISprite>().enabled = false;
-                    UIManager._intance.BeginLoad();
-                    loadOneBool = true;
+                    return false;
                 }
-                return;
+                UIManager._intance.Jiemian[11].SetActive(true);
+                GetComponent<UISprite>().enabled = false;
+                UIManager._intance.BeginLoad();
+                loadOneBool = true;
+                return true;
 
             default:
-                return;
+                return false;
         }
     }
 
     /// <summary>
-    /// First frame in a panel: shows it and puts the hand, visible, on its first button.
+    /// Shows a panel and puts the hand, visible, on its first button.
     /// </summary>
     void ShowPanel(int _jiemian, UISprite[] shuzu)
     {
@@ -653,19 +708,6 @@ public partial class ActivityRewardController : MonoBehaviour
     int TagIndex(string[] tags)
     {
         return Array.IndexOf(tags, currentButton.tag);
-    }
-
-    // Place of the current button in a panel's array: button i runs the panel's handler i+1.
-    int HandIndex(UISprite[] shuzu)
-    {
-        for (int i = 0; i < shuzu.Length; i++)
-        {
-            if (shuzu[i].gameObject == currentButton)
-            {
-                return i;
-            }
-        }
-        return -1;
     }
 
     // The shop's buttons of the tab shown: gift packs and items scroll in their own arrays.
