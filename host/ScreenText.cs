@@ -1,5 +1,6 @@
 // What the screen shows, as text: the panels that are up, the button under the cursor, and the label texts that
-// appeared or changed since the last print. Read from the scene's objects and the scripts' own fields.
+// appeared or changed since the last print (by path from the root, or from the UIManager object inside the menu).
+// Read from the scene's objects and the scripts' own fields.
 using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
@@ -8,13 +9,23 @@ using UnityEngine;
 public static class ScreenText
 {
     static Dictionary<string, string> shown = new Dictionary<string, string>();
+    static string panels = "";
 
-    public static void Reset() { shown.Clear(); }
+    public static void Reset() { shown.Clear(); panels = ""; }
+
+    /// <summary>Between the frames of a command: the panels, when they changed (so a long wait shows each screen).</summary>
+    public static void Watch()
+    {
+        string now = Panels();
+        if (now != panels) System.Console.WriteLine("frame " + Engine.FrameCount + " screen:" + now);
+        panels = now;
+    }
 
     public static string Describe()
     {
         var sb = new StringBuilder();
-        sb.Append("screen:").Append(Panels()).Append('\n');
+        panels = Panels();
+        sb.Append("screen:").Append(panels).Append('\n');
         string cursor = Cursor();
         if (cursor != null) sb.Append("cursor: ").Append(cursor).Append('\n');
         var now = new Dictionary<string, string>();
@@ -109,7 +120,7 @@ public static class ScreenText
         for (int i = 0; i < t.childCount; i++)
         {
             Transform child = t.GetChild(i);
-            Labels(child, path + "/" + child.name, into);
+            Labels(child, t.GetComponent<UIManager>() != null ? child.name : path + "/" + child.name, into);
         }
     }
 
