@@ -39,9 +39,9 @@ public static partial class BattleScene
         p.Rage = 0;
         p._type = player.PlayerState.one;
 
-        // The HUD is a root of its own: the managers' coroutines must outlive "UI Root/Camera", which
-        // is hidden when leaving for the menu. It stays inactive until its fields are wired.
-        GameObject ui = Go("TranscriptUIManager", null, 0, 0, false);
+        // The HUD is a root of its own: its coroutine must outlive "UI Root/Camera", which is hidden
+        // when leaving for the menu.
+        GameObject ui = Go("TranscriptUIManager");
         TranscriptUIManager m = ui.AddComponent<TranscriptUIManager>();
         m.playerGo = hero;
 
@@ -185,7 +185,6 @@ public static partial class BattleScene
         m.NpcDieHp = dieHp;
         m.skill4Go = skill4Go;
         m.skill5Go = skill5Go;
-        ui.SetActive(true);
     }
 
     static GameObject Go(string name, GameObject parent = null, float x = 0, float y = 0, bool active = true)

@@ -1,5 +1,6 @@
 // The battle's prefabs and assets, built in code as assets outside any scene: the map tiles with the
 // enemies they carry, projectiles, pickups, effects, and blank placeholders for the art the battle loads.
+using System.Collections.Generic;
 using Spine.Unity;
 using UnityEngine;
 
@@ -9,7 +10,7 @@ public static partial class BattleScene
     static GameObject godie, dieEffect1, dieEffect2, attackTx3, attackTx4, attackTx5, attackTx6, attackTx7;
     static GameObject dieCoin, dieZhandan, dieHp, shoulei, skill4Go, skill5Go, npc30Go, digit, lianjiLabel;
     static GameObject[] rageGos = new GameObject[6];
-    static System.Collections.Generic.Dictionary<int, GameObject> zidan = new System.Collections.Generic.Dictionary<int, GameObject>();
+    static Dictionary<int, GameObject> zidan = new Dictionary<int, GameObject>();
     static Sprite[] numbers = new Sprite[10];
     static Sprite[] lianjiSprites = new Sprite[1];
     static SkeletonDataAsset npcSkele, txSkele, tishiSkele, kapaiSkele, heroSkele;
