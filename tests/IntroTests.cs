@@ -1,0 +1,46 @@
+using UnityEngine;
+using Xunit;
+
+// I-1, I-2: the logo, the intro, and the start of the menu.
+public class IntroTests : GameTest
+{
+    // I-1, I-2: logo 2 s, the 20 s intro (no skip the first time), the events panel, dianying = 1;
+    // the next start with the same folder skips the intro on Return.
+    [Fact]
+    public void FirstStartPlaysLogoIntroThenEventsAndASecondStartSkipsTheIntro()
+    {
+        Run("wait 118");
+        Assert.Equal(" Logo bj", Screen);
+        Run("wait 3");
+        Assert.Contains("dianying", Screen);
+        Assert.DoesNotContain("Logo", Screen);
+        Run("Return", "wait 60");
+        Assert.Contains("dianying", Screen);
+        Assert.Equal(0, Saved("dianying"));
+
+        Run("wait 1200");
+        Assert.Equal(" PanelHuodong", Screen);
+        Assert.Equal(1, Saved("dianying"));
+        // The logo got no more frames: it would have shown the intro again.
+        Run("wait 10");
+        Assert.Equal(" PanelHuodong", Screen);
+
+        Play.Start(Data);
+        Run("wait 121", "Return", "wait 2");
+        Assert.Equal(" PanelHuodong", Screen);
+    }
+
+    // Progress made in one run is there in the next.
+    [Fact]
+    public void ASecondStartKeepsTheSavedValues()
+    {
+        ToEvents();
+        Run("RightArrow", "Return");
+        Assert.Equal("获得金币500个", Reward);
+
+        Play.Start(Data);
+        Run("wait 121", "Return", "wait 31", "Escape", "Return");
+        Assert.Equal("500", Coins);
+        Assert.Equal(1, Saved("1141"));
+    }
+}
