@@ -137,6 +137,10 @@ public class EventsTests : GameTest
         Assert.Equal(500, Saved("jinbi"));
         Assert.Equal(1, Saved("1151"));
         Assert.Equal("获得金币500个", Reward);
+        // The reward popup closes by itself.
+        Assert.True(Up(16));
+        Run("wait 90");
+        Assert.False(Up(16));
     }
 
     // M-6: the spend count reaches a reward.

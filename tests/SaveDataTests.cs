@@ -24,6 +24,21 @@ public class SaveDataTests : GameTest
         Assert.Equal(1234, UiDataStore.GetInstance().loadUiData("jinbi").finish);
     }
 
+    // finish and cishu are two fields of one line: writing one keeps the other, and both are read back.
+    [Fact]
+    public void FinishAndCishuAreKeptApart()
+    {
+        UiDataStore.GetInstance().WriteUiDate("juqing2", csenum.finish, 1);
+        UiDataStore.GetInstance().WriteUiDate("juqing2", csenum.cishu, 3);
+        Assert.Contains("25,juqing2,juqing2,1,-,3", File.ReadAllLines(Path.Combine(Data, "uidate.txt")));
+
+        UiDataStore._instance = null;
+        ResourceEntry e = UiDataStore.GetInstance().loadUiData("juqing2");
+        Assert.Equal(1, e.finish);
+        Assert.Equal(3, e.cishu);
+        Assert.Equal(0, UiDataStore.GetInstance().loadUiData("juqing3").cishu);
+    }
+
     [Fact]
     public void AnUnknownIdReadsAsZeroAndIsNotWritten()
     {
