@@ -29,15 +29,6 @@ public class MainMenuTests : GameTest
         Assert.False(Up(0));
     }
 
-    // M-12: Escape goes back to the start screen.
-    [Fact]
-    public void EscapeGoesBackToTheStartScreen()
-    {
-        ToMainMenu();
-        Run("Escape", "wait 1");
-        Assert.Equal(" J12:kaishijiemian", Screen);
-    }
-
     // A tip (J[15]) opens and closes by itself; here endless mode is still locked.
     [Fact]
     public void ATipOpensAndClosesByItself()

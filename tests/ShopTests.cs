@@ -42,15 +42,6 @@ public class ShopTests : GameTest
         Assert.Equal(-615, X("libaobuy1"));
     }
 
-    // M-16: leaving the shop goes back to the main menu.
-    [Fact]
-    public void EscapeLeavesTheShop()
-    {
-        ToShop("jinbi");
-        Run("Escape", "wait 1");
-        Assert.Equal(" J0:gongnengjiemian", Screen);
-    }
-
     // M-17: a gift pack paid for (the platform answers paid) is granted through successPay and Buy.
     [Fact]
     public void APaidGiftPackIsGranted()

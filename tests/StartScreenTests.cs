@@ -47,6 +47,8 @@ public class StartScreenTests : GameTest
         Assert.True(Tools.Getinstance().BoolAudio);
         Assert.Equal("忍着怪兽 uibg", Music.clip.name);
         Assert.Equal("5", SoundButton);
+        Run("Return");
+        Assert.Null(Music.clip);
     }
 
     // M-11: Escape asks before leaving; no goes back, yes ends the program.
