@@ -61,7 +61,7 @@ public static class MenuScene
         GameObject cam = Go("Camera", uiRoot, 0, 0, "MainCamera");
         cam.AddComponent<Camera>();
         GameObject root = Go("Root", uiRoot);
-        root.AddComponent<AudioSource>();
+        root.AddComponent<AudioSource>().clip = Resources.Load("Audio/忍着怪兽 uibg") as AudioClip;
         test.MenuPanel = root;
         Go("SbyPort", uiRoot).AddComponent<SbyPort>();
 

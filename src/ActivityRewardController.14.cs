@@ -164,10 +164,10 @@ public partial class ActivityRewardController : MonoBehaviour
                 }
                 else
                 {
-                    // Keeps the countdown just above zero so that creeping continues on later
-                    // frames. Each frame subtracts deltaTime again, which sends it back through
-                    // this branch.
-                    floatchoujiangTime += 0.1f;
+                    // Keeps the countdown at zero so that creeping continues on later frames.
+                    // The next frame subtracts deltaTime again, which sends it back through this
+                    // branch.
+                    floatchoujiangTime = 0;
                     // The fixed creep speed is 2 degrees per frame, less than the 10-degree stop
                     // window, so the window cannot be skipped.
                     floatchoujiang2 = 2;

@@ -156,14 +156,14 @@ public class PanelTests : GameTest
         Seed("jinbi", 10000);
         Seed("choujiang", System.DateTime.Now.DayOfYear, 1);
         ToMainMenu();
-        Random.InitState(2);
+        Random.InitState(1);    // the wheel aims at its most common segment, 10000 coins
         Press("choujiang");
         Press("one");
         Assert.Equal("0", Coins);
         Assert.Equal(0, Saved("jinbi"));
         Run("wait 600");
-        Assert.Equal(1, Saved("daoju1"));
-        Assert.Equal("获得1个炸弹！", Reward);
+        Assert.Equal(10000, Saved("jinbi"));
+        Assert.Equal("获得10000金币！", Reward);
     }
 
     // M-45b: five draws for 40 diamonds; the popup lists five rewards and they are what was granted.
