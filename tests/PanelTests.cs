@@ -148,8 +148,7 @@ public class PanelTests : GameTest
         Assert.Equal(coins, Saved("jinbi"));
     }
 
-    // M-45a: a paid draw takes 10000 coins at once, and the wheel pays where it stops. The draw is seeded to
-    // stop on one bomb: a wheel aimed at 10° keeps turning at a steady 60 frames a second.
+    // M-45a: a paid draw takes 10000 coins at once, and the wheel pays where it stops.
     [Fact]
     public void APaidDrawTakesTenThousandCoins()
     {
