@@ -102,14 +102,15 @@ public class BattleRulesTests : BattleTest
         Assert.False(Hud.shengliGo.activeSelf);
     }
 
-    // One bounce on the first flying enemy: its hit points before and after.
+    // One bounce on the first flying enemy: its hit points before and after (watched frame by frame:
+    // a bounce on two enemies at once strikes them in turn).
     (int before, int after) OneBounce(int level, int attackUpgrade)
     {
         StartBattle(level, ("shuxing1", attackUpgrade));
-        Launch();
         GameObject enemy = Enemies().First(e => e.GetComponent<NpcEnemy>() != null);
         int before = HitPoints(enemy);
-        Chase(() => enemy, () => enemy == null || HitPoints(enemy) < before);
+        Launch();
+        for (int i = 0; i < 3000 && enemy != null && HitPoints(enemy) == before; i++) SteerTo(enemy.transform.position.x, 1);
         return (before, enemy == null ? 0 : HitPoints(enemy));
     }
 
@@ -170,7 +171,9 @@ public class BattleRulesTests : BattleTest
         Run("Return");
         WaitFor(() => Shown("shoulei(Clone)"), 120);
         Run("Return");      // cooling down: no second bomb
-        WaitFor(() => !Shown("shoulei(Clone)"), 300);
+        for (int i = 0; i < 100 && Shown("shoulei(Clone)"); i++)
+            SteerTo(first.transform.position.x > 0 ? -5 : 5);      // the hero keeps away from it
+        Assert.False(Shown("shoulei(Clone)"));
         Assert.Equal(hp - 3, HitPoints(first));
         Assert.Equal(1, Finish("daoju1"));
     }

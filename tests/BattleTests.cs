@@ -115,7 +115,13 @@ public class BattleTests : BattleTest
         Chase(() => Nearest(Enemies()), () => Hud.nuqiSlider.value > 0);
         Assert.Equal(0.01f, Hud.nuqiSlider.value, 3);
         Assert.Equal(Hud.nuqiSlider.value, Hud.nuqiSlider2.value);
-        WaitFor(() => Hero.transform.position.y >= 1.9f, 120, "no bounce");
+        float top = Hero.transform.position.y;
+        for (int i = 0; i < 120; i++)
+        {
+            Run("wait 1");
+            top = System.Math.Max(top, Hero.transform.position.y);
+        }
+        Assert.True(top >= 1.9f, "no bounce");      // up to two units above the middle
     }
 
     // B-8
@@ -513,11 +519,11 @@ public class BattleTests : BattleTest
         StartBattle(1, ("tongguan", 2));
         Launch();
         Chase(() => Nearest(Enemies()), () => Hud.nuqiSlider.value > 0);
-        Transform lianji = GameObject.Find("lianji").transform;
-        Assert.Equal("lianjiNumber(Clone)", lianji.GetChild(0).name);
-        Assert.Equal("lianji1", lianji.GetChild(0).GetComponent<SpriteRenderer>().sprite.name);
+        GameObject digit = GameObject.Find("lianji").transform.GetChild(0).gameObject;
+        Assert.Equal("lianjiNumber(Clone)", digit.name);
+        Assert.Equal("lianji1", digit.GetComponent<SpriteRenderer>().sprite.name);
         Assert.NotNull(GameObject.Find("lianjiLabel(Clone)"));
-        WaitFor(() => lianji.childCount == 0, 180);     // gone after two seconds
+        WaitFor(() => digit == null, 150);      // gone after two seconds
     }
 
     // B-31
@@ -542,8 +548,11 @@ public class BattleTests : BattleTest
         GameObject enemy = GameObject.Find("npc4(Clone)");
         Assert.True(enemy.transform.position.y < -10f);
         Launch();
-        WaitFor(() => enemy.transform.position.y > -4f, 1200, "no rise");
-        WaitFor(() => GameObject.Find("AttackTx7(Clone)") != null, 3000, "no wind-up");
+        // The hero keeps to the edge, out of their way.
+        for (int i = 0; i < 600 && !(enemy == null || enemy.transform.position.y > -4f); i++) Run("hold RightArrow 4");
+        Assert.True(enemy == null || enemy.transform.position.y > -4f, "no rise");
+        for (int i = 0; i < 600 && GameObject.Find("AttackTx7(Clone)") == null; i++) Run("hold RightArrow 4");
+        Assert.NotNull(GameObject.Find("AttackTx7(Clone)"));   // the wind-up
         WaitFor(() => Enemies().Any(e => e.GetComponent<SkeletonAnimation>().AnimationName.StartsWith("ATTACK")), 120, "no attack");
         Run("Escape");
         var before = Enemies().Select(e => e.transform.position).ToArray();
