@@ -28,6 +28,7 @@ public abstract class BattleTest : GameTest
     protected static string Hp { get { return Hud.HpLabel.text; } }
     protected static string Coins { get { return Hud.CoinLabel.text; } }
     protected static int Metres { get { return int.Parse(Hud.miLabel2.text); } }
+    /// <summary>The button under the cursor, as the printout names it (after one more frame).</summary>
     protected static string Cursor { get { string s = Run("wait 1"); int i = s.IndexOf("cursor: "); return i < 0 ? null : s.Substring(i + 8).Split('\n')[0]; } }
 
     /// <summary>Seeds the save (intro seen, then the given values) and starts the program up to the main menu.</summary>

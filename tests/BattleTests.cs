@@ -438,7 +438,7 @@ public class BattleTests : BattleTest
         FallToDeath();
         Assert.Equal("Hand Three on fuhuo1", Cursor);
         Assert.Equal("14", Label("TranscriptUIManager/fuhuo/daojishi"));
-        Assert.Equal("上升" + Metres + "米", Label("TranscriptUIManager/shibai/shibaiLabe") ?? Hud.shibaiLabe.text);
+        Assert.Equal("上升" + Metres + "米", Hud.shibaiLabe.text);
         Assert.Equal(1000 + int.Parse(Coins), Finish("jinbi"));
         Run("Return");
         Assert.Equal("是否复活？", Label("TranscriptUIManager/buy/Panel/Label"));
