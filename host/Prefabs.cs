@@ -108,6 +108,17 @@ public static partial class BattleScene
             ("Npc1", 31, "npc31", 2f, -6f), ("ChaserNpc", 37, "npc37", -2f, -6f), ("Npc2", 33, "npc33", -7f, -2f) },
     };
 
+    // The enemies the kill-goal levels of each map count (level: goal): kind, id, name, how many the
+    // map carries in all, so that every goal can be met. They wait further down and rise in turn.
+    static readonly (string kind, int id, string name, int count)[][] Goals =
+    {
+        new[] { ("NpcEnemy", 1, "npc1(Clone)", 10), ("NpcEnemy", 4, "npc4(Clone)", 8), ("NpcEnemy", 7, "npc7(Clone)", 5) },
+        new[] { ("NpcEnemy", 8, "npc8(Clone)", 15), ("PatrolNpc", 14, "npc14(Clone)", 4) },
+        new[] { ("NpcEnemy", 15, "npc15(Clone)", 30), ("RoamerNpc", 22, "npc22(Clone)", 30) },
+        new[] { ("NpcEnemy", 21, "npc21(Clone)", 30), ("WanderingEnemy", 30, "npc30", 4) },
+        new[] { ("NpcEnemy", 32, "npc32(Clone)", 5) },
+    };
+
     /// <summary>Map prefab m: the background tiles (7.2 tall, three per layer) and the enemies it carries.</summary>
     static GameObject Map(int m)
     {
@@ -119,11 +130,25 @@ public static partial class BattleScene
                 tile.AddComponent<MapMove>();
                 if (layer == "map1" && i == 0) Go("di", tile);
             }
+        float y = -30f;
         foreach (var e in Enemies[m])
         {
             GameObject go = Go(e.name, map, e.x, e.y);
             go.tag = "GameController";
             Enemy(go, e.kind, e.id);
+            y = System.Math.Min(y, e.y);
+        }
+        foreach (var g in Goals[m])
+        {
+            int have = 0;
+            foreach (var e in Enemies[m]) if (e.name == g.name) have++;
+            for (int i = have; i < g.count; i++)
+            {
+                y -= 2.5f;
+                GameObject go = Go(g.name, map, i % 2 == 0 ? -3f : 3f, y);
+                go.tag = "GameController";
+                Enemy(go, g.kind, g.id);
+            }
         }
         return map;
     }

@@ -89,17 +89,25 @@ public class BattleRulesTests : BattleTest
     }
 
     [Fact]
-    public void TheKillGoalOfLevelFiveCountsOnlyItsOwnEnemy()
+    public void TheKillGoalOfLevelFiveCountsOnlyItsOwnEnemyAndWinsAtTen()
     {
         StartBattle(5);
         Assert.Equal("消灭10只怪物即可快速通关！\n\n0/10", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
         Launch();
-        int enemies = Enemies().Length;
-        Chase(() => Nearest(Targets()), () => GameObject.Find("npc1(Clone)") == null);
+        int enemies = Enemies().Length, npc1 = Npc1Count();
+        Chase(() => Nearest(Targets()), () => Npc1Count() <= npc1 - 2);
         Run("wait 5");
-        Assert.True(enemies - Enemies().Length > 2);    // others fell too
-        Assert.Equal("消灭10只怪物即可快速通关！\n\n2/10", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
+        int killed = npc1 - Npc1Count();
+        Assert.True(enemies - Enemies().Length > killed);    // others fell too
+        Assert.Equal("消灭10只怪物即可快速通关！\n\n" + killed + "/10", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
         Assert.False(Hud.shengliGo.activeSelf);
+        Chase(() => Nearest(Targets()), () => Hud.shengliGo.activeSelf, 20000);    // the tenth npc1 wins
+        Assert.Equal("消灭10只怪物即可快速通关！\n\n10/10", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
+    }
+
+    static int Npc1Count()
+    {
+        return Enemies().Count(e => e.name == "npc1(Clone)");
     }
 
     // One bounce on the first flying enemy: its hit points before and after (watched frame by frame:

@@ -283,7 +283,7 @@ public class BattleTests : BattleTest
         Run("Return");
         Run("wait 600");
         Assert.Equal("120秒内通关！\n\n10/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shengliGo.activeSelf, 7000);
+        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shengliGo.activeSelf, 9000);
         if (Hud.ReviveGo.activeSelf)
         {
             Run("Return");      // the free revive
