@@ -73,7 +73,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭8只怪物即可快速通关！\n\n" + a + "/8";
 		}
 		if(Tools.Getinstance().IntLeve == 8){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n0/5";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n" + a + "/5";
 		}
 		if(Tools.Getinstance().IntLeve == 11){
 			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭15只怪物即可快速通关！\n\n" + a + "/15";

@@ -539,8 +539,7 @@ public class player : MonoBehaviour
 				float num = 0;
 				// Held keys or buttons speed up sideways motion in steps: 5 units/s at first, 20
 				// after 0.5 s, 30 after 1.5 s. Left is checked after right, so holding both moves
-				// left; the else branch of each side resets the shared timers, so the step-up only
-				// happens with a single direction held.
+				// left; the shared timers are reset once neither side is held.
 				if (!BoolClick) {
 						if (Input.GetKey (KeyCode.RightArrow)) {
 								num = 5;
@@ -559,8 +558,10 @@ public class player : MonoBehaviour
 										boolATTACk = true;
 										boolATTACk2 = false;
 								}
-								speedxTime = 0.5f;
-								speedxTime2 = 1.5f;
+								if (!Input.GetKey (KeyCode.LeftArrow)) {
+										speedxTime = 0.5f;
+										speedxTime2 = 1.5f;
+								}
 						}
 						if (Input.GetKey (KeyCode.LeftArrow)) {//同样的步骤
 								num = -5;
@@ -579,8 +580,10 @@ public class player : MonoBehaviour
 										boolATTACk = true;
 										boolATTACk3 = false;
 								}
-								speedxTime = 0.5f;
-								speedxTime2 = 1.5f;
+								if (!Input.GetKey (KeyCode.RightArrow)) {
+										speedxTime = 0.5f;
+										speedxTime2 = 1.5f;
+								}
 						}
 						if (Input.GetKeyUp (KeyCode.RightArrow)) {
 								enumZuoyou = FacingDirection.attackyou;

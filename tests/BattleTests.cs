@@ -101,8 +101,8 @@ public class BattleTests : BattleTest
         Run("hold RightArrow 150");
         Assert.Equal(5f, Hero.transform.position.x, 3);     // held at the edge
         Assert.Equal(-1f, Hero.transform.localScale.x);     // hero 1 is mirrored to face right
-        Run("hold LeftArrow 30");
-        Assert.InRange(5f - Hero.transform.position.x, 1.5f, 2.6f);     // 5 units/s
+        Run("hold LeftArrow 45");
+        Assert.InRange(5f - Hero.transform.position.x, 6f, 8.5f);       // 5 units/s for 0.5 s, then 20
         Assert.Equal(1f, Hero.transform.localScale.x);
     }
 
@@ -277,21 +277,22 @@ public class BattleTests : BattleTest
 
     // B-19
     [Fact]
-    public void ATimeLimitLevelCountsTheSecondsAndEndsAtTheLimit()
+    public void ATimeLimitLevelCountsTheSecondsAndIsLostAtTheLimit()
     {
         StartBattle(14, ("player", 6), ("shuxing2", 9));
         Run("Return");
         Run("wait 600");
         Assert.Equal("120秒内通关！\n\n10/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shengliGo.activeSelf, 9000);
+        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shibaiGo.activeSelf, 9000);
         if (Hud.ReviveGo.activeSelf)
         {
             Run("Return");      // the free revive
             Run("LeftArrow");
             Run("Return");
         }
-        WaitFor(() => Hud.shengliGo.activeSelf, 7000);
+        WaitFor(() => Hud.shibaiGo.activeSelf, 7000);
         Assert.Equal("120秒内通关！\n\n120/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
+        Assert.False(Hud.shengliGo.activeSelf);
         Assert.True(Metres < 800);
     }
 
