@@ -39,16 +39,9 @@ public class PanelTests : GameTest
         Assert.Equal("libaojiemianbuy", Cursor);
         Run("Return");
         Assert.Equal("是否花费15元购买至尊道具礼包？", Text("ercijiemian/Label"));
-        AndroidJavaObject.TestPaysAnswerPaid = true;
-        try
-        {
-            Press("queding");
-            Run("wait 40");
-        }
-        finally
-        {
-            AndroidJavaObject.TestPaysAnswerPaid = false;
-        }
+        AndroidJavaObject.TestPaysAnswerPaid = true;     // set back after each test
+        Press("queding");
+        Run("wait 40");
         Assert.Equal(15, Saved("daoju1"));
         Assert.Equal(5, Saved("daoju4"));
         Assert.Equal("获得炸弹15个，巨力祝福5个，冲刺祝福5个，点金祝福5个。", Reward);
@@ -210,16 +203,9 @@ public class PanelTests : GameTest
         Press("vip");
         Press("buy");
         Assert.Equal("是否花费15元成为VIP？", Text("ercijiemian/Label"));
-        AndroidJavaObject.TestPaysAnswerPaid = true;
-        try
-        {
-            Press("queding");
-            Run("wait 40");
-        }
-        finally
-        {
-            AndroidJavaObject.TestPaysAnswerPaid = false;
-        }
+        AndroidJavaObject.TestPaysAnswerPaid = true;     // set back after each test
+        Press("queding");
+        Run("wait 40");
         Assert.Equal(1, Saved("vip"));
         Assert.Equal("恭喜成为VIP！", Reward);
         Assert.True(Up(13));

@@ -50,17 +50,10 @@ public class ShopTests : GameTest
         Press("libaobuy1");
         Assert.True(Up(14));
         Assert.Equal("是否花费20元购买辉煌英雄礼包？", Text("ercijiemian/Label"));
-        AndroidJavaObject.TestPaysAnswerPaid = true;
-        try
-        {
-            Press("queding");
-            Assert.Contains("quan", Screen);
-            Run("wait 40");
-        }
-        finally
-        {
-            AndroidJavaObject.TestPaysAnswerPaid = false;
-        }
+        AndroidJavaObject.TestPaysAnswerPaid = true;     // set back after each test
+        Press("queding");
+        Assert.Contains("quan", Screen);
+        Run("wait 40");
         Assert.DoesNotContain("quan", Screen);
         Assert.Equal(1, Saved("player5"));
         Assert.Equal(50000, Saved("jinbi"));
