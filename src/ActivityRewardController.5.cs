@@ -538,9 +538,8 @@ public partial class ActivityRewardController : MonoBehaviour
             {
                 _choujiangtype = choujiangtype.inui;
                 // VIP players get a second free draw: choujiang2.cishu counts VIP free draws, and
-                // only when it reaches 2 is choujiang.cishu set to 1. choujiang2 is never reset
-                // here, so after the first two VIP draws on any day the counter is already at 2 or
-                // more and each later free day gives one draw.
+                // only when it reaches 2 is choujiang.cishu set to 1. The lottery panel clears
+                // choujiang2 on a new day, so a VIP gets two free draws each day.
                 if (UiDataStore.GetInstance().loadUiData("vip").finish == 1)//当是VIP时，可多次免费抽奖
                 {
                     UiDataStore.GetInstance().WriteUiDate("choujiang2", csenum.cishu, UiDataStore.GetInstance().loadUiData("choujiang2").cishu + 1);

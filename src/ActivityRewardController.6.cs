@@ -541,7 +541,10 @@ public partial class ActivityRewardController : MonoBehaviour {
 			_type = PanelKind.jineng;
 			break;
 
-		case ercitype2.huodong: _type = PanelKind.huodong; break;
+		case ercitype2.huodong:
+			_type = PanelKind.huodong;
+			break;
+
 		default:     break;
 
 		}

@@ -248,7 +248,10 @@ public partial class ActivityRewardController : MonoBehaviour
                 //技能
                 _type = PanelKind.jineng;
                 break;
-            case ercitype2.huodong: _type = PanelKind.huodong; break;
+            case ercitype2.huodong:
+                //活动
+                _type = PanelKind.huodong;
+                break;
             default:
                 break;
         }

@@ -44,10 +44,6 @@ public class Tools
 	/// </summary>
 	public int LeveHp(int leve)
 	{
-		if (leve < 1)
-		{
-			return 1;
-		}
 		return 1 + (leve - 1) / 4;
 	}
 }

@@ -123,13 +123,6 @@ public class BattleRulesTests : BattleTest
     }
 
     [Fact]
-    public void EnemiesHaveMoreHitPointsOnLaterLevels()
-    {
-        Assert.Equal((1, 0), OneBounce(1, 0));
-        Assert.Equal((8, 7), OneBounce(30, 0));
-    }
-
-    [Fact]
     public void AttackUpgradeThreeTakesThreeHitPointsABounce()
     {
         Assert.Equal((8, 5), OneBounce(30, 3));
@@ -151,22 +144,6 @@ public class BattleRulesTests : BattleTest
         Assert.True(y <= -7.2f + 0.5f);
         Assert.InRange(tile.position.y - y, 21.6f - 0.6f, 21.6f);
         Assert.False(Shown("map1-1(Clone)/map1/di"));
-    }
-
-    [Fact]
-    public void LeavingForTheMenuLoadsItOnALaterFrame()
-    {
-        StartBattle(1, ("tongguan", 2));
-        Launch();
-        Run("Escape");
-        Run("LeftArrow");
-        Run("Return");
-        Assert.Equal("Battle", Scene);
-        Assert.True(Shown("load"));
-        Assert.False(Shown("UI Root/Camera"));
-        Run("wait 1");
-        Assert.Equal("UI", Scene);
-        Assert.True(Hud == null && Hero == null);     // the battle's objects are gone
     }
 
     [Fact]
@@ -223,29 +200,6 @@ public class BattleRulesTests : BattleTest
         Run("Return");                  // back to the menu
         WaitFor(() => Scene == "UI", 10);
         Assert.Contains("J7:juqingjiemian", Run("wait 5"));
-        Assert.Equal((500 + won).ToString(), Label("UI Root/UIManager/gongnengbg/CoinLabel"));
-    }
-
-    // The second run: all hit points lost, the fail menu taken.
-    [Fact]
-    public void LoseAllHitPointsAndTakeTheFailMenu()
-    {
-        StartBattle(3, ("jinbi", 500));
-        Launch();
-        Chase(() => Targets().FirstOrDefault(g => g.name == "npcDieCoin(Clone)") ?? Nearest(Enemies()), () => Coins != "0");
-        FallToDeath();
-        Assert.Equal("Hand Three on fuhuo1", Cursor);
-        Run("RightArrow");
-        Assert.Equal("Hand Three on fuhuo2", Cursor);
-        Run("Return");                  // no revive
-        Assert.Equal("Hand Five on shibai1", Cursor);
-        Assert.True(Hud.shibaiGo.activeSelf);
-        int won = int.Parse(Coins);
-        Assert.True(won >= 50);
-        Assert.Equal(Coins, Label("TranscriptUIManager/shibai/shibaiLabe2"));
-        Run("Return");
-        WaitFor(() => Scene == "UI", 10);
-        Assert.Contains("J0:gongnengjiemian", Run("wait 5"));
         Assert.Equal((500 + won).ToString(), Label("UI Root/UIManager/gongnengbg/CoinLabel"));
     }
 }

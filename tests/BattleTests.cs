@@ -463,6 +463,7 @@ public class BattleTests : BattleTest
         Run("Escape");
         Assert.Contains("shibai", Run("wait 1"));
         Assert.Equal("Hand Five on shibai1", Cursor);
+        Assert.Equal(Coins, Label("TranscriptUIManager/shibai/shibaiLabe2"));
         Run("Escape");      // no way back from here
         Assert.Equal("Hand Five on shibai1", Cursor);
         Run("Return");

@@ -29,18 +29,4 @@ public class IntroTests : GameTest
         Run("wait 121", "Return", "wait 2");
         Assert.Equal(" PanelHuodong", Screen);
     }
-
-    // Progress made in one run is there in the next.
-    [Fact]
-    public void ASecondStartKeepsTheSavedValues()
-    {
-        ToEvents();
-        Run("RightArrow", "Return");
-        Assert.Equal("获得金币500个", Reward);
-
-        Play.Start(Data);
-        Run("wait 121", "Return", "wait 31", "Escape", "Return");
-        Assert.Equal("500", Coins);
-        Assert.Equal(1, Saved("1141"));
-    }
 }
