@@ -218,21 +218,3 @@ public static partial class BattleScene
         return go;
     }
 }
-
-/// <summary>
-/// The rage effect's own part (RageGos[hero-1]): the game's scripts leave the hero in state five
-/// while it plays, so when its time is up it hands the hero back to play and removes itself.
-/// </summary>
-public class RageGo : MonoBehaviour
-{
-    public float time = 2f;
-
-    void Update()
-    {
-        if (TranscriptUIManager._instance.Ended) return;
-        time -= Time.deltaTime;
-        if (time > 0) return;
-        player._instance._type = player.PlayerState.two;
-        Destroy(gameObject);
-    }
-}
