@@ -229,7 +229,13 @@ public class BattleTests : BattleTest
     {
         StartBattle(39, ("player", 6), ("shuxing2", 9));     // enemies of 10 hit points, a sturdy hero
         Launch();
-        Chase(() => Nearest(Targets()), () => Shown("nuqi6(Clone)"), 30000);
+        Chase(() => Nearest(Targets()), () => Hud.BoolnuqiTishi2, 30000);
+        // The enemies well inside the screen (the camera shows y -5..5), before the hint plays.
+        var hit = Enemies().Where(g => Mathf.Abs(g.transform.position.y) < 4).ToDictionary(g => g, HitPoints);
+        Assert.NotEmpty(hit);
+        WaitFor(() => Shown("nuqi6(Clone)"), 200);
+        Assert.True(Shown("nuqi6(Clone)/Goplayer2_6(Clone)"));
+        Assert.All(hit, e => Assert.True(e.Key == null || HitPoints(e.Key) < e.Value, e.Key + " was not struck"));
         Assert.Equal(0f, Hud.nuqiSlider.value);
         Assert.Equal(1, Cishu("chengjiu10"));
         WaitFor(() => !Shown("nuqi6(Clone)"), 200);
