@@ -504,6 +504,11 @@ public partial class ActivityRewardController : MonoBehaviour
             UIManager._intance.Jiemian[0].transform.Find("xunbao/Label").GetComponent<UILabel>().text =
                 UiDataStore.GetInstance().loadUiData("xunbaocishu2").finish + "/" + 3;
         }
+        // The blessings bought for this run, in the shop's order: 巨力, 冲刺, 点金, 炼金.
+        Tools.Getinstance().attack2 = UiDataStore.GetInstance().loadUiData("zhufu1").finish == 1;
+        Tools.Getinstance().mi2 = UiDataStore.GetInstance().loadUiData("zhufu2").finish == 1;
+        Tools.Getinstance().coin2 = UiDataStore.GetInstance().loadUiData("zhufu3").finish == 1;
+        Tools.Getinstance().lianjin = UiDataStore.GetInstance().loadUiData("zhufu4").finish == 1;
         // UIjiemian = 1 is set before switching to the load panel so the loading step can read it.
         Tools.Getinstance().UIjiemian = 1;
         UIManager._intance.Jiemian[9].SetActive(false);

@@ -81,10 +81,12 @@ public class StoryTests : GameTest
         Assert.Equal(0, Saved("jinbi"));
     }
 
-    // M-47, M-56: start: the loading screen, then the battle scene of level 1.
+    // M-47, M-56: start: the loading screen, then the battle scene of level 1, with the blessings bought.
     [Fact]
     public void StartingLevelOneReachesTheBattle()
     {
+        Seed("zhufu2", 1);
+        Seed("zhufu4", 1);
         ToPreBattle();
         Press("kaishi");
         Assert.True(Up(11));
@@ -93,6 +95,8 @@ public class StoryTests : GameTest
         Assert.Equal("Battle", SceneManager.GetActiveScene().name);
         Assert.NotNull(TranscriptUIManager._instance);
         Assert.Equal(1, Tools.Getinstance().IntLeve);
+        Tools t = Tools.Getinstance();
+        Assert.Equal((false, true, false, true), (t.attack2, t.mi2, t.coin2, t.lianjin));
     }
 
     // M-46: a blessing costs 10 diamonds; without them the shop is offered, and leaving it comes back here.
