@@ -4,13 +4,12 @@ public partial class ActivityRewardController : MonoBehaviour
 {
 	/// <summary>
 	/// Opens the star chest for the chapter chosen by _juqingtype. The chapter must have at least
-	/// 24 stars, the chest counter must be on this chapter, and the star label must reach the
-	/// chapter's threshold. If any check fails, a message explains why.
+	/// 24 stars and the chest counter must be on this chapter; the chest pays the chapter's own
+	/// tier. If any check fails, a message explains why.
 	/// </summary>
 	public void Onjuqing10(){
-		// Threshold for the star label. It stays 24 unless the chapter's own stars reach 24, then
-		// becomes 24 times the chapter number. For example, the fourth chapter with 24 or more
-		// stars gives 96.
+		// The chapter's chest tier: 24 times the chapter number once the chapter's own stars reach
+		// 24, else 24. For example, the fourth chapter with 24 or more stars gives 96.
 		int kaixiangtodate = 24;
 		int IntJindu = 0;
 		int IntJinduDate = 0;
@@ -82,11 +81,10 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 		}
 
-		// int.Parse throws if the label text is not a plain integer. The reward tier is chosen
-		// from the label value, not from _juqingtype. For example, a label of 100 with the
-		// threshold met pays the 96 tier.
-		if(int.Parse(UIManager._intance.Jiemian[7].transform.Find("baoxiang/Label").GetComponent<UILabel>().text)>=kaixiangtodate && IntJindu == 1){
-			if(int.Parse(UIManager._intance.Jiemian[7].transform.Find("baoxiang/Label").GetComponent<UILabel>().text)>= 120){
+		// The chest opens with the chapter's 24 stars, after the chest of the chapter before, and
+		// pays the chapter's own tier. For example, the fourth chapter pays the 96 tier.
+		if(IntJinduDate>=24 && IntJindu == 1){
+			if(kaixiangtodate>= 120){
 				// Coins are credited before the popup is filled in and the chest counter is
 				// written.
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+50000);
@@ -102,7 +100,7 @@ public partial class ActivityRewardController : MonoBehaviour
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,5);
 				// Notifies listeners to refresh all shown data after the coin and chest writes.
 				shijian.Invoke(Date.All);
-			}else if(int.Parse(UIManager._intance.Jiemian[7].transform.Find("baoxiang/Label").GetComponent<UILabel>().text)>= 96){
+			}else if(kaixiangtodate>= 96){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+40000);
 				UIManager._intance.Jiemian[16].SetActive(true);
 				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
@@ -114,7 +112,7 @@ public partial class ActivityRewardController : MonoBehaviour
 				// Counter goes to 4, which unlocks only the fifth chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,4);
 				shijian.Invoke(Date.All);
-			}else if(int.Parse(UIManager._intance.Jiemian[7].transform.Find("baoxiang/Label").GetComponent<UILabel>().text)>= 72){
+			}else if(kaixiangtodate>= 72){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+30000);
 				UIManager._intance.Jiemian[16].SetActive(true);
 				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
@@ -126,7 +124,7 @@ public partial class ActivityRewardController : MonoBehaviour
 				// Counter goes to 3, which unlocks only the fourth chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,3);
 				shijian.Invoke(Date.All);
-			}else if(int.Parse(UIManager._intance.Jiemian[7].transform.Find("baoxiang/Label").GetComponent<UILabel>().text)>= 48){
+			}else if(kaixiangtodate>= 48){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 				UIManager._intance.Jiemian[16].SetActive(true);
 				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();

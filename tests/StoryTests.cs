@@ -54,11 +54,11 @@ public class StoryTests : GameTest
         Assert.Equal(1, Tools.Getinstance().IntLeve);
     }
 
-    // M-40: the chapter chest opens with 24 stars, once.
+    // M-40: the chapter chest opens with 24 stars, once; the next chapter's chest pays its own tier.
     [Fact]
     public void TheChapterChestOpensOnceWithAllStars()
     {
-        for (int i = 1; i <= 8; i++) Seed("juqing" + i, 1, 3);
+        for (int i = 1; i <= 16; i++) Seed("juqing" + i, 1, 3);
         ToStory();
         Assert.Equal("24", Text("juqingjiemian/baoxiang/Label"));
         Assert.Equal("bxk", J(7).Find("baoxiang").GetComponent<UISprite>().spriteName);
@@ -69,6 +69,13 @@ public class StoryTests : GameTest
         Run("wait 60", "Return");
         Assert.Equal("已领取奖励！", Tip);
         Assert.Equal(10000, Saved("jinbi"));
+        MoveTo("guan8");
+        Run("RightArrow");
+        Assert.Equal("2-1", Text("juqingjiemian/guan/guan1/Label"));
+        Press("baoxiang");
+        Assert.Equal("获得金币2万。", Reward);
+        Assert.Equal(30000, Saved("jinbi"));
+        Assert.Equal(2, Saved("baoxiang"));
     }
 
     // M-40: without all stars the chest stays shut.
