@@ -451,16 +451,15 @@ public partial class ActivityRewardController : MonoBehaviour
 
     /// <summary>
     /// Pages the shop list one slot left. Items move only when the cursor sits on the left edge: x
-    /// below -364 and y strictly between -253 and -233. The edge test uses the cursor's old
-    /// position, which is why it runs before the final move.
+    /// below -364 and y strictly between -253 and -233. It runs before the hand moves, so the
+    /// edge test reads the button the hand is on.
     /// </summary>
     public void OnChongzhiLizuo()
     {
         switch (_gongnengtype)
         {
             case gongnengtype.libao:
-                // The bounds are checked one at a time. A cursor anywhere else only moves to the
-                // clicked button at the end.
+                // The bounds are checked one at a time. A cursor anywhere else scrolls nothing.
                 if (transform.localPosition.x < -364)
                 {
                     if ((transform.localPosition.y > -253))
@@ -536,9 +535,6 @@ public partial class ActivityRewardController : MonoBehaviour
                 break;
 
         }
-        // The cursor is moved to the clicked button only after any scrolling. Moving it first
-        // would make the edge test read the new position.
-        transform.localPosition = currentButton.transform.localPosition;
 
     }
     /// <summary>

@@ -109,13 +109,14 @@ public partial class ActivityRewardController : MonoBehaviour
                 if (Input.GetKeyUp(KeyCode.LeftArrow))
                 {
                     // The row scrolls at its left edge, then the hand follows.
-                    currentButton = handLeftMove(ChongzhiShuzu(), 50);
                     OnChongzhiLizuo();
+                    currentButton = handLeftMove(ChongzhiShuzu(), 50);
+                    transform.localPosition = currentButton.transform.localPosition;
                 }
                 else if (Input.GetKeyUp(KeyCode.RightArrow))
                 {
-                    currentButton = handRigthMove(ChongzhiShuzu(), 50);
                     OnChongzhiLiyou();
+                    currentButton = handRigthMove(ChongzhiShuzu(), 50);
                     transform.localPosition = currentButton.transform.localPosition;
                 }
                 else

@@ -29,9 +29,9 @@ public class ShopTests : GameTest
         Assert.Equal("5", GameObject.Find("jinbiType").GetComponent<UISprite>().spriteName);
     }
 
-    // M-15: at the right edge the gift-pack row scrolls and the hand stays in place.
+    // M-15: at an edge a row scrolls and the hand stays in place, up to the row's ends.
     [Fact]
-    public void TheGiftRowScrollsAtItsRightEdge()
+    public void ARowScrollsAtItsEdges()
     {
         ToShop("libao");
         Run("DownArrow", "RightArrow", "RightArrow", "RightArrow");
@@ -40,6 +40,18 @@ public class ShopTests : GameTest
         Assert.Equal("libaobuy5", Cursor);
         Assert.Equal(385, X("libaobuy5"));
         Assert.Equal(-615, X("libaobuy1"));
+        for (int i = 0; i < 4; i++) Run("RightArrow");
+        Assert.Equal("libaobuy9", Cursor);
+        Assert.Equal(385, X("libaobuy9"));
+        for (int i = 0; i < 8; i++) Run("LeftArrow");
+        Assert.Equal("libaobuy1", Cursor);
+        Assert.Equal(-365, X("libaobuy1"));
+        Run("LeftArrow");       // past the first, the row shows its last ones
+        Assert.Equal(-365, X(Cursor));
+        Press("daojuType");
+        Run("DownArrow", "LeftArrow", "RightArrow");
+        Assert.Equal("daojubuy5", Cursor);
+        Assert.Equal(385, X("daojubuy5"));
     }
 
     // M-17: a gift pack paid for (the platform answers paid) is granted through successPay and Buy.
