@@ -235,6 +235,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 shijian.Invoke(Date.All);
                 break;
             case ercitype.libao7:
+                UiDataStore.GetInstance().WriteUiDate("zuanshi", csenum.finish, UiDataStore.GetInstance().loadUiData("zuanshi").finish - 50);
                 UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + 20000);
                 UiDataStore.GetInstance().WriteUiDate("daoju1", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju1").finish + 5);
                 UiDataStore.GetInstance().WriteUiDate("daoju2", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju2").finish + 3);

@@ -106,6 +106,7 @@ public class ShopTests : GameTest
         Run("Return");
         Assert.Equal("是否花费50钻石购买成长礼包？", Text("ercijiemian/Label"));
         Press("queding");
+        Assert.Equal(0, Saved("zuanshi"));
         Assert.Equal(20000, Saved("jinbi"));
         Assert.Equal(5, Saved("daoju1"));
         Assert.Equal(3, Saved("daoju2"));
