@@ -181,12 +181,16 @@ public static class MenuScene
         m.yingxiongSprite = yingxiong.ToArray();
 
         // J[6] handbook: gezi1..39 in five columns, rows 110 apart (three visible: the top one above 34, the
-        // bottom one below -184), the close button apart; the monster card beside.
+        // bottom one below -184), each holding its monster figure tagged GameController (Tujian() shows the
+        // monster of a cell that holds one), the close button apart; the monster card beside.
         Add<UISprite>("npcSprite", J[6], 400, 100);
         Label("npcLabel", J[6], "", 400, -100);
         m.tujianSprite = new UISprite[40];
         for (int i = 0; i < 39; i++)
+        {
             m.tujianSprite[i] = Add<UISprite>("gezi" + (i + 1), J[6], -520 + 110 * (i % 5), 35 - 110 * (i / 5));
+            Add<UISprite>("npc", m.tujianSprite[i].gameObject, 0, 0, "GameController");
+        }
         m.tujianSprite[39] = Add<UISprite>("tujianclose", J[6], 550, 300);
 
         // J[7] story select: guan1..4 over guan5..8, the close button above guan4, the chest under guan8.

@@ -66,7 +66,7 @@ public class PanelTests : GameTest
         Assert.Equal("renwu2", Find("renwujiemian/meiri").GetComponent<UISprite>().spriteName);
     }
 
-    // M-36: the hand moves over the monster grid; monsters not met show no description.
+    // M-36: the hand moves over the monster grid; a cell shows its monster.
     [Fact]
     public void TheHandbookShowsTheCellUnderTheHand()
     {
@@ -75,8 +75,8 @@ public class PanelTests : GameTest
         Assert.Equal("gezi1", Cursor);
         Run("RightArrow", "DownArrow");
         Assert.Equal("gezi7", Cursor);
-        Assert.Equal("暂无描述", Text("tujianjiemian/npcLabel"));
-        Assert.Equal("4", Find("tujianjiemian/npcSprite").GetComponent<UISprite>().spriteName);
+        Assert.Equal("攻击方式：喷射子弹\n\n攻略：头上两个孔是子弹的发射轨迹.", Text("tujianjiemian/npcLabel"));
+        Assert.Equal("双子石", Find("tujianjiemian/npcSprite").GetComponent<UISprite>().spriteName);
     }
 
     // M-42: the daily check-in pays the first slot, counts, and is taken once a day.
