@@ -401,9 +401,8 @@
             // and never changes the result.
             if(this.transform.position==UIManager._intance.huoDongRightBtnArrays3[9].transform.position && publicTimer>0.5f)
             {
-              // Key 1168 marks today's check-in as done. The code never sets it back to 0, so
-              // another check-in is only possible after something else clears it. Until then the
-              // player sees "明天在来哦".
+              // Key 1168 marks today's check-in as done, and its cishu keeps the day; opening the
+              // events panel on another day clears it. Until then the player sees "明天在来哦".
               if(UiDataStore.GetInstance().loadUiData("1168").finish==0)
               {
                 // A VIP player adds 2 to the counter under key 1150 and other players add 1. For
@@ -418,6 +417,7 @@
                   UiDataStore.GetInstance().WriteUiDate("1150",csenum.finish,UiDataStore.GetInstance().loadUiData("1150").finish+1);
                 }
                 UiDataStore.GetInstance().WriteUiDate("1168",csenum.finish,1);
+                UiDataStore.GetInstance().WriteUiDate("1168",csenum.cishu,System.DateTime.Now.DayOfYear);
               }
               else
               {

@@ -186,6 +186,11 @@ public partial class ActivityRewardController : MonoBehaviour
         {
             UIManager._intance.ShowHuoDong(true);
             _type = ActivityRewardController.PanelKind.huodong;
+            // A new day opens the daily love check-in again; "1168" keeps its day in cishu.
+            if (UiDataStore.GetInstance().loadUiData("1168").cishu != System.DateTime.Now.DayOfYear)
+            {
+                UiDataStore.GetInstance().WriteUiDate("1168", csenum.finish, 0);
+            }
         }
         else if (Tools.Getinstance().UIjiemian == 1)
         {

@@ -111,16 +111,18 @@ public class EventsTests : GameTest
         Assert.Equal(0, Saved("vip"));
     }
 
-    // M-4: the daily love button gives one love point a day.
+    // M-4: the daily love button gives one love point a day; yesterday's check-in does not count today.
     [Fact]
     public void TheDailyLoveButtonCountsOnceADay()
     {
+        Seed("1168", 1, System.DateTime.Now.DayOfYear - 1);
         ToEvents();
         Run("DownArrow", "DownArrow", "RightArrow", "UpArrow");
         Assert.Equal("PanelHuodong/huodong/showBg/aixinBtn", Cursor);
         Run("Return");
         Assert.Equal(1, Saved("1150"));
         Assert.Equal(1, Saved("1168"));
+        Assert.Equal(System.DateTime.Now.DayOfYear, Saved("1168", true));
         Assert.Equal("1", Text("PanelHuodong/huodong/showBg/aixinBg/Label"));
         Run("Return");
         Assert.Equal("明天在来哦", Tip);
