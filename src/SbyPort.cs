@@ -18,6 +18,9 @@ public class SbyPort : MonoBehaviour {
 
 	//完成支付
 	private void successPay(string a){	
+		// The spend total 1167 grows by the price in yuan that the confirm text of pay code a gives.
+		int[] yuan = { 15, 20, 20, 15, 10, 10, 5, 20, 1, 20, 20, 15, 6, 2, 8, 4, 6, 10 };
+		UiDataStore.GetInstance().WriteUiDate("1167",csenum.finish,UiDataStore.GetInstance().loadUiData("1167").finish + yuan[int.Parse(a)]);
 		if (SceneManager.GetActiveScene().name == "UI") {
 			UIManager._intance.hand.GetComponent<ActivityRewardController> ().Ended = false;
 			UIManager._intance.hand.GetComponent<ActivityRewardController> ().Buy();

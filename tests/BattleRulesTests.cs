@@ -46,6 +46,7 @@ public class BattleRulesTests : BattleTest
             AndroidJavaObject.TestPaysAnswerPaid = false;
         }
         Assert.Equal(new[] { "是否复活？", "是否花费2元复活？", "是否花费4元复活？", "是否花费6元复活？", "是否花费10元复活？" }, prices);
+        Assert.Equal(22, Finish("1167"));
     }
 
     [Fact]

@@ -71,6 +71,7 @@ public class ShopTests : GameTest
         Assert.Equal(50000, Saved("jinbi"));
         Assert.Equal(5, Saved("daoju1"));
         Assert.Equal(5, Saved("daoju2"));
+        Assert.Equal(20, Saved("1167"));
         Assert.Equal("获得英雄1个，炸弹5个，金币50000，巨力祝福5个。", Reward);
         Assert.Equal("50000", Coins);
     }
