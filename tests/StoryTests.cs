@@ -54,11 +54,11 @@ public class StoryTests : GameTest
         Assert.Equal(1, Tools.Getinstance().IntLeve);
     }
 
-    // M-40: the chapter chest opens with 24 stars, once.
+    // M-40: the chapter chest opens with 24 stars, once; the next chapter's chest pays its own tier.
     [Fact]
     public void TheChapterChestOpensOnceWithAllStars()
     {
-        for (int i = 1; i <= 8; i++) Seed("juqing" + i, 1, 3);
+        for (int i = 1; i <= 16; i++) Seed("juqing" + i, 1, 3);
         ToStory();
         Assert.Equal("24", Text("juqingjiemian/baoxiang/Label"));
         Assert.Equal("bxk", J(7).Find("baoxiang").GetComponent<UISprite>().spriteName);
@@ -69,6 +69,13 @@ public class StoryTests : GameTest
         Run("wait 60", "Return");
         Assert.Equal("已领取奖励！", Tip);
         Assert.Equal(10000, Saved("jinbi"));
+        MoveTo("guan8");
+        Run("RightArrow");
+        Assert.Equal("2-1", Text("juqingjiemian/guan/guan1/Label"));
+        Press("baoxiang");
+        Assert.Equal("获得金币2万。", Reward);
+        Assert.Equal(30000, Saved("jinbi"));
+        Assert.Equal(2, Saved("baoxiang"));
     }
 
     // M-40: without all stars the chest stays shut.
@@ -81,10 +88,12 @@ public class StoryTests : GameTest
         Assert.Equal(0, Saved("jinbi"));
     }
 
-    // M-47, M-56: start: the loading screen, then the battle scene of level 1.
+    // M-47, M-56: start: the loading screen, then the battle scene of level 1, with the blessings bought.
     [Fact]
     public void StartingLevelOneReachesTheBattle()
     {
+        Seed("zhufu2", 1);
+        Seed("zhufu4", 1);
         ToPreBattle();
         Press("kaishi");
         Assert.True(Up(11));
@@ -93,6 +102,8 @@ public class StoryTests : GameTest
         Assert.Equal("Battle", SceneManager.GetActiveScene().name);
         Assert.NotNull(TranscriptUIManager._instance);
         Assert.Equal(1, Tools.Getinstance().IntLeve);
+        Tools t = Tools.Getinstance();
+        Assert.Equal((false, true, false, true), (t.attack2, t.mi2, t.coin2, t.lianjin));
     }
 
     // M-46: a blessing costs 10 diamonds; without them the shop is offered, and leaving it comes back here.
