@@ -41,10 +41,17 @@ public partial class ActivityRewardController : MonoBehaviour
                     // Container/btn3 is the sound button; btn1 enters the game, btn2 is help.
                     switch (currentButton.name)
                     {
-                        case "btn1": Onkaishi1(); break;
-                        case "btn2": Onkaishi2(); break;
-                        case "btn3": Onkaishi3(); break;
-                        default: break;
+                        case "btn1":
+                            Onkaishi1();
+                            break;
+                        case "btn2":
+                            Onkaishi2();
+                            break;
+                        case "btn3":
+                            Onkaishi3();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -70,20 +77,48 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (TagIndex(UIManager._intance.GongnengTag))
                     {
-                        case 0: OnChongzhi(); break;
-                        case 1: OnShezhi(); break;
-                        case 2: OnLibao(); break;
-                        case 3: OnQuestsOpen(); break;
-                        case 5: OnJuqing(); break;
-                        case 6: OnTreasureHuntOpen(); break;
-                        case 7: OnWujing(); break;
-                        case 8: OnYingxiong(); break;
-                        case 9: OnTujian(); break;
-                        case 10: OnShangcheng(); break;
-                        case 11: OnCheckInOpen(); break;
-                        case 12: OnPlusOneOpen(); break;
-                        case 13: OnPlusTwoOpen(); break;
-                        case 14: OnChoujiang(); break;
+                        case 0:
+                            OnChongzhi();
+                            break;
+                        case 1:
+                            OnShezhi();
+                            break;
+                        case 2:
+                            OnLibao();
+                            break;
+                        case 3:
+                            OnQuestsOpen();
+                            break;
+                        case 5:
+                            OnJuqing();
+                            break;
+                        case 6:
+                            OnTreasureHuntOpen();
+                            break;
+                        case 7:
+                            OnWujing();
+                            break;
+                        case 8:
+                            OnYingxiong();
+                            break;
+                        case 9:
+                            OnTujian();
+                            break;
+                        case 10:
+                            OnShangcheng();
+                            break;
+                        case 11:
+                            OnCheckInOpen();
+                            break;
+                        case 12:
+                            OnPlusOneOpen();
+                            break;
+                        case 13:
+                            OnPlusTwoOpen();
+                            break;
+                        case 14:
+                            OnChoujiang();
+                            break;
                         default:
                             // VIP and hero select have no tag in the table.
                             if (currentButton.name == "vip")
@@ -127,40 +162,107 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (TagIndex(UIManager._intance.ChongzhiTag))
                     {
-                        case 0: OnChongzhiFanhui(); break;
-                        case 1: OnChongzhiLizuo(); break;
-                        case 2: OnChongzhiLiyou(); break;
-                        case 3: OnChongzhiLibao1(); break;
-                        case 4: OnChongzhiLibao2(); break;
-                        case 5: OnChongzhiLibao3(); break;
-                        case 6: OnChongzhiLibao4(); break;
-                        case 7: OnChongzhiLibao5(); break;
-                        case 8: OnChongzhiLibao6(); break;
-                        case 9: OnChongzhiLibao7(); break;
-                        case 10: OnChongzhiLibao8(); break;
-                        case 11: OnChongzhiLibao9(); break;
-                        case 12: OnChongzhiJinbi1(); break;
-                        case 13: OnChongzhiJinbi2(); break;
-                        case 14: OnChongzhiJinbi3(); break;
-                        case 15: OnChongzhiJinbi4(); break;
-                        case 16: OnChongzhiZuanshi1(); break;
-                        case 17: OnChongzhiZuanshi2(); break;
-                        case 18: OnChongzhiZuanshi3(); break;
-                        case 19: OnChongzhiJuese1(); break;
-                        case 20: OnChongzhiJuese2(); break;
-                        case 21: OnChongzhiJuese3(); break;
-                        case 22: OnChongzhiJuese4(); break;
-                        case 23: OnChongzhiDaoju1(); break;
-                        case 24: OnChongzhiDaoju2(); break;
-                        case 25: OnChongzhiDaoju3(); break;
-                        case 26: OnChongzhiDaoju4(); break;
-                        case 27: OnChongzhiDaoju5(); break;
-                        case 28: OnChongzhiLibao(); break;
-                        case 29: OnChongzhiJinbi(); break;
-                        case 30: OnChongzhiZuanshi(); break;
-                        case 31: OnChongzhiJuese(); break;
-                        case 32: OnChongzhiDaoju(); break;
-                        default: break;
+                        case 0:
+                            OnChongzhiFanhui();
+                            break;
+                        case 1:
+                            OnChongzhiLizuo();
+                            break;
+                        case 2:
+                            OnChongzhiLiyou();
+                            break;
+                        case 3:
+                            OnChongzhiLibao1();
+                            break;
+                        case 4:
+                            OnChongzhiLibao2();
+                            break;
+                        case 5:
+                            OnChongzhiLibao3();
+                            break;
+                        case 6:
+                            OnChongzhiLibao4();
+                            break;
+                        case 7:
+                            OnChongzhiLibao5();
+                            break;
+                        case 8:
+                            OnChongzhiLibao6();
+                            break;
+                        case 9:
+                            OnChongzhiLibao7();
+                            break;
+                        case 10:
+                            OnChongzhiLibao8();
+                            break;
+                        case 11:
+                            OnChongzhiLibao9();
+                            break;
+                        case 12:
+                            OnChongzhiJinbi1();
+                            break;
+                        case 13:
+                            OnChongzhiJinbi2();
+                            break;
+                        case 14:
+                            OnChongzhiJinbi3();
+                            break;
+                        case 15:
+                            OnChongzhiJinbi4();
+                            break;
+                        case 16:
+                            OnChongzhiZuanshi1();
+                            break;
+                        case 17:
+                            OnChongzhiZuanshi2();
+                            break;
+                        case 18:
+                            OnChongzhiZuanshi3();
+                            break;
+                        case 19:
+                            OnChongzhiJuese1();
+                            break;
+                        case 20:
+                            OnChongzhiJuese2();
+                            break;
+                        case 21:
+                            OnChongzhiJuese3();
+                            break;
+                        case 22:
+                            OnChongzhiJuese4();
+                            break;
+                        case 23:
+                            OnChongzhiDaoju1();
+                            break;
+                        case 24:
+                            OnChongzhiDaoju2();
+                            break;
+                        case 25:
+                            OnChongzhiDaoju3();
+                            break;
+                        case 26:
+                            OnChongzhiDaoju4();
+                            break;
+                        case 27:
+                            OnChongzhiDaoju5();
+                            break;
+                        case 28:
+                            OnChongzhiLibao();
+                            break;
+                        case 29:
+                            OnChongzhiJinbi();
+                            break;
+                        case 30:
+                            OnChongzhiZuanshi();
+                            break;
+                        case 31:
+                            OnChongzhiJuese();
+                            break;
+                        case 32:
+                            OnChongzhiDaoju();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -216,24 +318,59 @@ public partial class ActivityRewardController : MonoBehaviour
                     // Tags 7..22 are the eight upgrades and their max buttons, Onyingxiong1..16.
                     switch (TagIndex(UIManager._intance.YingxiongTag))
                     {
-                        case 0: Onyingxiong17(); break;
-                        case 7: Onyingxiong1(); break;
-                        case 8: Onyingxiong2(); break;
-                        case 9: Onyingxiong3(); break;
-                        case 10: Onyingxiong4(); break;
-                        case 11: Onyingxiong5(); break;
-                        case 12: Onyingxiong6(); break;
-                        case 13: Onyingxiong7(); break;
-                        case 14: Onyingxiong8(); break;
-                        case 15: Onyingxiong9(); break;
-                        case 16: Onyingxiong10(); break;
-                        case 17: Onyingxiong11(); break;
-                        case 18: Onyingxiong12(); break;
-                        case 19: Onyingxiong13(); break;
-                        case 20: Onyingxiong14(); break;
-                        case 21: Onyingxiong15(); break;
-                        case 22: Onyingxiong16(); break;
-                        default: break;
+                        case 0:
+                            Onyingxiong17();
+                            break;
+                        case 7:
+                            Onyingxiong1();
+                            break;
+                        case 8:
+                            Onyingxiong2();
+                            break;
+                        case 9:
+                            Onyingxiong3();
+                            break;
+                        case 10:
+                            Onyingxiong4();
+                            break;
+                        case 11:
+                            Onyingxiong5();
+                            break;
+                        case 12:
+                            Onyingxiong6();
+                            break;
+                        case 13:
+                            Onyingxiong7();
+                            break;
+                        case 14:
+                            Onyingxiong8();
+                            break;
+                        case 15:
+                            Onyingxiong9();
+                            break;
+                        case 16:
+                            Onyingxiong10();
+                            break;
+                        case 17:
+                            Onyingxiong11();
+                            break;
+                        case 18:
+                            Onyingxiong12();
+                            break;
+                        case 19:
+                            Onyingxiong13();
+                            break;
+                        case 20:
+                            Onyingxiong14();
+                            break;
+                        case 21:
+                            Onyingxiong15();
+                            break;
+                        case 22:
+                            Onyingxiong16();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -260,14 +397,29 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "btn1": Onjineng1(); break;
-                        case "btn2": Onjineng2(); break;
-                        case "btn3": Onjineng3(); break;
-                        case "btn4": Onjineng4(); break;
-                        case "btn5": Onjineng5(); break;
-                        case "btn6": Onjineng6(); break;
-                        case "back": Onjineng9(); break;
-                        default: break;
+                        case "btn1":
+                            Onjineng1();
+                            break;
+                        case "btn2":
+                            Onjineng2();
+                            break;
+                        case "btn3":
+                            Onjineng3();
+                            break;
+                        case "btn4":
+                            Onjineng4();
+                            break;
+                        case "btn5":
+                            Onjineng5();
+                            break;
+                        case "btn6":
+                            Onjineng6();
+                            break;
+                        case "back":
+                            Onjineng9();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -316,9 +468,15 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (TagIndex(UIManager._intance.JuqingTag))
                     {
-                        case 0: Onjuqing9(); break;
-                        case 1: AdvanceStage(); break;
-                        case 2: xingyou(); break;
+                        case 0:
+                            Onjuqing9();
+                            break;
+                        case 1:
+                            AdvanceStage();
+                            break;
+                        case 2:
+                            xingyou();
+                            break;
                         case 3:
                             // Hero upgrades and the shop come back to story select.
                             UIManager._intance.Jiemian[7].SetActive(false);
@@ -332,16 +490,35 @@ public partial class ActivityRewardController : MonoBehaviour
                             _type = PanelKind.chongzhi;
                             InitiaHand();
                             break;
-                        case 5: Onjuqing1(); break;
-                        case 6: Onjuqing2(); break;
-                        case 7: Onjuqing3(); break;
-                        case 8: Onjuqing4(); break;
-                        case 9: Onjuqing5(); break;
-                        case 10: Onjuqing6(); break;
-                        case 11: Onjuqing7(); break;
-                        case 12: Onjuqing8(); break;
-                        case 13: Onjuqing10(); break;
-                        default: break;
+                        case 5:
+                            Onjuqing1();
+                            break;
+                        case 6:
+                            Onjuqing2();
+                            break;
+                        case 7:
+                            Onjuqing3();
+                            break;
+                        case 8:
+                            Onjuqing4();
+                            break;
+                        case 9:
+                            Onjuqing5();
+                            break;
+                        case 10:
+                            Onjuqing6();
+                            break;
+                        case 11:
+                            Onjuqing7();
+                            break;
+                        case 12:
+                            Onjuqing8();
+                            break;
+                        case 13:
+                            Onjuqing10();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -356,10 +533,17 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "btn": OnNormalCheckInClaim(); break;
-                        case "btn2": OnVipCheckInClaim(); break;
-                        case "back": OnCheckInBack(); break;
-                        default: break;
+                        case "btn":
+                            OnNormalCheckInClaim();
+                            break;
+                        case "btn2":
+                            OnVipCheckInClaim();
+                            break;
+                        case "back":
+                            OnCheckInBack();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -374,10 +558,17 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "back": Onchoujiang1(); break;
-                        case "one": Onchoujiang2(); break;
-                        case "five": Onchoujiang3(); break;
-                        default: break;
+                        case "back":
+                            Onchoujiang1();
+                            break;
+                        case "one":
+                            Onchoujiang2();
+                            break;
+                        case "five":
+                            Onchoujiang3();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -393,15 +584,32 @@ public partial class ActivityRewardController : MonoBehaviour
                     // btn1..btn4 are the blessings, kaishi starts the battle.
                     switch (currentButton.name)
                     {
-                        case "back": Onzhanqian1(); break;
-                        case "btn1": Onzhanqian2(); break;
-                        case "btn2": Onzhanqian3(); break;
-                        case "btn3": Onzhanqian4(); break;
-                        case "btn4": Onzhanqian5(); break;
-                        case "yingxiong": Onzhanqian6(); break;
-                        case "jineng": Onzhanqian7(); break;
-                        case "kaishi": Onzhanqian8(); break;
-                        default: break;
+                        case "back":
+                            Onzhanqian1();
+                            break;
+                        case "btn1":
+                            Onzhanqian2();
+                            break;
+                        case "btn2":
+                            Onzhanqian3();
+                            break;
+                        case "btn3":
+                            Onzhanqian4();
+                            break;
+                        case "btn4":
+                            Onzhanqian5();
+                            break;
+                        case "yingxiong":
+                            Onzhanqian6();
+                            break;
+                        case "jineng":
+                            Onzhanqian7();
+                            break;
+                        case "kaishi":
+                            Onzhanqian8();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -416,9 +624,14 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "back": Onvip1(); break;
-                        case "buy": Onvip2(); break;
-                        default: break;
+                        case "back":
+                            Onvip1();
+                            break;
+                        case "buy":
+                            Onvip2();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -433,9 +646,14 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "queding": Onerci2(); break;
-                        case "quxiao": Onerci1(); break;
-                        default: break;
+                        case "queding":
+                            Onerci2();
+                            break;
+                        case "quxiao":
+                            Onerci1();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -450,9 +668,14 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     switch (currentButton.name)
                     {
-                        case "queding": Ontishi2(); break;
-                        case "quxiao": Ontishi1(); break;
-                        default: break;
+                        case "queding":
+                            Ontishi2();
+                            break;
+                        case "quxiao":
+                            Ontishi1();
+                            break;
+                        default:
+                            break;
                     }
                 }
                 else if (Input.GetKeyUp(KeyCode.Escape))
@@ -505,11 +728,21 @@ public partial class ActivityRewardController : MonoBehaviour
                 // The tab handler shows the tab's list and puts the hand on the tab button.
                 switch (_gongnengtype)
                 {
-                    case gongnengtype.libao: OnChongzhiLibao(); break;
-                    case gongnengtype.zuanshi: OnChongzhiZuanshi(); break;
-                    case gongnengtype.juese: OnChongzhiJuese(); break;
-                    case gongnengtype.daoju: OnChongzhiDaoju(); break;
-                    default: OnChongzhiJinbi(); break;
+                    case gongnengtype.libao:
+                        OnChongzhiLibao();
+                        break;
+                    case gongnengtype.zuanshi:
+                        OnChongzhiZuanshi();
+                        break;
+                    case gongnengtype.juese:
+                        OnChongzhiJuese();
+                        break;
+                    case gongnengtype.daoju:
+                        OnChongzhiDaoju();
+                        break;
+                    default:
+                        OnChongzhiJinbi();
+                        break;
                 }
                 chongzhiOneBool = true;
                 return true;
@@ -716,11 +949,16 @@ public partial class ActivityRewardController : MonoBehaviour
     {
         switch (_gongnengtype)
         {
-            case gongnengtype.jinbi: return UIManager._intance.chongzhiSprite2;
-            case gongnengtype.zuanshi: return UIManager._intance.chongzhiSprite3;
-            case gongnengtype.juese: return UIManager._intance.chongzhiSprite4;
-            case gongnengtype.daoju: return UIManager._intance.chongzhiSprite5;
-            default: return UIManager._intance.chongzhiSprite;
+            case gongnengtype.jinbi:
+                return UIManager._intance.chongzhiSprite2;
+            case gongnengtype.zuanshi:
+                return UIManager._intance.chongzhiSprite3;
+            case gongnengtype.juese:
+                return UIManager._intance.chongzhiSprite4;
+            case gongnengtype.daoju:
+                return UIManager._intance.chongzhiSprite5;
+            default:
+                return UIManager._intance.chongzhiSprite;
         }
     }
 }
