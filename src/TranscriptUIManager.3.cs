@@ -800,7 +800,8 @@ public partial class TranscriptUIManager : MonoBehaviour
 					// remaining time. For example, 30.4 s left gives 89.
 					Teshuguan((int)(120f - guoguanTime));
 					// Reaching the target distance ends the level while time remains. When the
-					// time runs out, the level moves to four, the loss.
+					// time runs out, the level also moves to three, the same branch as a distance
+					// win.
 					if (guoguanTime >= 0f)
 					{
 						if (Distance >= int.Parse(miLabel3.GetComponent<UILabel>().text))
@@ -811,7 +812,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					else
 					{
 						tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n120/120";
-						_type = NpcKind.four;
+						_type = NpcKind.three;
 					}
 				}
 				else if (Tools.Getinstance().IntLeve == 21)
@@ -828,7 +829,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					else
 					{
 						tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n120/120";
-						_type = NpcKind.four;
+						_type = NpcKind.three;
 					}
 				}
 				else if (Tools.Getinstance().IntLeve == 26)
@@ -846,7 +847,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					else
 					{
 						tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n150/150";
-						_type = NpcKind.four;
+						_type = NpcKind.three;
 					}
 				}
 				else if (Tools.Getinstance().IntLeve == 36)
@@ -863,7 +864,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					else
 					{
 						tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n150/150";
-						_type = NpcKind.four;
+						_type = NpcKind.three;
 					}
 				}
 				else if (Distance >= int.Parse(miLabel3.GetComponent<UILabel>().text))

@@ -277,22 +277,22 @@ public class BattleTests : BattleTest
 
     // B-19
     [Fact]
-    public void ATimeLimitLevelCountsTheSecondsAndIsLostAtTheLimit()
+    public void ATimeLimitLevelCountsTheSecondsAndIsWonAtTheLimit()
     {
         StartBattle(14, ("player", 6), ("shuxing2", 9));
         Run("Return");
         Run("wait 600");
         Assert.Equal("120秒内通关！\n\n10/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shibaiGo.activeSelf, 9000);
+        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shengliGo.activeSelf, 9000);
         if (Hud.ReviveGo.activeSelf)
         {
             Run("Return");      // the free revive
             Run("LeftArrow");
             Run("Return");
         }
-        WaitFor(() => Hud.shibaiGo.activeSelf, 7000);
+        WaitFor(() => Hud.shengliGo.activeSelf, 7000);
         Assert.Equal("120秒内通关！\n\n120/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Assert.False(Hud.shengliGo.activeSelf);
+        Assert.False(Hud.shibaiGo.activeSelf);
         Assert.True(Metres < 800);
     }
 
