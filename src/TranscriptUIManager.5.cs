@@ -146,6 +146,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 	public void Buy3(){
 		if(_buytype == buytype.quanbulingqu){
 			Hand.GetComponent<TranscriptHand>().type = TranscriptHand.HandType.seven;
+			Ended = true;
 		}
 		else if(_buytype == buytype.Revive){
 			Ended = true;

@@ -386,6 +386,7 @@ public class BattleTests : BattleTest
         Assert.StartsWith("Hand seven", Cursor);
         Assert.True(Hud.kaipaiGo.activeSelf);
         Assert.Equal(1000, Finish("jinbi"));
+        Assert.False(Hud.shengliGo.activeSelf);    // the victory panel stays gone
     }
 
     // B-24
