@@ -363,9 +363,8 @@ public partial class TranscriptUIManager : MonoBehaviour {
 	}
 	public void click9(){
 		SceneManager.LoadScene(1);
-		Ended = false;
+		Ended = true;
 		BoolStop = true;
-		ResetReferences();
 		Resources.UnloadUnusedAssets();  
 	}
 	public void click10(){

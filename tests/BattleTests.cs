@@ -530,16 +530,21 @@ public class BattleTests : BattleTest
 
     // B-31
     [Fact]
-    public void TouchingTheGaugeAndTheBombButtonWorksLikeTheKeys()
+    public void TouchingTheButtonsWorksLikeTheKeys()
     {
-        StartBattle(1, ("tongguan", 2), ("daoju1", 2));
+        StartBattle(3, ("daoju1", 1));
         Run("tap tishi");
         Assert.False(Shown("TranscriptUIManager/zhandou/tishi"));
         WaitFor(() => Hero._type != player.PlayerState.one, 600);
         Run("tap zhadan");
-        Assert.Equal("1", Label("TranscriptUIManager/skill/zhadan/Label"));
-        Assert.Equal(1, Finish("daoju1"));
+        Assert.Equal("0", Label("TranscriptUIManager/skill/zhadan/Label"));
+        Assert.Equal(0, Finish("daoju1"));
         Assert.NotNull(GameObject.Find("shoulei(Clone)"));
+        FallToDeath();
+        Run("Escape");          // give up
+        Run("wait 1");
+        Assert.DoesNotContain("Exception", Run("tap shibai2"));     // retry
+        WaitFor(() => InBattle() && Hud.NpcIntroSprite.gameObject.activeSelf, 60);
     }
 
     // B-32
