@@ -545,6 +545,15 @@ public class BattleTests : BattleTest
         Run("wait 1");
         Assert.DoesNotContain("Exception", Run("tap shibai2"));     // retry
         WaitFor(() => InBattle() && Hud.NpcIntroSprite.gameObject.activeSelf, 60);
+        Run("tap NpcIntroSprite");
+        Run("tap tishi");
+        WaitFor(() => Hero._type != player.PlayerState.one, 600);
+        Run("tap zhadan");      // none left: the offer
+        Run("tap queding");     // too few diamonds: the diamond pack
+        Assert.Equal("450", Label("TranscriptUIManager/buy/Panel/Sprite/Label"));
+        Run("tap queding");     // pay: the platform answers unpaid
+        Run("wait 40");
+        Assert.Equal("购买失败！", Label("TranscriptUIManager/tishiPanel/Label"));
     }
 
     // B-32
