@@ -90,6 +90,8 @@ public static partial class BattleScene
 
         m.zantingGo = Go("zanting", ui, 0, 0, false);
         m.zanting = Buttons(m.zantingGo, m, 0, "zanting1", "click1", "zanting2", "click2", "zanting3", "click3");
+        // Resume also hides the pause panel, as its key does.
+        m.zanting[1].GetComponent<UIButton>().onClick.Insert(0, new EventDelegate(() => m.zantingGo.SetActive(false)));
 
         m.shengliGo = Go("shengli", ui, 0, 0, false);
         TweenScale tween = m.shengliGo.AddComponent<TweenScale>();
@@ -119,6 +121,8 @@ public static partial class BattleScene
         Label("Label", Spr("Sprite", panel, 0, 100).gameObject, 0, -40, "");
         Label("Label", panel, 0, 0, "");
         m.buy = Buttons(m.buyGo, m, -150, "queding", "click13", "quxiao", "click14");
+        // Both hide the prompt first, as their keys do (OK may put the next offer in it).
+        foreach (UISprite b in m.buy) b.GetComponent<UIButton>().onClick.Insert(0, new EventDelegate(() => m.buyGo.SetActive(false)));
 
         // Cards after a win: ka1..ka5 in a row, btn1..btn3 below; actions are chosen by these names.
         m.kaipaiGo = Go("kaipai", ui, 0, 0, false);

@@ -540,6 +540,10 @@ public class BattleTests : BattleTest
         Assert.Equal("0", Label("TranscriptUIManager/skill/zhadan/Label"));
         Assert.Equal(0, Finish("daoju1"));
         Assert.NotNull(GameObject.Find("shoulei(Clone)"));
+        Run("Escape");
+        Run("wait 1");
+        Run("tap zanting2");    // resume
+        Assert.False(Hud.zantingGo.activeSelf);
         FallToDeath();
         Run("Escape");          // give up
         Run("wait 1");
@@ -549,9 +553,14 @@ public class BattleTests : BattleTest
         Run("tap tishi");
         WaitFor(() => Hero._type != player.PlayerState.one, 600);
         Run("tap zhadan");      // none left: the offer
+        Run("tap quxiao");
+        Assert.False(Hud.buyGo.activeSelf);
+        Run("wait 120");
+        Run("tap zhadan");
         Run("tap queding");     // too few diamonds: the diamond pack
         Assert.Equal("450", Label("TranscriptUIManager/buy/Panel/Sprite/Label"));
         Run("tap queding");     // pay: the platform answers unpaid
+        Assert.False(Hud.buyGo.activeSelf);
         Run("wait 40");
         Assert.Equal("购买失败！", Label("TranscriptUIManager/tishiPanel/Label"));
     }
