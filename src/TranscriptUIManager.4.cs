@@ -269,11 +269,13 @@ public partial class TranscriptUIManager : MonoBehaviour
         switch (skillLength)
         {
             case 0:
-                // Both branches load through LoadSceness. The first keeps the Boolxunbao and
-                // Boolwujing mode flags and sets UIjiemian to 2; the second clears the flags
-                // without touching UIjiemian.
+                // Both branches load through LoadSceness and clear the Boolxunbao and
+                // Boolwujing mode flags. The first also sets UIjiemian to 2; the second leaves
+                // UIjiemian as it is.
                 if (Tools.Getinstance().Boolxunbao || Tools.Getinstance().Boolwujing)
                 {
+                    Tools.Getinstance().Boolxunbao = false;
+                    Tools.Getinstance().Boolwujing = false;
                     StartCoroutine(LoadSceness());
                     Ended = true;
                     GameObject.Find("UI Root/Camera").SetActive(false);

@@ -413,7 +413,35 @@ public class BattleTests : BattleTest
     [Fact]
     public void TheVictoryMenuReplaysTheLevelOrLeavesForTheMainMenu()
     {
-        StartBattle(1, ("tongguan", 2));
+        StartGame(("juqing1", 1), ("tongguan", 17), ("xunbaocishu2", 3), ("jineng1", 9), ("jineng3", 9));
+        Press("xunbao");    // a treasure hunt: 2000 m, no cards
+        for (int i = 0; i < 3; i++) Run("RightArrow");
+        Run("Return");
+        WaitFor(InBattle, 400);
+        Run("wait 2");
+        Run("Return");
+        try
+        {
+            AndroidJavaObject.TestPaysAnswerPaid = true;
+            for (int r = 0; r < 100 && !Hud.shengliGo.activeSelf; r++)
+            {
+                for (int f = 0; f < 40000 && !Hud.ReviveGo.activeSelf && !Hud.shengliGo.activeSelf; f += 60) Run("wait 60");
+                if (!Hud.ReviveGo.activeSelf) continue;
+                Run("Return");
+                Run("LeftArrow");
+                Run("Return");      // a revive, paid
+                Run("wait 40");
+            }
+        }
+        finally
+        {
+            AndroidJavaObject.TestPaysAnswerPaid = false;
+        }
+        Assert.Equal("Hand Four on shengli1", Cursor);
+        Run("Return");      // back to the menu, out of the mode
+        WaitFor(() => Scene == "UI", 10);
+        MenuToBattle(1);
+        Assert.Equal(2, Finish("xunbaocishu2"));
         Run("Return");
         WinByDistance();
         Run("Escape");
