@@ -283,22 +283,22 @@ public class BattleTests : BattleTest
 
     // B-19
     [Fact]
-    public void ATimeLimitLevelCountsTheSecondsAndIsLostAtTheLimit()
+    public void ATimeLimitLevelCountsTheSecondsAndIsWonAtTheLimit()
     {
         StartBattle(14, ("player", 6), ("shuxing2", 9));
         Run("Return");
         Run("wait 600");
         Assert.Equal("120秒内通关！\n\n10/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shibaiGo.activeSelf, 9000);
+        Chase(() => Nearest(Targets()), () => Hud.ReviveGo.activeSelf || Hud.shengliGo.activeSelf, 9000);
         if (Hud.ReviveGo.activeSelf)
         {
             Run("Return");      // the free revive
             Run("LeftArrow");
             Run("Return");
         }
-        WaitFor(() => Hud.shibaiGo.activeSelf, 7000);
+        WaitFor(() => Hud.shengliGo.activeSelf, 7000);
         Assert.Equal("120秒内通关！\n\n120/120", Label("TranscriptUIManager/zhandou/tishiSprtie/Label"));
-        Assert.False(Hud.shengliGo.activeSelf);
+        Assert.False(Hud.shibaiGo.activeSelf);
         Assert.True(Metres < 800);
     }
 
@@ -392,6 +392,7 @@ public class BattleTests : BattleTest
         Assert.StartsWith("Hand seven", Cursor);
         Assert.True(Hud.kaipaiGo.activeSelf);
         Assert.Equal(1000, Finish("jinbi"));
+        Assert.False(Hud.shengliGo.activeSelf);    // the victory panel stays gone
     }
 
     // B-24
@@ -418,7 +419,35 @@ public class BattleTests : BattleTest
     [Fact]
     public void TheVictoryMenuReplaysTheLevelOrLeavesForTheMainMenu()
     {
-        StartBattle(1, ("tongguan", 2));
+        StartGame(("juqing1", 1), ("tongguan", 17), ("xunbaocishu2", 3), ("jineng1", 9), ("jineng3", 9));
+        Press("xunbao");    // a treasure hunt: 2000 m, no cards
+        for (int i = 0; i < 3; i++) Run("RightArrow");
+        Run("Return");
+        WaitFor(InBattle, 400);
+        Run("wait 2");
+        Run("Return");
+        try
+        {
+            AndroidJavaObject.TestPaysAnswerPaid = true;
+            for (int r = 0; r < 100 && !Hud.shengliGo.activeSelf; r++)
+            {
+                for (int f = 0; f < 40000 && !Hud.ReviveGo.activeSelf && !Hud.shengliGo.activeSelf; f += 60) Run("wait 60");
+                if (!Hud.ReviveGo.activeSelf) continue;
+                Run("Return");
+                Run("LeftArrow");
+                Run("Return");      // a revive, paid
+                Run("wait 40");
+            }
+        }
+        finally
+        {
+            AndroidJavaObject.TestPaysAnswerPaid = false;
+        }
+        Assert.Equal("Hand Four on shengli1", Cursor);
+        Run("Return");      // back to the menu, out of the mode
+        WaitFor(() => Scene == "UI", 10);
+        MenuToBattle(1);
+        Assert.Equal(2, Finish("xunbaocishu2"));
         Run("Return");
         WinByDistance();
         Run("Escape");
@@ -536,16 +565,39 @@ public class BattleTests : BattleTest
 
     // B-31
     [Fact]
-    public void TouchingTheGaugeAndTheBombButtonWorksLikeTheKeys()
+    public void TouchingTheButtonsWorksLikeTheKeys()
     {
-        StartBattle(1, ("tongguan", 2), ("daoju1", 2));
+        StartBattle(3, ("daoju1", 1));
         Run("tap tishi");
         Assert.False(Shown("TranscriptUIManager/zhandou/tishi"));
         WaitFor(() => Hero._type != player.PlayerState.one, 600);
         Run("tap zhadan");
-        Assert.Equal("1", Label("TranscriptUIManager/skill/zhadan/Label"));
-        Assert.Equal(1, Finish("daoju1"));
+        Assert.Equal("0", Label("TranscriptUIManager/skill/zhadan/Label"));
+        Assert.Equal(0, Finish("daoju1"));
         Assert.NotNull(GameObject.Find("shoulei(Clone)"));
+        Run("Escape");
+        Run("wait 1");
+        Run("tap zanting2");    // resume
+        Assert.False(Hud.zantingGo.activeSelf);
+        FallToDeath();
+        Run("Escape");          // give up
+        Run("wait 1");
+        Assert.DoesNotContain("Exception", Run("tap shibai2"));     // retry
+        WaitFor(() => InBattle() && Hud.NpcIntroSprite.gameObject.activeSelf, 60);
+        Run("tap NpcIntroSprite");
+        Run("tap tishi");
+        WaitFor(() => Hero._type != player.PlayerState.one, 600);
+        Run("tap zhadan");      // none left: the offer
+        Run("tap quxiao");
+        Assert.False(Hud.buyGo.activeSelf);
+        Run("wait 120");
+        Run("tap zhadan");
+        Run("tap queding");     // too few diamonds: the diamond pack
+        Assert.Equal("450", Label("TranscriptUIManager/buy/Panel/Sprite/Label"));
+        Run("tap queding");     // pay: the platform answers unpaid
+        Assert.False(Hud.buyGo.activeSelf);
+        Run("wait 40");
+        Assert.Equal("购买失败！", Label("TranscriptUIManager/tishiPanel/Label"));
     }
 
     // B-32
