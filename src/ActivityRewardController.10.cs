@@ -172,36 +172,36 @@ public partial class ActivityRewardController : MonoBehaviour
                     // separate from the price table above. Changing one table means editing these
                     // cases too.
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 5000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 625499;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 690000;
                     break;
                 case 5000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 10000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 620999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 680000;
                     break;
                 case 10000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 20000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 611999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 660000;
                     break;
                 case 20000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 50000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 593999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 610000;
 
                     break;
                 case 50000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 80000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 548999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 530000;
                     break;
                 case 80000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 120000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 476999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 410000;
                     break;
                 case 120000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 160000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 368999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 350000;
                     break;
                 case 160000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn/Label").GetComponent<UILabel>().text = "" + 250000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 224999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng1btn2/Label").GetComponent<UILabel>().text = "" + 250000;
                     break;
                 // The 250000 step is the last level. Instead of a new price, the buttons switch to
                 // the same maxed-out look that the buy-to-max handler sets.
@@ -380,36 +380,36 @@ public partial class ActivityRewardController : MonoBehaviour
                     // The next single-step price and the buy-to-max price are written here as
                     // fixed numbers and must be kept in line with the price tables by hand.
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 5000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 625499;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 690000;
                     break;
                 case 5000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 10000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 620999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 680000;
                     break;
                 case 10000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 20000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 611999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 660000;
                     break;
                 case 20000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 50000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 593999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 610000;
 
                     break;
                 case 50000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 80000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 548999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 530000;
                     break;
                 case 80000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 120000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 476999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 410000;
                     break;
                 case 120000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 160000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 368999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 350000;
                     break;
                 case 160000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn/Label").GetComponent<UILabel>().text = "" + 250000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 224999;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng2btn2/Label").GetComponent<UILabel>().text = "" + 250000;
                     break;
                 // The final step switches the buttons to the maxed-out look.
                 case 250000:

@@ -71,35 +71,35 @@ public partial class ActivityRewardController : MonoBehaviour
                     // The first label is the price of the next level (5000 after paying 1000). The
                     // second label is a fixed number tied to this step, not computed here.
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 5000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 625499;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 690000;
                     break;
                 case 5000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 10000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 620999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 680000;
                     break;
                 case 10000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 20000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 611999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 660000;
                     break;
                 case 20000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 50000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 593999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 610000;
                     break;
                 case 50000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 80000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 548999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 530000;
                     break;
                 case 80000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 120000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 476999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 410000;
                     break;
                 case 120000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 160000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 368999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 350000;
                     break;
                 case 160000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn/Label").GetComponent<UILabel>().text = "" + 250000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 224999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng3btn2/Label").GetComponent<UILabel>().text = "" + 250000;
                     break;
                 // The 250000 step is the last priced level. It hides the price labels and shows
                 // the sprites for the maxed state instead of setting new text.
@@ -271,35 +271,35 @@ public partial class ActivityRewardController : MonoBehaviour
             {
                 case 1000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 5000;
-                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 625499;
+                    UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 690000;
                     break;
                 case 5000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 10000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 620999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 680000;
                     break;
                 case 10000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 20000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 611999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 660000;
                     break;
                 case 20000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 50000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 593999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 610000;
                     break;
                 case 50000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 80000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 548999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 530000;
                     break;
                 case 80000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 120000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 476999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 410000;
                     break;
                 case 120000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 160000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 368999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 350000;
                     break;
                 case 160000:
                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn/Label").GetComponent<UILabel>().text = "" + 250000;
-                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 224999;
+                     UIManager._intance.Jiemian[5].transform.Find("jineng/jineng4btn2/Label").GetComponent<UILabel>().text = "" + 250000;
                     break;
                 // The final priced step hides the price labels and shows the maxed sprites for
                 // skill 4.

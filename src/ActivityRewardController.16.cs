@@ -57,6 +57,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 				{
 					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
 					"guan"+i).Find("Sprite").gameObject.GetComponent<UISprite>().spriteName="2";
+					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
+					"guan"+i).Find("Sprite2").gameObject.GetComponent<UISprite>().spriteName="3";
 				}
 				else if(UiDataStore.GetInstance().loadUiData("juqing"+i).cishu==0)
 				{
@@ -121,6 +123,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 				{
 					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
 						"guan"+(i-8)).Find("Sprite").gameObject.GetComponent<UISprite>().spriteName="2";
+					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
+						"guan"+(i-8)).Find("Sprite2").gameObject.GetComponent<UISprite>().spriteName="3";
 				}
 				else if(UiDataStore.GetInstance().loadUiData("juqing"+i).cishu==0)
 				{
@@ -181,6 +185,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 				{
 					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
 						"guan"+(i-16)).Find("Sprite").gameObject.GetComponent<UISprite>().spriteName="2";
+					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
+						"guan"+(i-16)).Find("Sprite2").gameObject.GetComponent<UISprite>().spriteName="3";
 				}
 				else if(UiDataStore.GetInstance().loadUiData("juqing"+i).cishu==0)
 				{
@@ -240,6 +246,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 				{
 					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
 						"guan"+(i-24)).Find("Sprite").gameObject.GetComponent<UISprite>().spriteName="2";
+					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
+						"guan"+(i-24)).Find("Sprite2").gameObject.GetComponent<UISprite>().spriteName="3";
 				}
 				else if(UiDataStore.GetInstance().loadUiData("juqing"+i).cishu==0)
 				{
@@ -300,6 +308,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 				{
 					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
 						"guan"+(i-32)).Find("Sprite").gameObject.GetComponent<UISprite>().spriteName="2";
+					UIManager._intance.Jiemian [7].transform.Find ("guan").Find (
+						"guan"+(i-32)).Find("Sprite2").gameObject.GetComponent<UISprite>().spriteName="3";
 				}
 				else if(UiDataStore.GetInstance().loadUiData("juqing"+i).cishu==0)
 				{

@@ -61,6 +61,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				{
 					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else if (UiDataStore.GetInstance().loadUiData("juqing" + k).cishu == 0)
 				{
@@ -131,6 +133,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				{
 					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else if (UiDataStore.GetInstance().loadUiData("juqing" + l).cishu == 0)
 				{
@@ -194,6 +198,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				{
 					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else if (UiDataStore.GetInstance().loadUiData("juqing" + m).cishu == 0)
 				{
@@ -257,6 +263,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				{
 					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else if (UiDataStore.GetInstance().loadUiData("juqing" + n).cishu == 0)
 				{
@@ -320,6 +328,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				{
 					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 32)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 32)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 0)
 				{

@@ -22,8 +22,8 @@ public partial class ActivityRewardController : MonoBehaviour
     {
         if (currentButton.name == "btn")
         {
-            // A normal claim already made today with no VIP claim yet stops here with a prompt in
-            // popup 15. Nothing is granted or counted on that path.
+            // A normal claim already made today stops here, with a prompt in popup 15 while the
+            // VIP claim is still open. Nothing is granted or counted on that path.
             if (UiDataStore.GetInstance().loadUiData("qiandao3").finish == 1)
             {
                 if (UiDataStore.GetInstance().loadUiData("qiandao3").cishu == 0)
@@ -33,6 +33,7 @@ public partial class ActivityRewardController : MonoBehaviour
                     UIManager._intance.Jiemian[15].transform.Find("Label").GetComponent<UILabel>().text = "VIP签到还没签呢！";
                     return;
                 }
+                return;
             }
 
             // Marks the normal claim done for today. If the VIP claim was already made,
@@ -231,8 +232,8 @@ public partial class ActivityRewardController : MonoBehaviour
                 return;
             }else
             {
-                // A VIP claim already made today while the normal claim is still open stops here
-                // with a prompt in popup 15.
+                // A VIP claim already made today stops here, with a prompt in popup 15 while the
+                // normal claim is still open.
                 if (UiDataStore.GetInstance().loadUiData("qiandao3").cishu == 1)
                 {
                     if (UiDataStore.GetInstance().loadUiData("qiandao3").finish == 0)
@@ -242,6 +243,7 @@ public partial class ActivityRewardController : MonoBehaviour
                         UIManager._intance.Jiemian[15].transform.Find("Label").GetComponent<UILabel>().text = "普通签到还没签呢！";
                         return;
                     }
+                    return;
                 }
                 // Marks the VIP claim done. If the normal claim was already made, "qiandao2".cishu
                 // is set as well, which mirrors the normal path.
@@ -294,6 +296,7 @@ public partial class ActivityRewardController : MonoBehaviour
                         UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju10";
                         UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
                         UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个巨力祝福。";
+                        shijian.Invoke(Date.All);
                     }
                 }
 

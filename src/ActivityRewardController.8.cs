@@ -286,9 +286,9 @@ public partial class ActivityRewardController : MonoBehaviour
 				}
 			}
 		}else if(currentButton.CompareTag(UIManager._intance.JuqingTag[12])){
+			// The chapter is moved on once before searching for the target, as Onjuqing11 does.
+			xingyou();
 			for(int i=0;i< UIManager._intance.juqingSprite.Length ;i++){
-				// Runs once for each sprite checked before the tag 5 match, not once per press.
-				xingyou();
 				if( UIManager._intance.juqingSprite[i].CompareTag( UIManager._intance.JuqingTag[5])){
 					currentButton =  UIManager._intance.juqingSprite[i].gameObject;
 					transform.localPosition = currentButton.transform.localPosition;
@@ -346,35 +346,35 @@ public partial class ActivityRewardController : MonoBehaviour
 			case 1000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+5000;
 				// The second button's label is set to a fixed value for each tier.
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(625499);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(690000);
 				break;
 			case 5000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+10000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(620999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(680000);
 				break;
 			case 10000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+20000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(611999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(660000);
 				break;
 			case 20000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+50000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(593999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(610000);
 				break;
 			case 50000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+80000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(548999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(530000);
 				break;
 			case 80000:
 				 UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+120000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(476999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(410000);
 				break;
 			case 120000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+160000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(368999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(350000);
 				break;
 			case 160000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn/Label").GetComponent<UILabel>().text = ""+250000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(224999);
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing1btn2/Label").GetComponent<UILabel>().text = ""+(250000);
 				break;
 			// Paying 250000 is the last step. The price labels are hidden and the maxed-out
 			// sprites are shown.

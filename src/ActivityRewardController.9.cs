@@ -60,35 +60,35 @@ public partial class ActivityRewardController : MonoBehaviour {
 			// go-to-max button.
 			case 1000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 5000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 625499;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 690000;
 				break;
 			case 5000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 10000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 620999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 680000;
 				break;
 			case 10000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 20000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 611999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 660000;
 				break;
 			case 20000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 50000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 593999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 610000;
 				break;
 			case 50000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 80000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 548999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 530000;
 				break;
 			case 80000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 120000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 476999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 410000;
 				break;
 			case 120000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 160000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 368999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 350000;
 				break;
 			case 160000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn/Label").GetComponent<UILabel>().text ="" + 250000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 224999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing2btn2/Label").GetComponent<UILabel>().text ="" + 250000;
 				break;
 			// This case runs after the last paid step. Both buttons switch to their maxed-out
 			// sprites, and the price texts are hidden.
@@ -235,35 +235,35 @@ public partial class ActivityRewardController : MonoBehaviour {
 			{
 			case 1000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 5000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 625499;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 690000;
 				break;
 			case 5000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 10000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 620999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 680000;
 				break;
 			case 10000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 20000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 611999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 660000;
 				break;
 			case 20000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 50000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 593999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 610000;
 				break;
 			case 50000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 80000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 548999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 530000;
 				break;
 			case 80000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 120000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 476999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 410000;
 				break;
 			case 120000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 160000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 368999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 350000;
 				break;
 			case 160000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn/Label").GetComponent<UILabel>().text ="" + 250000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 224999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing3btn2/Label").GetComponent<UILabel>().text ="" + 250000;
 				break;
 			// The last paid step locks both shuxing3 buttons into their maxed-out sprites.
 			case 250000:
@@ -400,35 +400,35 @@ public partial class ActivityRewardController : MonoBehaviour {
 			{
 			case 1000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 5000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 625499;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 690000;
 				break;
 			case 5000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 10000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 620999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 680000;
 				break;
 			case 10000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 20000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 611999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 660000;
 				break;
 			case 20000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 50000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 593999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 610000;
 				break;
 			case 50000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 80000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 548999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 530000;
 				break;
 			case 80000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 120000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 476999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 410000;
 				break;
 			case 120000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 160000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 368999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 350000;
 				break;
 			case 160000:
 				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().text ="" + 250000;
-				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 224999;
+				UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn2/Label").GetComponent<UILabel>().text ="" + 250000;
 				break;
 			// After the final step the shuxing4 buttons switch to their maxed-out sprites, and the
 			// price label object is deactivated.

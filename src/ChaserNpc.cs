@@ -25,9 +25,9 @@ public class ChaserNpc : Npc
             boolSpeedX = false;
         }
         oneSpeedy = oneSpeedy + UnityEngine.Random.Range(0f, 4f);
-        // The random amount is added after the sign is set, so for a leftward start the speed
-        // magnitude shrinks. For example, -1.5 + 0.5 gives -1.0.
-        oneSpeedx = oneSpeedx + UnityEngine.Random.Range(0f, 0.5f);
+        // The random amount is added in the direction of the leap, so either way the speed is 1.5
+        // to 2.0.
+        oneSpeedx = oneSpeedx + Mathf.Sign(oneSpeedx) * UnityEngine.Random.Range(0f, 0.5f);
 
         if (this.GetComponent<SkeletonAnimation>() != null)
         {

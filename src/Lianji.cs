@@ -29,6 +29,10 @@ public class Lianji : MonoBehaviour {
             {
                 Destroy(goo);
             }
+            if (goo2 != null)
+            {
+                Destroy(goo2);
+            }
             if (goo3 != null)
             {
                 Destroy(goo3);

@@ -18,7 +18,7 @@ public class Npc1 : Npc {
             boolSpeedX = false;
         }
         oneSpeedy += Random.Range(0f, 4f);
-        oneSpeedx += Random.Range(0f, 0.5f);
+        oneSpeedx += Mathf.Sign(oneSpeedx) * Random.Range(0f, 0.5f);
 
         npcAni = GetComponent<SkeletonAnimation>();
         // Called after speeds are randomised so the decay bases include the random extra.

@@ -258,7 +258,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 	
-						attackTx = Instantiate (TranscriptUIManager._instance.npc25AttackTx5, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc16AttackTx4, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -270,7 +270,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 	
-						attackTx = Instantiate (TranscriptUIManager._instance.npc38AttackTx6, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc25AttackTx5, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -282,7 +282,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npc16AttackTx4, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc38AttackTx6, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;

@@ -71,6 +71,7 @@ public class Test : MonoBehaviour {
                 UiPanel = null;
                 heidi = null;
                 load = null;
+                return;
             }
            
         }
@@ -99,6 +100,7 @@ public class Test : MonoBehaviour {
             UiPanel = null;
             heidi = null;
             load = null;
+            return;
         }
 
 

@@ -171,12 +171,15 @@ public partial class TranscriptUIManager : MonoBehaviour
 
     void npcSkillEvent(Spine.AnimationState state, int track, int loopCount)
     {
-        // The stored "player" finish value picks the skill. Value 2 heals by one with no MaxHealth
-        // cap and ends on the first completion. Values 3 and 6 switch state only after more than
+        // The stored "player" finish value picks the skill. Value 2 heals by one up to MaxHealth
+        // and ends on the first completion. Values 3 and 6 switch state only after more than
         // 20 or more than 10 loops.
         if (UiDataStore.GetInstance().loadUiData("player").finish == 2)
         {
-            playerGo.GetComponent<player>().Health++;
+            if (playerGo.GetComponent<player>().Health < playerGo.GetComponent<player>().MaxHealth)
+            {
+                playerGo.GetComponent<player>().Health++;
+            }
             PlayerHp(playerGo.GetComponent<player>().Health);
             playerGo.transform.Find("skill").GetComponent<SkeletonAnimation>().AnimationName = null;
             playerGo.transform.Find("skill").GetComponent<SkeletonAnimation>().Reset();

@@ -4,6 +4,10 @@ using UnityEngine.SceneManagement;
 public partial class TranscriptUIManager : MonoBehaviour {
  
 	public void Shoulei(){
+		// A grenade still going is taken away first: its events would act on the new one.
+		if(shouleigo != null){
+			Destroy(shouleigo);
+		}
 		GameObject[] player = GameObject.FindGameObjectsWithTag("GameController");
 		foreach(GameObject g in player){
 			if(g != null){

@@ -144,7 +144,7 @@ public partial class TranscriptUIManager : MonoBehaviour
                         isLoad6 = true;
                         // Past 10000 distance only slots 36 and 37 are loaded. Slot 35 is never
                         // filled in any band.
-                        for (int i = 0; i < 29; i++)
+                        for (int i = 0; i < 30; i++)
                         {
                             dieArrays[i] = null;
                             dieArrays2[i] = null;

@@ -414,12 +414,10 @@ public class UIManager : MonoBehaviour
 
                 font = null;
                 Root = null;
-                this.hand = null;
 
-                // The references are cleared above, so this.hand is already null when it is passed
-                // to Destroy.
                 Object.Destroy(_intance.gameObject);
                 Object.Destroy(this.hand);
+                this.hand = null;
                 GameObject.Find("bj").GetComponent<SpriteRenderer>().enabled = false;
                 NGUITools.DestroyChildren(this.transform);
 

@@ -54,7 +54,7 @@ public class ByDamage : MonoBehaviour
 						UiDataStore.GetInstance ().WriteUiDate ("meiri3", csenum.cishu, 100);
 					}
 				}
-				UiDataStore.GetInstance ().WriteUiDate ("chengjiu2",csenum.cishu,UiDataStore.GetInstance ().loadUiData ("chengjiu2").cishu+RenwudieNpc);
+				UiDataStore.GetInstance ().WriteUiDate ("chengjiu2",csenum.cishu,UiDataStore.GetInstance ().loadUiData ("chengjiu2").cishu+1);
 				if (Tools.Getinstance ().IntLeve == 5 && gameObject.name == "npc1(Clone)") {
 					TranscriptUIManager._instance.Dienpc2 ++;
 				}

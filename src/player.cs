@@ -609,8 +609,10 @@ public class player : MonoBehaviour
 										boolATTACk = true;
 										boolATTACk2 = false;
 								}
-								speedxTime = 0.5f;
-								speedxTime2 = 1.5f;
+								if (!clickzuo) {
+										speedxTime = 0.5f;
+										speedxTime2 = 1.5f;
+								}
 						}
 						if (clickzuo) {
 								num = -5;
@@ -629,8 +631,10 @@ public class player : MonoBehaviour
 										boolATTACk = true;
 										boolATTACk3 = false;
 								}
-								speedxTime = 0.5f;
-								speedxTime2 = 1.5f;
+								if (!clickyuo) {
+										speedxTime = 0.5f;
+										speedxTime2 = 1.5f;
+								}
 						}
 				}
 				// On releasing a direction the pose turns into the matching attack pose, so the

@@ -158,6 +158,7 @@ public class BattleTests : BattleTest
         GameObject enemy = GameObject.Find("npc1(Clone)");
         Chase(() => enemy, () => enemy == null);
         Assert.True(GameObject.FindGameObjectsWithTag("npcDie").Count(g => g.name == "Godie(Clone)") >= 2);
+        Assert.True(Cishu("chengjiu2") >= 1);      // the kill counts toward the achievement
     }
 
     // B-11
@@ -218,9 +219,16 @@ public class BattleTests : BattleTest
         Assert.Equal("Hand one on jineng", Cursor);
         string hp = Hp;
         Run("Return");
+        Run("wait 300");
+        Assert.Equal(hp, Hp);       // at full health it adds none
+        Assert.True(GameObject.Find("TranscriptUIManager/skill/jineng/bg2").GetComponent<UISprite>().fillAmount < 1f);
+        Run("wait 400");            // ready again after 10 s
+        Run("hold LeftArrow 90");
+        for (int i = 0; i < 2000 && Hp == hp; i++) Run("wait 1");
+        hp = Hp;
+        Run("Return");
         WaitFor(() => Hp != hp, 300);
         Assert.Equal(int.Parse(hp) + 1, int.Parse(Hp));
-        Assert.True(GameObject.Find("TranscriptUIManager/skill/jineng/bg2").GetComponent<UISprite>().fillAmount < 1f);
     }
 
     // B-15

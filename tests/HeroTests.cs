@@ -35,6 +35,7 @@ public class HeroTests : GameTest
         Assert.Equal("500", Coins);
         Assert.Equal(0.112f, Bar(stat), 3);
         Assert.Equal("5000", Price(stat + "btn"));
+        Assert.Equal("690000", Price(stat + "btn2")); // what the max button then takes
     }
 
     // M-30: each max button takes the stat to level 9.

@@ -100,7 +100,7 @@ public class PanelTests : GameTest
         Assert.Equal(1, Saved("qiandao4"));
     }
 
-    // M-43: the VIP check-in pays a VIP; others are sent to the VIP screen.
+    // M-43: the VIP check-in pays a VIP; others are sent to the VIP screen; once both are claimed, neither pays again.
     [Fact]
     public void TheVipCheckInPaysAVipAndSendsOthersToTheVipScreen()
     {
@@ -117,6 +117,16 @@ public class PanelTests : GameTest
         Assert.Equal(20, Saved("zuanshi"));
         Assert.Equal(1, Saved("qiandaodongxi8"));
         Assert.Equal("签到成功！获得20钻石。", Reward);
+
+        // Both claims made today: neither button pays again.
+        Run("wait 60");
+        Press("btn");
+        Run("wait 60");
+        Press("btn");
+        Run("wait 60");
+        Press("btn2");
+        Assert.Equal(1, Saved("qiandao4"));
+        Assert.Equal(0, Saved("qiandaodongxi9"));
     }
 
     // M-45a: today's free draw spins the wheel and pays what it stops on; then a draw costs 10000 coins.

@@ -22,10 +22,16 @@ public class StoryTests : GameTest
         Assert.Equal(" J9:zhanqianjiemian", Screen);
     }
 
-    // M-38: right past the last level shows the next chapter, locked.
+    static string Star(int slot, string sprite) => J(7).Find("guan/guan" + slot + "/" + sprite).GetComponent<UISprite>().spriteName;
+
+    // M-38: right past the last level shows the next chapter, locked; a one-star level in a slot that showed two shows one.
     [Fact]
     public void RightPastTheLastLevelShowsTheNextChapter()
     {
+        Seed("juqing1", 1, 1);
+        Seed("juqing8", 0, 2);
+        Seed("juqing9", 0, 2);
+        Seed("juqing16", 0, 1);
         ToStory();
         Assert.Equal("1-1", Text("juqingjiemian/guan/guan1/Label"));
         Assert.False(J(7).Find("guan/guan1/shuo").gameObject.activeSelf);
@@ -36,8 +42,11 @@ public class StoryTests : GameTest
         Assert.Equal("guan1", Cursor);
         Assert.Equal("2-1", Text("juqingjiemian/guan/guan1/Label"));
         Assert.True(J(7).Find("guan/guan1/shuo").gameObject.activeSelf);
+        Assert.Equal("2", Star(1, "Sprite2"));
+        Assert.Equal("3", Star(8, "Sprite2"));
         Run("LeftArrow");
         Assert.Equal("1-8", Text("juqingjiemian/guan/guan8/Label"));
+        Assert.Equal("3", Star(1, "Sprite2"));
     }
 
     // M-39: an unlocked level opens the pre-battle screen for that level; a locked one does nothing.

@@ -64,6 +64,7 @@ namespace UnityEngine
     {
         public const float PI = 3.14159274F;
         public static float Abs(float f) { return Math.Abs(f); }
+        public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
         public static int Abs(int value) { return Math.Abs(value); }
         public static float Asin(float f) { return (float)Math.Asin(f); }
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
