@@ -209,18 +209,18 @@
                   UiDataStore.GetInstance().WriteUiDate("daoju4", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju4").finish + 5);
                     UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+99);
                      UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+1999);
-                     UIManager._intance.Jiemian[16].SetActive(true);
-                    UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                    UIManager._intance.Jiemian[16].transform.Find("ge1").gameObject.SetActive(true);               
-                    UIManager._intance.Jiemian[16].transform.Find("ge2").gameObject.SetActive(true);
-                    UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                     UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName ="libao11";
-                      UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text ="99";
-                      UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName ="daoju8";
-                      UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text ="5";
-                     UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName ="libao14";
-                     UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text ="1999";
-                     UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text ="获得金币1999，点金祝福5个，钻石99个。";
+                     UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").gameObject.SetActive(true);               
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").gameObject.SetActive(true);
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                     UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName ="libao11";
+                      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text ="99";
+                      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName ="daoju8";
+                      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text ="5";
+                     UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName ="libao14";
+                     UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text ="1999";
+                     UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text ="获得金币1999，点金祝福5个，钻石99个。";
                      // shijian.Invoke(Date.All) follows every grant, here and in JiangliOne and
                      // JiangliTwo, so that listeners refresh after the stored values change.
                      shijian.Invoke(Date.All);
@@ -597,15 +597,15 @@
     {
       UiDataStore.GetInstance().WriteUiDate(_nameID,csenum.finish,UiDataStore.GetInstance().loadUiData(_nameID).finish+_jiangliNum);
       UiDataStore.GetInstance().WriteUiDate(_isLIngquId,csenum.finish,1);
-      UIManager._intance.Jiemian[16].SetActive(true);
-      UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
       // Only ge3 is turned on here, and ge1 and ge2 are left as they are. If an earlier two-reward
       // popup left them on and panel 16 does not reset them when it closes, they will still show
       // old values.
-      UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-      UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName =_tubiaoName;
-      UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text =""+_jiangliNum;
-      UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text =_jiangliMiaoshu; 
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName =_tubiaoName;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text =""+_jiangliNum;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text =_jiangliMiaoshu; 
       shijian.Invoke(Date.All);
     }
     /// <summary>
@@ -618,15 +618,15 @@
       UiDataStore.GetInstance().WriteUiDate(_nameID1,csenum.finish,UiDataStore.GetInstance().loadUiData(_nameID1).finish+_jiangliNum1);
       UiDataStore.GetInstance().WriteUiDate(_nameID2,csenum.finish,UiDataStore.GetInstance().loadUiData(_nameID2).finish+_jiangliNum2);
       UiDataStore.GetInstance().WriteUiDate(_isLIngquId,csenum.finish,1);
-      UIManager._intance.Jiemian[16].SetActive(true);
-      UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-      UIManager._intance.Jiemian[16].transform.Find("ge1").gameObject.SetActive(true);
-      UIManager._intance.Jiemian[16].transform.Find("ge2").gameObject.SetActive(true); 
-      UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName =_tubiaoName1;
-      UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text =""+_jiangliNum1;
-      UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName =_tubiaoName2;
-      UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text =""+_jiangliNum2;
-      UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text =_jiangliMiaoshu;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").gameObject.SetActive(true);
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").gameObject.SetActive(true); 
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName =_tubiaoName1;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text =""+_jiangliNum1;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName =_tubiaoName2;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text =""+_jiangliNum2;
+      UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text =_jiangliMiaoshu;
       shijian.Invoke(Date.All);
     }
     /// <summary>

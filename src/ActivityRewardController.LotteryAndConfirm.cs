@@ -26,13 +26,13 @@ public partial class ActivityRewardController : MonoBehaviour {
 
 		// All five slots are switched on before the rolls, because every branch below only changes
 		// an already active slot's sprite and label.
-		UIManager._intance.Jiemian[16].SetActive(true);
-		UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-		UIManager._intance.Jiemian[16].transform.Find("ge1").gameObject.SetActive(true);
-		UIManager._intance.Jiemian[16].transform.Find("ge2").gameObject.SetActive(true);
-		UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-		UIManager._intance.Jiemian[16].transform.Find("ge4").gameObject.SetActive(true);
-		UIManager._intance.Jiemian[16].transform.Find("ge5").gameObject.SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").gameObject.SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").gameObject.SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").gameObject.SetActive(true);
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").gameObject.SetActive(true);
 
 		// Every roll is made before any reward is applied, so the number of random calls for the
 		// slots does not depend on which branches are taken. The coin branch still makes one extra
@@ -57,8 +57,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="10000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="10000";
 			jiangli[0]="10000金币";
 		}
 		else if(yetai[0]<60)//5000-8000金币
@@ -69,45 +69,45 @@ public partial class ActivityRewardController : MonoBehaviour {
 			int jinbi = UnityEngine.Random.Range(5000,8000);
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+jinbi);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text=""+jinbi;
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text=""+jinbi;
 			jiangli[0]=jinbi+"金币";
 		}
 		else if(yetai[0]<65)//15钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+15);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="15";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="15";
 			jiangli[0]="15钻石";
 		}
 		else if(yetai[0]<70)//20000金币
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="20000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="20000";
 			jiangli[0]="20000金币";
 		}
 		else if(yetai[0]<90)//1个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+1);
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="1";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="1";
 			jiangli[0]="1个炸弹";
 		}
 		else if(yetai[0]<95)//50钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+50);
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="50";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="50";
 			jiangli[0]="50钻石";
 		}
 		else//5个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+5);
-			UIManager._intance.Jiemian[16].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge2/Label").GetComponent<UILabel>().text="5";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2/Label").GetComponent<UILabel>().text="5";
 			jiangli[0]="5个炸弹";
 		}
 
@@ -117,8 +117,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="10000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="10000";
 			jiangli[1]="10000金币";
 		}
 		else if(yetai[1]<60)//5000-8000金币
@@ -126,45 +126,45 @@ public partial class ActivityRewardController : MonoBehaviour {
 			int jinbi = UnityEngine.Random.Range(5000,8000);
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+jinbi);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text=""+jinbi;
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text=""+jinbi;
 			jiangli[1]=jinbi+"金币";
 		}
 		else if(yetai[1]<65)//15钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+15);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="15";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="15";
 			jiangli[1]="15钻石";
 		}
 		else if(yetai[1]<70)//20000金币
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="20000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="20000";
 			jiangli[1]="20000金币";
 		}
 		else if(yetai[1]<90)//1个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+1);
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="1";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="1";
 			jiangli[1]="1个炸弹";
 		}
 		else if(yetai[1]<95)//50钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+50);
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="50";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="50";
 			jiangli[1]="50钻石";
 		}
 		else//5个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+5);
-			UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text="5";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text="5";
 			jiangli[1]="5个炸弹";
 		}
 
@@ -175,8 +175,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="10000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="10000";
 			jiangli[2]="10000金币";
 		}
 		else if(yetai[2]<60)//5000-8000金币
@@ -184,45 +184,45 @@ public partial class ActivityRewardController : MonoBehaviour {
 			int jinbi = UnityEngine.Random.Range(5000,8000);
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+jinbi);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text=""+jinbi;
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text=""+jinbi;
 			jiangli[2]=jinbi+"金币";
 		}
 		else if(yetai[2]<65)//15钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+15);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="15";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="15";
 			jiangli[2]="15钻石";
 		}
 		else if(yetai[2]<70)//20000金币
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="20000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="20000";
 			jiangli[2]="20000金币";
 		}
 		else if(yetai[2]<90)//1个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+1);
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="1";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="1";
 			jiangli[2]="1个炸弹";
 		}
 		else if(yetai[2]<95)//50钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+50);
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="50";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="50";
 			jiangli[2]="50钻石";
 		}
 		else//5个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+5);
-			UIManager._intance.Jiemian[16].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge4/Label").GetComponent<UILabel>().text="5";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4/Label").GetComponent<UILabel>().text="5";
 			jiangli[2]="5个炸弹";
 		}
 
@@ -233,8 +233,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="10000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="10000";
 			jiangli[3]="10000金币";
 		}
 		else if(yetai[3]<60)//5000-8000金币
@@ -242,45 +242,45 @@ public partial class ActivityRewardController : MonoBehaviour {
 			int jinbi = UnityEngine.Random.Range(5000,8000);
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+jinbi);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text=""+jinbi;
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text=""+jinbi;
 			jiangli[3]=jinbi+"金币";
 		}
 		else if(yetai[3]<65)//15钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+15);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="15";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="15";
 			jiangli[3]="15钻石";
 		}
 		else if(yetai[3]<70)//20000金币
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="20000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="20000";
 			jiangli[3]="20000金币";
 		}
 		else if(yetai[3]<90)//1个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+1);
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="1";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="1";
 			jiangli[3]="1个炸弹";
 		}
 		else if(yetai[3]<95)//50钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+50);
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="50";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="50";
 			jiangli[3]="50钻石";
 		}
 		else//5个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+5);
-			UIManager._intance.Jiemian[16].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge5/Label").GetComponent<UILabel>().text="5";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5/Label").GetComponent<UILabel>().text="5";
 			jiangli[3]="5个炸弹";
 		}
 	
@@ -290,8 +290,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="10000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="10000";
 			jiangli[4]="10000金币";
 		}
 		else if(yetai[4]<60)//5000-8000金币
@@ -299,52 +299,52 @@ public partial class ActivityRewardController : MonoBehaviour {
 			int jinbi = UnityEngine.Random.Range(5000,8000);
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+jinbi);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text=""+jinbi;
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text=""+jinbi;
 			jiangli[4]=jinbi+"金币";
 		}
 		else if(yetai[4]<65)//15钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+15);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="15";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="15";
 			jiangli[4]="15钻石";
 		}
 		else if(yetai[4]<70)//20000金币
 		{
 			UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
 
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="20000";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="jinbiCoin";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="20000";
 			jiangli[4]="20000金币";
 		}
 		else if(yetai[4]<90)//1个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+1);
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="1";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="1";
 			jiangli[4]="1个炸弹";
 		}
 		else if(yetai[4]<95)//50钻石
 		{
 			UiDataStore.GetInstance().WriteUiDate("zuanshi",csenum.finish,UiDataStore.GetInstance().loadUiData("zuanshi").finish+50);
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao11";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="50";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao11";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="50";
 			jiangli[4]="50钻石";
 		}
 		else//5个炸弹
 		{
 			UiDataStore.GetInstance().WriteUiDate("daoju1",csenum.finish,UiDataStore.GetInstance().loadUiData("daoju1").finish+5);
-			UIManager._intance.Jiemian[16].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao2";
-			UIManager._intance.Jiemian[16].transform.Find("ge1/Label").GetComponent<UILabel>().text="5";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").GetComponent<UISprite>().spriteName="libao2";
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1/Label").GetComponent<UILabel>().text="5";
 			jiangli[4]="5个炸弹";
 		}
 
 
 		// The summary starts with jiangli[4] because draw five fills slot ge1, so the text reads
 		// in slot order ge1 to ge5. If the draw-to-slot mapping changes, change this order too.
-		UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text=jiangli[4]+"、"+jiangli[0]+"、"+jiangli[1]+"、"+jiangli[2]+"、"+jiangli[3]+"!";
+		UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text=jiangli[4]+"、"+jiangli[0]+"、"+jiangli[1]+"、"+jiangli[2]+"、"+jiangli[3]+"!";
 		shijian.Invoke(Date.All);
 		return;
 		}
@@ -471,7 +471,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 				break;
 				
 			case ercitype2.choujiang:
-				UIManager._intance.Jiemian[10].SetActive(false);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].SetActive(false);
 				_inshangchengtype = Inshangchengtype.choujiang;
 				break;
 			case ercitype2.jineng:

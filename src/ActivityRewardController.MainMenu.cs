@@ -28,9 +28,9 @@ public partial class ActivityRewardController : MonoBehaviour
             {
                 if (UiDataStore.GetInstance().loadUiData("qiandao3").cishu == 0)
                 {
-                    UIManager._intance.Jiemian[15].SetActive(true);
-                    UIManager._intance.Jiemian[15].GetComponent<TweenScale>().PlayForward();
-                    UIManager._intance.Jiemian[15].transform.Find("Label").GetComponent<UILabel>().text = "VIP签到还没签呢！";
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].SetActive(true);
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].GetComponent<TweenScale>().PlayForward();
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].transform.Find("Label").GetComponent<UILabel>().text = "VIP签到还没签呢！";
                     return;
                 }
                 return;
@@ -61,12 +61,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 // reward is written to storage before popup 16 is filled in.
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge1").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + 10000);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10000";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得10000金币";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10000";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得10000金币";
                 // Notifies listeners with Date.All so they can refresh after the stored values
                 // change.
                 shijian.Invoke(Date.All);
@@ -77,12 +77,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi2", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge2").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("daoju1", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju1").finish + 2);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao2";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "2";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得2个炸弹";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao2";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "2";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得2个炸弹";
                 shijian.Invoke(Date.All);
             }
             if (UiDataStore.GetInstance().loadUiData("qiandao4").finish == 2)
@@ -90,12 +90,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi3", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge3").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + 15000);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "15000";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得15000金币";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "15000";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得15000金币";
                 shijian.Invoke(Date.All);
             }
 
@@ -104,12 +104,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi4", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge4").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("daoju4", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju4").finish + 5);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju8";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个点金祝福";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju8";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个点金祝福";
                 shijian.Invoke(Date.All);
             }
 
@@ -118,12 +118,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi5", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge5").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("daoju2", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju2").finish + 5);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju10";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个巨力祝福";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju10";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个巨力祝福";
                 shijian.Invoke(Date.All);
             }
 
@@ -132,12 +132,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi6", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge6").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + 20000);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20000";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得20000金币";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20000";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得20000金币";
                 shijian.Invoke(Date.All);
             }
 
@@ -146,12 +146,12 @@ public partial class ActivityRewardController : MonoBehaviour
                 UiDataStore.GetInstance().WriteUiDate("qiandaodongxi7", csenum.finish, 1);
                 UIManager._intance.Jiemian[8].transform.Find("Panel/ge7").gameObject.transform.Find("skele").gameObject.SetActive(false);
                 UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + 30000);
-                UIManager._intance.Jiemian[16].SetActive(true);
-                UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-                UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "30000";
-                UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得30000金币";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "30000";
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得30000金币";
                 shijian.Invoke(Date.All);
             }
 
@@ -238,9 +238,9 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     if (UiDataStore.GetInstance().loadUiData("qiandao3").finish == 0)
                     {
-                        UIManager._intance.Jiemian[15].SetActive(true);
-                        UIManager._intance.Jiemian[15].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[15].transform.Find("Label").GetComponent<UILabel>().text = "普通签到还没签呢！";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.TishiTishi].transform.Find("Label").GetComponent<UILabel>().text = "普通签到还没签呢！";
                         return;
                     }
                     return;
@@ -273,12 +273,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         // The VIP slots alternate between diamonds ("zuanshi" gains 20, 50, 100
                         // and 150) and items.
                         UiDataStore.GetInstance().WriteUiDate("zuanshi", csenum.finish, UiDataStore.GetInstance().loadUiData("zuanshi").finish + 20);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得20钻石。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得20钻石。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -290,12 +290,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi9", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge2").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("daoju2", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju2").finish + 5);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju10";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个巨力祝福。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju10";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "5";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得5个巨力祝福。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -307,12 +307,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi10", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge3").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("zuanshi", csenum.finish, UiDataStore.GetInstance().loadUiData("zuanshi").finish + 50);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "50";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得50钻石。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "50";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得50钻石。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -324,12 +324,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi11", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge4").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("daoju1", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju1").finish + 8);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao2";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "8";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得8个炸弹。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao2";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "8";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得8个炸弹。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -341,12 +341,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi12", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge5").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("zuanshi", csenum.finish, UiDataStore.GetInstance().loadUiData("zuanshi").finish + 100);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "100";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得100钻石。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "100";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得100钻石。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -358,12 +358,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi13", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge6").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("daoju4", csenum.finish, UiDataStore.GetInstance().loadUiData("daoju4").finish + 10);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju8";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得10个点金祝福。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "daoju8";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得10个点金祝福。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -375,12 +375,12 @@ public partial class ActivityRewardController : MonoBehaviour
                         UiDataStore.GetInstance().WriteUiDate("qiandaodongxi14", csenum.finish, 1);
                         UIManager._intance.Jiemian[8].transform.Find("Panel/vipge7").gameObject.transform.Find("skele").gameObject.SetActive(false);
                         UiDataStore.GetInstance().WriteUiDate("zuanshi", csenum.finish, UiDataStore.GetInstance().loadUiData("zuanshi").finish + 150);
-                        UIManager._intance.Jiemian[16].SetActive(true);
-                        UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-                        UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
-                        UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "150";
-                        UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得150钻石。";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao11";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "150";
+                        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "签到成功！获得150钻石。";
                         shijian.Invoke(Date.All);
                     }
                 }
@@ -663,7 +663,7 @@ public partial class ActivityRewardController : MonoBehaviour
         if (_type == PanelKind.gongneng)
         {
             UIManager._intance.Jiemian[0].SetActive(false);
-            UIManager._intance.Jiemian[10].SetActive(true);
+            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].SetActive(true);
             _type = PanelKind.choujiang;
             InitiaHand();
             activeButton2 = currentButton;

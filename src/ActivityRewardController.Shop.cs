@@ -259,7 +259,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 			break;
 			case (Inshangchengtype.choujiang):
 			UIManager._intance.Jiemian[2].SetActive(false);
-			UIManager._intance.Jiemian[10].SetActive(true);
+			UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].SetActive(true);
 			_type = PanelKind.choujiang;
 			InitiaHand();
 			_inshangchengtype = Inshangchengtype.gongneng;

@@ -519,7 +519,7 @@ public partial class ActivityRewardController : MonoBehaviour
 
     public void Onchoujiang1()
     {
-        UIManager._intance.Jiemian[10].SetActive(false);
+        UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].SetActive(false);
         _type = PanelKind.gongneng;
         InitiaHand();
     }
@@ -553,9 +553,9 @@ public partial class ActivityRewardController : MonoBehaviour
                             UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.cishu, 1);
                             // Once the free draws are used up the button art switches to the
                             // gold-cost sprite, resized to 208x50 to fit it.
-                            UIManager._intance.Jiemian[10].transform.Find("Panel/OneSprite").GetComponent<UISprite>().spriteName =
+                            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/OneSprite").GetComponent<UISprite>().spriteName =
                                 "10000jinbi";
-                          UIManager._intance.Jiemian[10].transform.Find("Panel/OneSprite").GetComponent<UISprite>().
+                          UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/OneSprite").GetComponent<UISprite>().
                                 SetDimensions(208, 50);
                         }
 
@@ -563,8 +563,8 @@ public partial class ActivityRewardController : MonoBehaviour
                 else//当不是VIP的时候，只有1次免费机会
                 {
                     UiDataStore.GetInstance().WriteUiDate("choujiang", csenum.cishu, 1);
-                    UIManager._intance.Jiemian[10].transform.Find("Panel/OneSprite").GetComponent<UISprite>().spriteName = "10000jinbi";
-                    UIManager._intance.Jiemian[10].transform.Find("Panel/OneSprite").GetComponent<UISprite>().SetDimensions(208, 50);
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/OneSprite").GetComponent<UISprite>().spriteName = "10000jinbi";
+                    UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/OneSprite").GetComponent<UISprite>().SetDimensions(208, 50);
                 }
                 // A free draw always stops on the same wheel angle of 60, unlike the random
                 // outcome of the paid path below.
@@ -572,7 +572,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 floatchoujiang2 = 30;
                 floatchoujiang3 = floatchoujiang2;
                 floatchoujiang = 0;
-                UIManager._intance.Jiemian[10].transform.Find("Panel/bg").transform.eulerAngles = new Vector3(0, 0, 0);
+                UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/bg").transform.eulerAngles = new Vector3(0, 0, 0);
                 // choujiangBool2 marks a spin in progress; the early return at the top drops
                 // further presses until it is cleared, so a second press cannot charge or spin
                 // twice.
@@ -618,7 +618,7 @@ public partial class ActivityRewardController : MonoBehaviour
             floatchoujiang2 = 30;
             floatchoujiang3 = floatchoujiang2;
             floatchoujiang = 0;
-            UIManager._intance.Jiemian[10].transform.Find("Panel/bg").transform.eulerAngles = new Vector3(0, 0, 0);
+            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.LunpanBtu].transform.Find("Panel/bg").transform.eulerAngles = new Vector3(0, 0, 0);
             choujiangBool2 = true;
         }
 

@@ -88,12 +88,12 @@ public partial class ActivityRewardController : MonoBehaviour
 				// Coins are credited before the popup is filled in and the chest counter is
 				// written.
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+50000);
-				UIManager._intance.Jiemian[16].SetActive(true);
-				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-				UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-				UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-				UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "50000";
-				UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "获得金币5万。";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "50000";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得金币5万。";
 				UIManager._intance.Jiemian[7].transform.Find("baoxiang").GetComponent<UISprite>().spriteName = "6";
 				// Sets the counter to the tier number, here 5, so this tier's chest check never
 				// matches again.
@@ -102,48 +102,48 @@ public partial class ActivityRewardController : MonoBehaviour
 				shijian.Invoke(Date.All);
 			}else if(kaixiangtodate>= 96){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+40000);
-				UIManager._intance.Jiemian[16].SetActive(true);
-				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-				UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-				UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-				UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "40000";
-				UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "获得金币4万。";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "40000";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得金币4万。";
 				UIManager._intance.Jiemian[7].transform.Find("baoxiang").GetComponent<UISprite>().spriteName = "6";
 				// Counter goes to 4, which unlocks only the fifth chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,4);
 				shijian.Invoke(Date.All);
 			}else if(kaixiangtodate>= 72){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+30000);
-				UIManager._intance.Jiemian[16].SetActive(true);
-				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-				UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-				UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-				UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "30000";
-				UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "获得金币3万。";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "30000";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得金币3万。";
 				UIManager._intance.Jiemian[7].transform.Find("baoxiang").GetComponent<UISprite>().spriteName = "6";
 				// Counter goes to 3, which unlocks only the fourth chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,3);
 				shijian.Invoke(Date.All);
 			}else if(kaixiangtodate>= 48){
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+20000);
-				UIManager._intance.Jiemian[16].SetActive(true);
-				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-				UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-				UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-				UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20000";
-				UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "获得金币2万。";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "20000";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得金币2万。";
 				UIManager._intance.Jiemian[7].transform.Find("baoxiang").GetComponent<UISprite>().spriteName = "6";
 				// Counter goes to 2, which unlocks only the third chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,2);
 				shijian.Invoke(Date.All);
 			}else{
 				UiDataStore.GetInstance().WriteUiDate("jinbi",csenum.finish,UiDataStore.GetInstance().loadUiData("jinbi").finish+10000);
-				UIManager._intance.Jiemian[16].SetActive(true);
-				UIManager._intance.Jiemian[16].GetComponent<TweenScale>().PlayForward();
-				UIManager._intance.Jiemian[16].transform.Find("ge3").gameObject.SetActive(true);
-				UIManager._intance.Jiemian[16].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
-				UIManager._intance.Jiemian[16].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10000";
-				UIManager._intance.Jiemian[16].transform.Find("Label").GetComponent<UILabel>().text = "获得金币1万。";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "libao14";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = "10000";
+				UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得金币1万。";
 				UIManager._intance.Jiemian[7].transform.Find("baoxiang").GetComponent<UISprite>().spriteName = "6";
 				// Counter goes to 1, which unlocks only the second chapter's chest check.
 				UiDataStore.GetInstance().WriteUiDate("baoxiang",csenum.finish,1);
