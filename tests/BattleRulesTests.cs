@@ -176,7 +176,7 @@ public class BattleRulesTests : BattleTest
         Assert.Equal(1, Cishu("meiri5"));
     }
 
-    // The first run: level 1 from the menu to a win, a card, and the coins in the menu.
+    // A first run: level 1 from the menu to a win, a card, and the coins in the menu.
     [Fact]
     public void PlayLevelOneFromTheMenuToAWinAndSeeTheCoinsInTheMenu()
     {

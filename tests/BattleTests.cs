@@ -4,10 +4,9 @@ using Spine.Unity;
 using UnityEngine;
 using Xunit;
 
-// One test per battle job (reference/jobs.md B-1..B-34), each reached from the menu and played with keys.
+// One test per battle job, each reached from the menu and played with keys.
 public class BattleTests : BattleTest
 {
-    // B-1
     [Fact]
     public void FirstRunTutorialShowsFiveHintsBeforeTheGauge()
     {
@@ -29,7 +28,6 @@ public class BattleTests : BattleTest
         Launch();
     }
 
-    // B-2
     [Fact]
     public void LevelTwoShowsTheDodgeTipUntilReturn()
     {
@@ -43,7 +41,6 @@ public class BattleTests : BattleTest
         Assert.True(Shown("TranscriptUIManager/zhandou/tishi"));
     }
 
-    // B-3
     [Fact]
     public void TheEnemyCardHoldsTheGaugeUntilReturn()
     {
@@ -60,7 +57,6 @@ public class BattleTests : BattleTest
         Assert.Equal(player.PlayerState.one, Hero._type);
     }
 
-    // B-4
     [Fact]
     public void ReturnStopsTheGaugeAndLaunchesWithoutThrowingABomb()
     {
@@ -75,7 +71,6 @@ public class BattleTests : BattleTest
         Assert.Equal(5, Finish("daoju1"));
     }
 
-    // B-5
     [Fact]
     public void TheLaunchLiftsTheHeroAndScrollsTheMapThenTheHeroTakesShape()
     {
@@ -92,7 +87,6 @@ public class BattleTests : BattleTest
         Assert.True(Shown("player/skeleton"));
     }
 
-    // B-6
     [Fact]
     public void HeldArrowsSteerTheHeroUpToTheScreenEdge()
     {
@@ -106,7 +100,6 @@ public class BattleTests : BattleTest
         Assert.Equal(1f, Hero.transform.localScale.x);
     }
 
-    // B-7
     [Fact]
     public void BouncingOnAnEnemyFillsTheRageBarAndThrowsTheHeroUp()
     {
@@ -124,7 +117,6 @@ public class BattleTests : BattleTest
         Assert.True(top >= 1.9f, "no bounce");      // up to two units above the middle
     }
 
-    // B-8
     [Fact]
     public void FallingBelowTheScreenCostsOneHitPoint()
     {
@@ -138,7 +130,6 @@ public class BattleTests : BattleTest
         WaitFor(() => Hero.transform.position.y > 0, 120, "no bounce back");
     }
 
-    // B-9
     [Fact]
     public void AnEnemyShotCostsAHitPoint()
     {
@@ -149,7 +140,6 @@ public class BattleTests : BattleTest
         Assert.Equal(int.Parse(hp) - 1, int.Parse(Hp));
     }
 
-    // B-10
     [Fact]
     public void AKilledEnemyBreaksIntoDebris()
     {
@@ -161,7 +151,6 @@ public class BattleTests : BattleTest
         Assert.True(Cishu("chengjiu2") >= 1);      // the kill counts toward the achievement
     }
 
-    // B-11
     [Fact]
     public void CollectingACoinPickupRaisesTheCoinLabel()
     {
@@ -171,7 +160,6 @@ public class BattleTests : BattleTest
         Assert.Equal("50", Coins);
     }
 
-    // B-12
     [Fact]
     public void ReturnOnTheBombButtonThrowsABomb()
     {
@@ -188,7 +176,6 @@ public class BattleTests : BattleTest
         Assert.NotNull(GameObject.Find("shoulei(Clone)"));
     }
 
-    // B-13
     [Fact]
     public void WithNoBombsLeftReturnBuysFifteenForAHundredDiamonds()
     {
@@ -209,7 +196,6 @@ public class BattleTests : BattleTest
         Assert.True(Metres > m);
     }
 
-    // B-14
     [Fact]
     public void HeroTwoSkillHealsOneHitPoint()
     {
@@ -231,7 +217,6 @@ public class BattleTests : BattleTest
         Assert.Equal(int.Parse(hp) + 1, int.Parse(Hp));
     }
 
-    // B-15
     [Fact]
     public void AFullRageBarFiresTheRageAttack()
     {
@@ -250,7 +235,6 @@ public class BattleTests : BattleTest
         Assert.NotEqual(player.PlayerState.five, Hero._type);      // back in play
     }
 
-    // B-16
     [Fact]
     public void TheClimbCountsAMetreEveryHalfSecond()
     {
@@ -261,7 +245,6 @@ public class BattleTests : BattleTest
         Assert.Equal("100", Label("TranscriptUIManager/zhandou/mi/miLabel3"));
     }
 
-    // B-17
     [Fact]
     public void ReachingTheTargetDistanceWinsTheLevel()
     {
@@ -275,7 +258,6 @@ public class BattleTests : BattleTest
         Assert.Equal("Hand seven on ka1", Cursor);
     }
 
-    // B-18
     [Fact]
     public void KillingTheBossWinsTheKillGoalLevel()
     {
@@ -289,7 +271,6 @@ public class BattleTests : BattleTest
         WaitFor(() => Hud.kaipaiGo.activeSelf, 60);
     }
 
-    // B-19
     [Fact]
     public void ATimeLimitLevelCountsTheSecondsAndIsWonAtTheLimit()
     {
@@ -310,7 +291,6 @@ public class BattleTests : BattleTest
         Assert.True(Metres < 800);
     }
 
-    // B-20
     [Fact]
     public void ThePauseMenuRestartsResumesOrLeaves()
     {
@@ -343,7 +323,6 @@ public class BattleTests : BattleTest
         Assert.Contains("J7:juqingjiemian", Run("wait 5"));
     }
 
-    // B-21
     [Fact]
     public void AfterAWinReturnFlipsOneCard()
     {
@@ -361,7 +340,6 @@ public class BattleTests : BattleTest
         Assert.StartsWith("Hand seven on btn", Cursor);
     }
 
-    // B-22
     [Fact]
     public void TakingTheCardPrizeAddsItToTheCoins()
     {
@@ -380,7 +358,6 @@ public class BattleTests : BattleTest
         Assert.Equal("Hand Four on shengli1", Cursor);
     }
 
-    // B-23
     [Fact]
     public void ClaimingAllCardsAsksEightYuanAndUnpaidGoesBackToTheCards()
     {
@@ -403,7 +380,6 @@ public class BattleTests : BattleTest
         Assert.False(Hud.shengliGo.activeSelf);    // the victory panel stays gone
     }
 
-    // B-24
     [Fact]
     public void TheVictorySettlementSavesProgressStarsAndCoins()
     {
@@ -423,7 +399,6 @@ public class BattleTests : BattleTest
         Assert.Equal("Hand Four on shengli1", Cursor);
     }
 
-    // B-25
     [Fact]
     public void TheVictoryMenuReplaysTheLevelOrLeavesForTheMainMenu()
     {
@@ -473,7 +448,6 @@ public class BattleTests : BattleTest
         Assert.Contains("J0:gongnengjiemian", Run("wait 5"));
     }
 
-    // B-26
     [Fact]
     public void DeathOffersAFreeReviveThatRestoresAllHitPoints()
     {
@@ -496,7 +470,6 @@ public class BattleTests : BattleTest
         Assert.True(Metres > m);
     }
 
-    // B-27
     [Fact]
     public void GivingUpShowsTheFailMenuWhichLeavesForTheMainMenu()
     {
@@ -514,7 +487,6 @@ public class BattleTests : BattleTest
         Assert.Contains("J0:gongnengjiemian", Run("wait 5"));
     }
 
-    // B-28
     [Fact]
     public void TheRevivePromptStopsTheCountdownAndEscapeGivesUp()
     {
@@ -531,7 +503,6 @@ public class BattleTests : BattleTest
         Assert.False(Hud.buyGo.activeSelf);
     }
 
-    // B-29
     [Fact]
     public void APaidReviveWaitsForThePlatformAndUnpaidFallsBackToTheFailMenu()
     {
@@ -557,7 +528,6 @@ public class BattleTests : BattleTest
         Assert.True(Hud.shibaiGo.activeSelf);
     }
 
-    // B-30
     [Fact]
     public void EachHitShowsTheComboCounter()
     {
@@ -571,7 +541,6 @@ public class BattleTests : BattleTest
         WaitFor(() => digit == null, 150);      // gone after two seconds
     }
 
-    // B-31
     [Fact]
     public void TouchingTheButtonsWorksLikeTheKeys()
     {
@@ -608,7 +577,6 @@ public class BattleTests : BattleTest
         Assert.Equal("购买失败！", Label("TranscriptUIManager/tishiPanel/Label"));
     }
 
-    // B-32
     [Fact]
     public void EnemiesRiseToTheHeroWindUpAndAttackAndFreezeInThePause()
     {
@@ -628,7 +596,6 @@ public class BattleTests : BattleTest
         Assert.Equal(before, Enemies().Select(e => e.transform.position).ToArray());
     }
 
-    // B-33
     [Fact]
     public void AfterLosingAHitPointTheHeroBlinksForThreeSeconds()
     {
@@ -649,7 +616,6 @@ public class BattleTests : BattleTest
         Assert.False(Hud.BloodGo.activeSelf);
     }
 
-    // B-34
     [Fact]
     public void TheKKeyKillsEveryFlyingEnemy()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// M-1..M-7: the events panel shown at the first start (four tabs on the left, reward rows on the right).
+// The events panel shown at the first start (four tabs on the left, reward rows on the right).
 public class EventsTests : GameTest
 {
     const string Rows = "PanelHuodong/huodong/Scroll View/Grid_huodong";
@@ -10,7 +10,7 @@ public class EventsTests : GameTest
     static string Button(int tab, int row) => UIManager._intance.transform.Find(Rows + tab + "/jiangliBg" + row + "/btn/Sprite").GetComponent<UISprite>().spriteName;
     static bool GridShown(int tab) => UIManager._intance.transform.Find(Rows + tab).gameObject.activeInHierarchy;
 
-    // M-1: the tabs show their grid, time and text; every row has its task and reward; the right list scrolls.
+    // The tabs show their grid, time and text; every row has its task and reward; the right list scrolls.
     [Fact]
     public void BrowsingShowsEachTabWithTheTaskAndRewardOfEveryRow()
     {
@@ -61,7 +61,7 @@ public class EventsTests : GameTest
         Assert.Equal("获得钻石100个", Reward);
     }
 
-    // M-2: a reached level reward is claimed once; the balance on the menu follows.
+    // A reached level reward is claimed once; the balance on the menu follows.
     [Fact]
     public void ClaimingALevelRewardGrantsItOnce()
     {
@@ -82,7 +82,7 @@ public class EventsTests : GameTest
         Assert.Equal(500, Saved("jinbi"));
     }
 
-    // M-3: a VIP takes the VIP gift.
+    // A VIP takes the VIP gift.
     [Fact]
     public void AVipClaimsTheVipGift()
     {
@@ -96,7 +96,7 @@ public class EventsTests : GameTest
         Assert.Equal("获得金币1999，点金祝福5个，钻石99个。", Reward);
     }
 
-    // M-3, M-53: without VIP the gift offers VIP for 15 yuan; cancelling comes back to the events.
+    // Without VIP the gift offers VIP for 15 yuan; cancelling comes back to the events.
     [Fact]
     public void WithoutVipTheGiftOffersVip()
     {
@@ -111,7 +111,7 @@ public class EventsTests : GameTest
         Assert.Equal(0, Saved("vip"));
     }
 
-    // M-4: the daily love button gives one love point a day; yesterday's check-in does not count today.
+    // The daily love button gives one love point a day; yesterday's check-in does not count today.
     [Fact]
     public void TheDailyLoveButtonCountsOnceADay()
     {
@@ -129,7 +129,7 @@ public class EventsTests : GameTest
         Assert.Equal(1, Saved("1150"));
     }
 
-    // M-5: love points reach a reward.
+    // Love points reach a reward.
     [Fact]
     public void ClaimingALoveReward()
     {
@@ -145,7 +145,7 @@ public class EventsTests : GameTest
         Assert.False(Up(16));
     }
 
-    // M-6: the spend count reaches a reward.
+    // The spend count reaches a reward.
     [Fact]
     public void ClaimingASpendReward()
     {
@@ -156,7 +156,7 @@ public class EventsTests : GameTest
         Assert.Equal(1, Saved("1159"));
     }
 
-    // M-7: the close button (the last of the list) leads to the start screen.
+    // The close button (the last of the list) leads to the start screen.
     [Fact]
     public void TheCloseButtonLeadsToTheStartScreen()
     {

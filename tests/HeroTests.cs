@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// M-29..M-35: hero upgrades J[5] and hero select J[19].
+// Hero upgrades J[5] and hero select J[19].
 public class HeroTests : GameTest
 {
     static Transform J(int panel) => UIManager._intance.Jiemian[panel].transform;
@@ -15,7 +15,7 @@ public class HeroTests : GameTest
         Assert.True(Up(5), Shown);
     }
 
-    // M-29: each upgrade button raises its stat one level for 1000 coins.
+    // Each upgrade button raises its stat one level for 1000 coins.
     [Theory]
     [InlineData("shuxing1")]
     [InlineData("shuxing2")]
@@ -38,7 +38,7 @@ public class HeroTests : GameTest
         Assert.Equal("690000", Price(stat + "btn2")); // what the max button then takes
     }
 
-    // M-30: each max button takes the stat to level 9.
+    // Each max button takes the stat to level 9.
     [Theory]
     [InlineData("shuxing1")]
     [InlineData("shuxing2")]
@@ -73,7 +73,7 @@ public class HeroTests : GameTest
         Assert.False(Up(17));
     }
 
-    // M-29, M-54: short of coins: "金币不足是否进入商城？"; yes opens the coin tab, and leaving the shop comes back.
+    // Short of coins: "金币不足是否进入商城？"; yes opens the coin tab, and leaving the shop comes back.
     [Fact]
     public void ShortOfCoinsTheUpgradeOffersTheShop()
     {
@@ -92,7 +92,7 @@ public class HeroTests : GameTest
         Assert.Equal(" J5:yingxiongjiemian", Screen);
     }
 
-    // M-54: no on the prompt goes back where it came from.
+    // No on the prompt goes back where it came from.
     [Fact]
     public void NoOnTheShopPromptStays()
     {
@@ -102,7 +102,7 @@ public class HeroTests : GameTest
         Assert.Equal(" J5:yingxiongjiemian", Screen);
     }
 
-    // M-32: an owned hero is chosen; the chosen one is told so.
+    // An owned hero is chosen; the chosen one is told so.
     [Fact]
     public void ChoosingAnOwnedHero()
     {
@@ -119,7 +119,7 @@ public class HeroTests : GameTest
         Assert.Equal("英雄已出战！", Tip);
     }
 
-    // M-33: a hero not owned is bought with diamonds, or the shop is offered.
+    // A hero not owned is bought with diamonds, or the shop is offered.
     [Fact]
     public void BuyingAHeroWithDiamonds()
     {
@@ -144,7 +144,7 @@ public class HeroTests : GameTest
         Assert.Equal("zuanshiType", Cursor);
     }
 
-    // M-34: at the right end the row of heroes scrolls and shows the next ones.
+    // At the right end the row of heroes scrolls and shows the next ones.
     [Fact]
     public void TheHeroRowScrolls()
     {

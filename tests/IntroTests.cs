@@ -1,10 +1,10 @@
 using UnityEngine;
 using Xunit;
 
-// I-1, I-2: the logo, the intro, and the start of the menu.
+// The logo, the intro, and the start of the menu.
 public class IntroTests : GameTest
 {
-    // I-1, I-2: logo 2 s, the 20 s intro (no skip the first time), the events panel, dianying = 1;
+    // Logo 2 s, the 20 s intro (no skip the first time), the events panel, dianying = 1;
     // the next start with the same folder skips the intro on Return.
     [Fact]
     public void FirstStartPlaysLogoIntroThenEventsAndASecondStartSkipsTheIntro()

@@ -1,10 +1,10 @@
 using UnityEngine;
 using Xunit;
 
-// M-12: the main function menu J[0] and its openers; the tip popup.
+// The main function menu J[0] and its openers; the tip popup.
 public class MainMenuTests : GameTest
 {
-    // M-12: each button of the main menu opens its screen.
+    // Each button of the main menu opens its screen.
     [Theory]
     [InlineData("chongzhi", 2)]
     [InlineData("jia1", 2)]

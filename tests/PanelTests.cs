@@ -1,13 +1,13 @@
 using UnityEngine;
 using Xunit;
 
-// M-23..M-28, M-36, M-37, M-42..M-45, M-55: gift pack, tasks, handbook, check-in, lottery and VIP screens,
+// Gift pack, tasks, handbook, check-in, lottery and VIP screens,
 // and the way back from each screen of the main menu.
 public class PanelTests : GameTest
 {
     static GameObject Find(string path) => UIManager._intance.transform.Find(path).gameObject;
 
-    // M-16, M-24, M-28, M-31, M-35, M-37, M-41, M-44, M-45c, M-55: every screen's way back to the main menu.
+    // Every screen's way back to the main menu.
     [Theory]
     [InlineData("chongzhi", "chongzhiclose")]
     [InlineData("libao", "libaoclose")]
@@ -30,7 +30,7 @@ public class PanelTests : GameTest
         Assert.Equal(" J0:gongnengjiemian", Screen);
     }
 
-    // M-23: the gift-pack screen sells the 15-yuan item pack; paid for, it is granted and the screen stays.
+    // The gift-pack screen sells the 15-yuan item pack; paid for, it is granted and the screen stays.
     [Fact]
     public void TheGiftScreenSellsTheItemPack()
     {
@@ -48,7 +48,7 @@ public class PanelTests : GameTest
         Assert.True(Up(3));
     }
 
-    // M-25, M-26: the daily list scrolls under the hand; left and right switch to the achievements.
+    // The daily list scrolls under the hand; left and right switch to the achievements.
     [Fact]
     public void TheTaskListsScrollAndSwitch()
     {
@@ -66,7 +66,7 @@ public class PanelTests : GameTest
         Assert.Equal("renwu2", Find("renwujiemian/meiri").GetComponent<UISprite>().spriteName);
     }
 
-    // M-36: the hand moves over the monster grid; a cell shows its monster.
+    // The hand moves over the monster grid; a cell shows its monster.
     [Fact]
     public void TheHandbookShowsTheCellUnderTheHand()
     {
@@ -79,7 +79,7 @@ public class PanelTests : GameTest
         Assert.Equal("双子石", Find("tujianjiemian/npcSprite").GetComponent<UISprite>().spriteName);
     }
 
-    // M-42: the daily check-in pays the first slot, counts, and is taken once a day.
+    // The daily check-in pays the first slot, counts, and is taken once a day.
     [Fact]
     public void TheDailyCheckInPaysOnceADay()
     {
@@ -100,7 +100,7 @@ public class PanelTests : GameTest
         Assert.Equal(1, Saved("qiandao4"));
     }
 
-    // M-43: the VIP check-in pays a VIP; others are sent to the VIP screen; once both are claimed, neither pays again.
+    // The VIP check-in pays a VIP; others are sent to the VIP screen; once both are claimed, neither pays again.
     [Fact]
     public void TheVipCheckInPaysAVipAndSendsOthersToTheVipScreen()
     {
@@ -129,7 +129,7 @@ public class PanelTests : GameTest
         Assert.Equal(0, Saved("qiandaodongxi9"));
     }
 
-    // M-45a: today's free draw spins the wheel and pays what it stops on; then a draw costs 10000 coins.
+    // Today's free draw spins the wheel and pays what it stops on; then a draw costs 10000 coins.
     [Fact]
     public void TheFreeDrawPaysAndTheNextOneCostsCoins()
     {
@@ -151,7 +151,7 @@ public class PanelTests : GameTest
         Assert.Equal(coins, Saved("jinbi"));
     }
 
-    // M-45a: a paid draw takes 10000 coins at once, and the wheel pays where it stops.
+    // A paid draw takes 10000 coins at once, and the wheel pays where it stops.
     [Fact]
     public void APaidDrawTakesTenThousandCoins()
     {
@@ -168,7 +168,7 @@ public class PanelTests : GameTest
         Assert.Equal("获得10000金币！", Reward);
     }
 
-    // M-45b: five draws for 40 diamonds; the popup lists five rewards and they are what was granted.
+    // Five draws for 40 diamonds; the popup lists five rewards and they are what was granted.
     [Fact]
     public void FiveDrawsCostFortyDiamondsAndGrantWhatTheyShow()
     {
@@ -191,7 +191,7 @@ public class PanelTests : GameTest
         Assert.Equal(bombs, Saved("daoju1"));
     }
 
-    // M-45b: five draws without 40 diamonds ask to go to the shop.
+    // Five draws without 40 diamonds ask to go to the shop.
     [Fact]
     public void FiveDrawsWithoutDiamondsAskToGoToTheShop()
     {
@@ -205,7 +205,7 @@ public class PanelTests : GameTest
         Assert.Equal(39, Saved("zuanshi"));
     }
 
-    // M-55: VIP bought with money (the platform answers paid).
+    // VIP bought with money (the platform answers paid).
     [Fact]
     public void BecomingVip()
     {
@@ -221,7 +221,7 @@ public class PanelTests : GameTest
         Assert.True(Up(13));
     }
 
-    // M-55: a VIP is told so and goes back to the main menu.
+    // A VIP is told so and goes back to the main menu.
     [Fact]
     public void AVipIsToldSo()
     {

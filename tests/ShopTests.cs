@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// M-13..M-22, M-52..M-54: the shop J[2], its confirm dialog J[14], payments and the short-balance prompts.
+// The shop J[2], its confirm dialog J[14], payments and the short-balance prompts.
 public class ShopTests : GameTest
 {
     void ToShop(string tab)
@@ -14,7 +14,7 @@ public class ShopTests : GameTest
 
     static float X(string item) => GameObject.Find(item).transform.localPosition.x;
 
-    // M-14: a tab shows its own list and lights its button.
+    // A tab shows its own list and lights its button.
     [Fact]
     public void ATabShowsItsList()
     {
@@ -29,7 +29,7 @@ public class ShopTests : GameTest
         Assert.Equal("5", GameObject.Find("jinbiType").GetComponent<UISprite>().spriteName);
     }
 
-    // M-15: at an edge a row scrolls and the hand stays in place, up to the row's ends.
+    // At an edge a row scrolls and the hand stays in place, up to the row's ends.
     [Fact]
     public void ARowScrollsAtItsEdges()
     {
@@ -54,7 +54,7 @@ public class ShopTests : GameTest
         Assert.Equal(385, X("daojubuy5"));
     }
 
-    // M-17: a gift pack paid for (the platform answers paid) is granted through successPay and Buy.
+    // A gift pack paid for (the platform answers paid) is granted through successPay and Buy.
     [Fact]
     public void APaidGiftPackIsGranted()
     {
@@ -76,7 +76,7 @@ public class ShopTests : GameTest
         Assert.Equal("50000", Coins);
     }
 
-    // M-20: the platform answers unpaid: "购买失败！", nothing granted, the shop is usable again.
+    // The platform answers unpaid: "购买失败！", nothing granted, the shop is usable again.
     [Fact]
     public void AnUnpaidPurchaseGrantsNothing()
     {
@@ -95,7 +95,7 @@ public class ShopTests : GameTest
         Assert.True(Up(0));
     }
 
-    // M-18: the growth pack is sold for diamonds.
+    // The growth pack is sold for diamonds.
     [Fact]
     public void TheGrowthPackIsBoughtWithDiamonds()
     {
@@ -113,7 +113,7 @@ public class ShopTests : GameTest
         Assert.Equal(3, Saved("daoju2"));
     }
 
-    // M-19, M-13: coins bought with diamonds; both balances on screen follow.
+    // Coins bought with diamonds; both balances on screen follow.
     [Fact]
     public void CoinsBoughtWithDiamondsLowerTheDiamondBalance()
     {
@@ -130,7 +130,7 @@ public class ShopTests : GameTest
         Assert.True(Up(2));
     }
 
-    // M-21: a hero bought in the shop is owned and chosen; a second try is refused.
+    // A hero bought in the shop is owned and chosen; a second try is refused.
     [Fact]
     public void AHeroBoughtInTheShopIsOwnedAndChosen()
     {
@@ -148,7 +148,7 @@ public class ShopTests : GameTest
         Assert.Equal(150, Saved("zuanshi"));
     }
 
-    // M-52: the confirm re-checks the price: the last hero is offered from 250 diamonds but costs 280.
+    // The confirm re-checks the price: the last hero is offered from 250 diamonds but costs 280.
     [Fact]
     public void TheConfirmRechecksThePrice()
     {
@@ -162,7 +162,7 @@ public class ShopTests : GameTest
         Assert.Equal(0, Saved("player6"));
     }
 
-    // M-22: items for 100 diamonds; with less the shop says "钻石不足！" and opens no dialog.
+    // Items for 100 diamonds; with less the shop says "钻石不足！" and opens no dialog.
     [Fact]
     public void ItemsCostAHundredDiamonds()
     {
@@ -181,7 +181,7 @@ public class ShopTests : GameTest
         Assert.Equal(0, Saved("daoju2"));
     }
 
-    // M-53: cancelling the confirm spends nothing and stays in the shop.
+    // Cancelling the confirm spends nothing and stays in the shop.
     [Fact]
     public void CancellingTheConfirmSpendsNothing()
     {

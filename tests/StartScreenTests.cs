@@ -1,13 +1,13 @@
 using UnityEngine;
 using Xunit;
 
-// M-8..M-11: the start screen J[12] (enter, help, sound) and its exit prompt.
+// The start screen J[12] (enter, help, sound) and its exit prompt.
 public class StartScreenTests : GameTest
 {
     static AudioSource Music => UIManager._intance.Root.GetComponent<AudioSource>();
     static string SoundButton => UIManager._intance.transform.Find("kaishijiemian/Container/btn3").GetComponent<UISprite>().spriteName;
 
-    // M-8: enter the game: the main menu with the balances.
+    // Enter the game: the main menu with the balances.
     [Fact]
     public void EnteringShowsTheMainMenuWithTheBalances()
     {
@@ -22,7 +22,7 @@ public class StartScreenTests : GameTest
         Assert.Equal("56", Diamonds);
     }
 
-    // M-9: help shows the version and goes back.
+    // Help shows the version and goes back.
     [Fact]
     public void HelpShowsTheVersion()
     {
@@ -34,7 +34,7 @@ public class StartScreenTests : GameTest
         Assert.Equal(" J12:kaishijiemian", Screen);
     }
 
-    // M-10: the sound button turns the music off and on.
+    // The sound button turns the music off and on.
     [Fact]
     public void TheSoundButtonTurnsTheMusicOffAndOn()
     {
@@ -51,7 +51,7 @@ public class StartScreenTests : GameTest
         Assert.Null(Music.clip);
     }
 
-    // M-11: Escape asks before leaving; no goes back, yes ends the program.
+    // Escape asks before leaving; no goes back, yes ends the program.
     [Fact]
     public void EscapeAsksAndYesEndsTheProgram()
     {

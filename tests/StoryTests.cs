@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// M-38..M-41 story select J[7]; M-46..M-51, M-56 pre-battle J[9], the modes and the way into the battle.
+// Story select J[7]; pre-battle J[9], the modes and the way into the battle.
 public class StoryTests : GameTest
 {
     static Transform J(int panel) => UIManager._intance.Jiemian[panel].transform;
@@ -24,7 +24,7 @@ public class StoryTests : GameTest
 
     static string Star(int slot, string sprite) => J(7).Find("guan/guan" + slot + "/" + sprite).GetComponent<UISprite>().spriteName;
 
-    // M-38: right past the last level shows the next chapter, locked; a one-star level in a slot that showed two shows one.
+    // Right past the last level shows the next chapter, locked; a one-star level in a slot that showed two shows one.
     [Fact]
     public void RightPastTheLastLevelShowsTheNextChapter()
     {
@@ -49,7 +49,7 @@ public class StoryTests : GameTest
         Assert.Equal("3", Star(1, "Sprite2"));
     }
 
-    // M-39: an unlocked level opens the pre-battle screen for that level; a locked one does nothing.
+    // An unlocked level opens the pre-battle screen for that level; a locked one does nothing.
     [Fact]
     public void AnUnlockedLevelOpensThePreBattleScreen()
     {
@@ -63,7 +63,7 @@ public class StoryTests : GameTest
         Assert.Equal(1, Tools.Getinstance().IntLeve);
     }
 
-    // M-40: the chapter chest opens with 24 stars, once; the next chapter's chest pays its own tier.
+    // The chapter chest opens with 24 stars, once; the next chapter's chest pays its own tier.
     [Fact]
     public void TheChapterChestOpensOnceWithAllStars()
     {
@@ -87,7 +87,7 @@ public class StoryTests : GameTest
         Assert.Equal(2, Saved("baoxiang"));
     }
 
-    // M-40: without all stars the chest stays shut.
+    // Without all stars the chest stays shut.
     [Fact]
     public void TheChestWantsAllStars()
     {
@@ -97,7 +97,7 @@ public class StoryTests : GameTest
         Assert.Equal(0, Saved("jinbi"));
     }
 
-    // M-47, M-56: start: the loading screen, then the battle scene of level 1, with the blessings bought.
+    // Start: the loading screen, then the battle scene of level 1, with the blessings bought.
     [Fact]
     public void StartingLevelOneReachesTheBattle()
     {
@@ -115,7 +115,7 @@ public class StoryTests : GameTest
         Assert.Equal((false, true, false, true), (t.attack2, t.mi2, t.coin2, t.lianjin));
     }
 
-    // M-46: a blessing costs 10 diamonds; without them the shop is offered, and leaving it comes back here.
+    // A blessing costs 10 diamonds; without them the shop is offered, and leaving it comes back here.
     [Fact]
     public void ABlessingCostsTenDiamonds()
     {
@@ -138,7 +138,7 @@ public class StoryTests : GameTest
         Assert.Equal(" J9:zhanqianjiemian", Screen);
     }
 
-    // M-48: hero upgrades and hero select open from here and come back here.
+    // Hero upgrades and hero select open from here and come back here.
     [Fact]
     public void HeroScreensOpenFromPreBattleAndComeBack()
     {
@@ -155,7 +155,7 @@ public class StoryTests : GameTest
         Assert.Equal(" J9:zhanqianjiemian", Screen);
     }
 
-    // M-49: back from a story level goes to story select.
+    // Back from a story level goes to story select.
     [Fact]
     public void BackFromAStoryLevelGoesToStorySelect()
     {
@@ -165,7 +165,7 @@ public class StoryTests : GameTest
         Assert.Equal(" J7:juqingjiemian", Screen);
     }
 
-    // M-50: treasure hunt after chapter 2 with tries left; a start uses one try; back goes to the main menu.
+    // Treasure hunt after chapter 2 with tries left; a start uses one try; back goes to the main menu.
     [Fact]
     public void TreasureHuntUsesATry()
     {
@@ -180,7 +180,7 @@ public class StoryTests : GameTest
         Assert.Equal("2/3", Text("gongnengjiemian/xunbao/Label"));
     }
 
-    // M-50: locked before chapter 2, and without tries.
+    // Locked before chapter 2, and without tries.
     [Fact]
     public void TreasureHuntWantsChapterTwoAndTries()
     {
@@ -194,7 +194,7 @@ public class StoryTests : GameTest
         Assert.True(Up(0));
     }
 
-    // M-51, M-49: endless mode after chapter 1; back from it goes to the main menu and clears the mode.
+    // Endless mode after chapter 1; back from it goes to the main menu and clears the mode.
     [Fact]
     public void EndlessModeOpensAfterChapterOne()
     {
