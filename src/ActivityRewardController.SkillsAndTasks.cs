@@ -91,7 +91,7 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
             
         }
 
-        // From "back", moving left goes to btn1 and skips the normal neighbour search.
+        // From "back", moving right goes to btn1 and skips the normal neighbour search.
         if (currentButton.name == "back")
         {
             for (var i = 0; i < UIManager._intance.jinengSprite.Length; i++)
@@ -163,15 +163,13 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                 }
             }
         }
-        // This runs only when no wrap or jump happened. The picked button comes from handRigthMove
-        // even though this handler moves left, so the name of the helper does not match the
-        // direction moved.
+        // This runs only when no wrap or jump happened.
         currentButton = handRigthMove(UIManager._intance.jinengSprite, 50);
         transform.localPosition = currentButton.transform.localPosition;
     }
    public void Onjineng8()   //右移
     {
-        // This mirrors the left move. Once the hand is past x -420, every button except "back"
+        // This mirrors the right move. Once the hand is past x -420, every button except "back"
         // shifts 286 right, bringing the previous button into view.
         if (currentButton.transform.localPosition.x < -420)
         {
@@ -280,8 +278,6 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
         }
         
 
-        // The helper is named handLeftMove while the handler moves right, which is the reverse of
-        // the left handler.
         currentButton = handLeftMove(UIManager._intance.jinengSprite, 50);
         transform.localPosition = currentButton.transform.localPosition;
     }
