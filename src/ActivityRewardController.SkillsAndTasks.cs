@@ -349,9 +349,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu1 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu1;
+                            tu[j] = temp;
                         }
                     }
                 }
@@ -367,9 +367,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu1 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu1;
+                            tu[j] = temp;
                         }
                     }
                 }
@@ -381,22 +381,22 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
         switch (_renwutype)
         {
             case renwutype.meiri:
-                UISprite[] tu1 = UIManager._intance.renwuSprite2;
-                for (var i = 0; i < tu1.Length; i++)
+                UISprite[] meiriTu = UIManager._intance.renwuSprite2;
+                for (var i = 0; i < meiriTu.Length; i++)
                 {
-                    for (var j = i; j < tu1.Length; j++)
+                    for (var j = i; j < meiriTu.Length; j++)
                     {
-                        if (tu1[j].transform.localPosition.y > tu1[i].transform.localPosition.y)
+                        if (meiriTu[j].transform.localPosition.y > meiriTu[i].transform.localPosition.y)
                         {
-                            UISprite tu11 = tu1[i];
-                            tu1[i] = tu1[j];
-                            tu1[j] = tu11;
+                            UISprite temp = meiriTu[i];
+                            meiriTu[i] = meiriTu[j];
+                            meiriTu[j] = temp;
                         }
                     }
                 }
                 // The bottom row is found by comparing tags, not by object identity. This only
                 // works if each row has a unique tag.
-                if(currentButton.CompareTag(tu1[tu1.Length-1].tag))
+                if(currentButton.CompareTag(meiriTu[meiriTu.Length-1].tag))
                 {
                     
                     // On the bottom daily row, the list is moved down by 309 and the hand jumps
@@ -447,9 +447,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu12 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu12;
+                            tu[j] = temp;
                         }
                     }
                 }
@@ -513,9 +513,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu1 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu1;
+                            tu[j] = temp;
                         }
                     }
                 }
@@ -531,9 +531,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu1 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu1;
+                            tu[j] = temp;
                         }
                     }
                 }
@@ -545,22 +545,22 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
         switch (_renwutype)
         {
             case renwutype.meiri:
-                UISprite[] tu1 = UIManager._intance.renwuSprite2;
-                for (var i = 0; i < tu1.Length; i++)
+                UISprite[] meiriTu = UIManager._intance.renwuSprite2;
+                for (var i = 0; i < meiriTu.Length; i++)
                 {
-                    for (var j = i; j < tu1.Length; j++)
+                    for (var j = i; j < meiriTu.Length; j++)
                     {
-                        if (tu1[j].transform.localPosition.y > tu1[i].transform.localPosition.y)
+                        if (meiriTu[j].transform.localPosition.y > meiriTu[i].transform.localPosition.y)
                         {
-                            UISprite tu11 = tu1[i];
-                            tu1[i] = tu1[j];
-                            tu1[j] = tu11;
+                            UISprite temp = meiriTu[i];
+                            meiriTu[i] = meiriTu[j];
+                            meiriTu[j] = temp;
                         }
                     }
                 }
                 // From the top row, moving up leaves the list and the hand goes to the tab button.
                 // Unlike moving down, the list is not scrolled back here.
-                if(currentButton.CompareTag(tu1[0].tag))
+                if(currentButton.CompareTag(meiriTu[0].tag))
                 {
                     for(var i=0;i<UIManager._intance.renwuSprite.Length;i++)
                     {
@@ -604,9 +604,9 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
                     {
                         if (tu[j].transform.localPosition.y > tu[i].transform.localPosition.y)
                         {
-                            UISprite tu12 = tu[i];
+                            UISprite temp = tu[i];
                             tu[i] = tu[j];
-                            tu[j] = tu12;
+                            tu[j] = temp;
                         }
                     }
                 }
