@@ -47,8 +47,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 			// branch below covers a fixed share of 100: 39 for 10000 coins, 20 for random coins, 5
 			// for 15 diamonds, 5 for 20000 coins, 20 for one bomb, 5 for 50 diamonds, and 6 for
 			// five bombs.
-			int x = UnityEngine.Random.Range(1, 101);
-			yetai[i]=x;	
+			yetai[i]=UnityEngine.Random.Range(1, 101);
 		}
 
 		//第一次抽
