@@ -20,7 +20,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 		int shuxingjinbishu=0;
 
 		// The one-step price table is 1000, 5000, 10000, 20000, 50000, 80000, 120000, 160000 and
-		// 250000 for levels 0 to 8. Together they add up to 695000.
+		// 250000 for levels 0 to 8. Together they add up to 696000.
 		if(UiDataStore.GetInstance().loadUiData(UIManager._intance.YingxiongTag[9]).finish==0)
 		{
 			shuxingjinbishu=1000;		
@@ -134,7 +134,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 		int shuxingjinbishu=0;
 		
 		// The go-to-max price for each starting level comes from a fixed table. It is not computed
-		// from the one-step prices. Starting from level 0 it costs 695000, the same as buying all
+		// from the one-step prices. Starting from level 0 it costs 695000, 1000 less than buying all
 		// nine steps one at a time.
 		if(UiDataStore.GetInstance().loadUiData(UIManager._intance.YingxiongTag[9]).finish==0)
 		{
