@@ -73,7 +73,7 @@ public partial class ActivityRewardController : MonoBehaviour
             UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4bg/frontbg").GetComponent<UISprite>().fillAmount = 1;
             // The single-step button drops its price label and swaps Sprite for Sprite2. The max
             // button hides its price and both of its sprites and shows Sprite3. This is the same
-            // end state that a final single-step purchase produces for the skills.
+            // end state that a final single-step purchase produces for this attribute.
             UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Label").GetComponent<UILabel>().enabled = false;
             UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Sprite").GetComponent<UISprite>().enabled = false;
             UIManager._intance.Jiemian[5].transform.Find("shuxing/shuxing4btn/Sprite2").GetComponent<UISprite>().enabled = true;
