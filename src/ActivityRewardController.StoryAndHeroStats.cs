@@ -223,7 +223,7 @@ public partial class ActivityRewardController : MonoBehaviour
 				}
 			}
 		}else if( currentButton.CompareTag( UIManager._intance.JuqingTag[5])){
-			// The stage is advanced before searching for the target. This leaves the pointer on
+			// The stage steps back before searching for the target. This leaves the pointer on
 			// the target-tag button of the new stage.
 			AdvanceStage();
 			for(int i=0;i< UIManager._intance.juqingSprite.Length ;i++){
