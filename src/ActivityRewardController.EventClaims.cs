@@ -9,9 +9,9 @@
     /// </summary>
     void ClickOnBtnHuodong()
     {
-      // The timer only grows here and is reset to zero by CloseHuoDong and the VIP prompt, so
-      // input is ignored for the first half second after either. This keeps the keypress that
-      // opened the screen or closed a dialog from also confirming a slot.
+      // The timer only grows here and is reset to zero by CloseHuoDong, LikaiHuoDong and the VIP
+      // prompt, so input is ignored for the first half second after any of them. This keeps the
+      // keypress that opened the screen or closed a dialog from also confirming a slot.
       publicTimer += Time.deltaTime	;
       if(publicTimer>0.5f)
       {

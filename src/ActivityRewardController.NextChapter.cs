@@ -432,7 +432,7 @@ public partial class ActivityRewardController : MonoBehaviour {
 		case juqingtype.FirstStage:
 			// Adding the eight counts inside the parentheses before appending to "" keeps this a
 			// numeric sum. Without the parentheses, each count would be concatenated as text,
-			// giving "33322100" instead of 17.
+			// giving "33322100" instead of 14.
 			UIManager._intance.Jiemian [7].transform.Find ("baoxiang/Label").GetComponent<UILabel> ().text = "" 
 				+ (UiDataStore.GetInstance().loadUiData ("juqing1").cishu 
 					+ UiDataStore.GetInstance ().loadUiData ("juqing2").cishu 

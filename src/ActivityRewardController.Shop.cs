@@ -162,8 +162,8 @@ public partial class ActivityRewardController : MonoBehaviour {
 	
 	#region 点击充值道具
 	/// <summary>
-	/// Same tab-switch pattern as the other four tab handlers. Here the item tab is the only one
-	/// that uses "13" for its inner sprite when selected and "14" when not.
+	/// Same tab-switch pattern as the other four tab handlers. Like the gift-pack tab, the item tab
+	/// uses "13" for its inner sprite when selected and "14" when not.
 	/// </summary>
 	public void OnChongzhiDaoju(){
 		

@@ -436,8 +436,7 @@ public partial class ActivityRewardController : MonoBehaviour {
         // panel.
         UIManager._intance.Jiemian[11].SetActive(false);
         
-        // The sprite on this object is turned back on here. If anything else turns it off while a
-        // panel is open, this is the only place shown that turns it on again.
+        // The sprite on this object is turned back on here.
         transform.GetComponent <UISprite >().enabled =true;
         // The kind must be gongneng before InitiaHand runs, because InitiaHand chooses which panel
         // to show from this field.
