@@ -66,18 +66,18 @@ public partial class ActivityRewardController : MonoBehaviour
                         {
                             // The int overload of Random.Range excludes its upper bound, so this
                             // grants 5000 to 7999 coins.
-                            int _nNum = UnityEngine.Random.Range(5000, 8000);
+                            int _jinbiNum = UnityEngine.Random.Range(5000, 8000);
 
                             // The reward is added to the current stored count. The popup then
-                            // shows the same _nNum value, so the label always matches the amount
+                            // shows the same _jinbiNum value, so the label always matches the amount
                             // granted.
-                            UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + _nNum);
+                            UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + _jinbiNum);
                             UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].SetActive(true);
                             UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayForward();
                             UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(true);
                             UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").GetComponent<UISprite>().spriteName = "jinbiCoin";
-                            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = _nNum.ToString();
-                            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得" + _nNum + "金币！";
+                            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3/Label").GetComponent<UILabel>().text = _jinbiNum.ToString();
+                            UIManager._intance.Jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("Label").GetComponent<UILabel>().text = "获得" + _jinbiNum + "金币！";
                         }
                         shijian.Invoke(ActivityRewardController.Date.All);
                     }
@@ -248,8 +248,8 @@ public partial class ActivityRewardController : MonoBehaviour
     GameObject handUpMove(UISprite[] shuzu, float fanwei)
     {
         GameObject _go = currentButton;
-        GameObject[] shuzuS = new GameObject[shuzu.Length];
-        int nNum = 0;
+        GameObject[] candidates = new GameObject[shuzu.Length];
+        int count = 0;
         for (int i = 0; i < shuzu.Length; i++)
         {
             // The positions are truncated to int before the comparison, so a button on the same
@@ -271,40 +271,40 @@ public partial class ActivityRewardController : MonoBehaviour
                         {
                             // Candidates are packed from index 0, and the remaining slots stay
                             // null. The loops below rely on that packing.
-                            shuzuS[nNum] = shuzu[i].gameObject;
-                            nNum++;
+                            candidates[count] = shuzu[i].gameObject;
+                            count++;
                         }
                     }
                 }
             }
         }
 
-        // This is a selection sort on y, ascending. Afterwards shuzuS[0] holds the lowest
+        // This is a selection sort on y, ascending. Afterwards candidates[0] holds the lowest
         // candidate that is still above the pointer, which is the nearest one upward.
-        for (int i = 0; i < shuzuS.Length; i++)
+        for (int i = 0; i < candidates.Length; i++)
         {
-            if (shuzuS[i] !=null)
+            if (candidates[i] !=null)
             {
-                for (int j = i; j < shuzuS.Length; j++)
+                for (int j = i; j < candidates.Length; j++)
                 {
-                    if(shuzuS[j] != null)
+                    if(candidates[j] != null)
                     {
-                        if (shuzuS[j].transform.localPosition.y < shuzuS[i].transform.localPosition.y)
+                        if (candidates[j].transform.localPosition.y < candidates[i].transform.localPosition.y)
                         {
-                            GameObject shuzus = shuzuS[i];
-                            shuzuS[i] = shuzuS[j];
-                            shuzuS[j] = shuzus;
+                            GameObject temp = candidates[i];
+                            candidates[i] = candidates[j];
+                            candidates[j] = temp;
                         }
                     }
                   
                     
                 }
 
-                // Whenever any candidate exists, shuzuS[0] is non-null here, so _go becomes the
+                // Whenever any candidate exists, candidates[0] is non-null here, so _go becomes the
                 // nearest button. With no candidates, this block never runs and _go stays the current button.
-                if(shuzuS[0] != null)
+                if(candidates[0] != null)
                 {
-                    _go = shuzuS[0];
+                    _go = candidates[0];
                 }
                 else
                 {
@@ -323,8 +323,8 @@ public partial class ActivityRewardController : MonoBehaviour
     {
 
         GameObject _go = currentButton;
-        GameObject[] shuzuS = new GameObject[shuzu.Length];
-        int nNum = 0;
+        GameObject[] candidates = new GameObject[shuzu.Length];
+        int count = 0;
         for (int i = 0; i < shuzu.Length; i++)
         {
             // The int truncation means a button on the same integer row is also counted as below.
@@ -340,35 +340,35 @@ public partial class ActivityRewardController : MonoBehaviour
                             && shuzu[i].transform.localPosition.y > (CameraTra.transform.localPosition.y - 360)
                             )
                         {
-                            shuzuS[nNum] = shuzu[i].gameObject;
-                            nNum++;
+                            candidates[count] = shuzu[i].gameObject;
+                            count++;
                         }
                     }
                 }
             }
         }
-        // Sorts in descending y, so shuzuS[0] becomes the closest candidate below the pointer.
-        for (int i = 0; i < shuzuS.Length; i++)
+        // Sorts in descending y, so candidates[0] becomes the closest candidate below the pointer.
+        for (int i = 0; i < candidates.Length; i++)
         {
-            if(shuzuS[i] !=null)
+            if(candidates[i] !=null)
             {
-                for (int j = i; j < shuzuS.Length; j++)
+                for (int j = i; j < candidates.Length; j++)
                 {
-                    if(shuzuS[j]!=null)
+                    if(candidates[j]!=null)
                     {
-                        if (shuzuS[j].transform.localPosition.y > shuzuS[i].transform.localPosition.y)
+                        if (candidates[j].transform.localPosition.y > candidates[i].transform.localPosition.y)
                         {
-                            GameObject shuzus = shuzuS[i];
-                            shuzuS[i] = shuzuS[j];
-                            shuzuS[j] = shuzus;
+                            GameObject temp = candidates[i];
+                            candidates[i] = candidates[j];
+                            candidates[j] = temp;
                         }
                     }
                  
                 }
 
-                if (shuzuS[0] != null)
+                if (candidates[0] != null)
                 {
-                    _go = shuzuS[0];
+                    _go = candidates[0];
                 }
                 else
                 {
@@ -386,8 +386,8 @@ public partial class ActivityRewardController : MonoBehaviour
     GameObject handRigthMove(UISprite[] shuzu, float fanwei)
     {
         GameObject _go = currentButton;
-        GameObject[] shuzuS = new GameObject[shuzu.Length];
-        int nNum = 0;
+        GameObject[] candidates = new GameObject[shuzu.Length];
+        int count = 0;
         for (int i = 0; i < shuzu.Length; i++)
         {
             // The x values are truncated to int, so a button in the same integer column counts as
@@ -405,41 +405,41 @@ public partial class ActivityRewardController : MonoBehaviour
                             && shuzu[i].transform.localPosition.x > (CameraTra.transform.localPosition.x - 640)
                             )
                         {
-                            shuzuS[nNum] = shuzu[i].gameObject;
-                            nNum++;
+                            candidates[count] = shuzu[i].gameObject;
+                            count++;
                         }
                     }
                 }
             }
         }
 
-        // Sorts by x ascending, so shuzuS[0] is the leftmost candidate on the right, the nearest
+        // Sorts by x ascending, so candidates[0] is the leftmost candidate on the right, the nearest
         // one.
-        for (int i = 0; i < shuzuS.Length; i++)
+        for (int i = 0; i < candidates.Length; i++)
         {
-            if(shuzuS[i] !=null)
+            if(candidates[i] !=null)
             {
-                for (int j = i; j < shuzuS.Length; j++)
+                for (int j = i; j < candidates.Length; j++)
                 {
-                    if(shuzuS[j] !=null)
+                    if(candidates[j] !=null)
                     {
-                        if (shuzuS[j].transform.localPosition.x < shuzuS[i].transform.localPosition.x)
+                        if (candidates[j].transform.localPosition.x < candidates[i].transform.localPosition.x)
                         {
-                            GameObject shuzus = shuzuS[i];
-                            shuzuS[i] = shuzuS[j];
-                            shuzuS[j] = shuzus;
+                            GameObject temp = candidates[i];
+                            candidates[i] = candidates[j];
+                            candidates[j] = temp;
                         }
                     }
                    
                 }
 
-                if (shuzuS[0]==null)
+                if (candidates[0]==null)
                 {
                     _go = currentButton;
                 }
                 else
                 {
-                    _go = shuzuS[0];
+                    _go = candidates[0];
                 }
             }
         }
@@ -453,8 +453,8 @@ public partial class ActivityRewardController : MonoBehaviour
     GameObject handLeftMove(UISprite[] shuzu, float fanwei)
     {
         GameObject _go = currentButton;
-        GameObject[] shuzuS = new GameObject[shuzu.Length];
-        int nNum = 0;
+        GameObject[] candidates = new GameObject[shuzu.Length];
+        int count = 0;
         for (int i = 0; i < shuzu.Length; i++)
         {
             if ((int)transform.localPosition.x >= (int)shuzu[i].transform.localPosition.x)
@@ -469,39 +469,39 @@ public partial class ActivityRewardController : MonoBehaviour
                             && shuzu[i].transform.localPosition.x > (CameraTra.transform.localPosition.x - 640)
                             )
                         {
-                            shuzuS[nNum] = shuzu[i].gameObject;
-                            nNum++;
+                            candidates[count] = shuzu[i].gameObject;
+                            count++;
                         }
                     }
                 }
             }
         }
 
-        // Sorts by x descending, so shuzuS[0] is the rightmost candidate on the left, the nearest
+        // Sorts by x descending, so candidates[0] is the rightmost candidate on the left, the nearest
         // one.
-        for (int i = 0; i < shuzuS.Length; i++)
+        for (int i = 0; i < candidates.Length; i++)
         {
-            if (shuzuS[i] != null)
+            if (candidates[i] != null)
             {
-                for (int j = i; j < shuzuS.Length; j++)
+                for (int j = i; j < candidates.Length; j++)
                 {
-                    if (shuzuS[j] != null)
+                    if (candidates[j] != null)
                     {
-                        if (shuzuS[j].transform.localPosition.x > shuzuS[i].transform.localPosition.x)
+                        if (candidates[j].transform.localPosition.x > candidates[i].transform.localPosition.x)
                         {
-                            GameObject shuzus = shuzuS[i];
-                            shuzuS[i] = shuzuS[j];
-                            shuzuS[j] = shuzus;
+                            GameObject temp = candidates[i];
+                            candidates[i] = candidates[j];
+                            candidates[j] = temp;
                         }
                     }
                 }
-                if (shuzuS[0] == null)
+                if (candidates[0] == null)
                 {
                     _go = currentButton;
                 }
                 else
                 {
-                    _go = shuzuS[0];
+                    _go = candidates[0];
                 }
             }
         }
