@@ -146,19 +146,19 @@ public partial class ActivityRewardController : MonoBehaviour {
                      // directly under the pressed cell. Every such object must have a parent,
                      // because reading transform.parent.name on a root object throws.
                      GameObject[] go = GameObject.FindGameObjectsWithTag("GameController");
-                     bool flex = false;
+                     bool discovered = false;
                      // Every tagged object is checked with no early exit, so duplicates under one
                      // cell still just set the flag to true.
                      for (int j = 0; j < go.Length; j++)
                      {
                          if (go[j].transform.parent.name == "gezi" + i)
                          {
-                             flex = true;
+                             discovered = true;
                          }
                      }
                      // Undiscovered cells all share one placeholder sprite, a placeholder text and
                      // a fixed 40 by 60 size, so the picture never shows before discovery.
-                     if (!flex)
+                     if (!discovered)
                      {
                          UIManager._intance.Jiemian[6].transform.Find("npcSprite").GetComponent<UISprite>().spriteName = "4";
                          UIManager._intance.Jiemian[6].transform.Find("npcLabel").GetComponent<UILabel>().text = "暂无描述";
