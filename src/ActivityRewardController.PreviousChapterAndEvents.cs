@@ -38,139 +38,139 @@ public partial class ActivityRewardController : MonoBehaviour
 		switch (_juqingtype)
 		{
 		case juqingtype.FirstStage:
-			// Chapter 1 uses keys juqing1..juqing8, and slot k is the same as key k.
-			for (int k = 1; k < 9; k++)
+			// Chapter 1 uses keys juqing1..juqing8, and slot i is the same as key i.
+			for (int i = 1; i < 9; i++)
 			{
 				// The "shuo" child is shown only while finish is not 1. Any other finish value,
 				// including 0, keeps it visible.
-				if (UiDataStore.GetInstance().loadUiData("juqing" + k).finish == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).finish == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("shuo")
 						.gameObject.SetActive(false);
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("shuo")
 						.gameObject.SetActive(true);
 				}
 				// cishu is read as the star count 0..3, where "2" is a lit star sprite and "3" an
 				// unlit one. The three ifs below overwrite each other, so the result depends on
 				// their order. For 1: Sprite=2, Sprite2=3, Sprite3=3. For 2: Sprite=2, Sprite2=2,
 				// Sprite3=3. For 3, all three are set to 2.
-				if (UiDataStore.GetInstance().loadUiData("juqing" + k).cishu == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				else if (UiDataStore.GetInstance().loadUiData("juqing" + k).cishu == 0)
+				else if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 0)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				// Sprite3 is reset to unlit here for every value but 2. The cishu==3 block that
 				// follows must stay last, or the third star would be turned off again.
-				if (UiDataStore.GetInstance().loadUiData("juqing" + k).cishu == 2)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 2)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
 				// A cishu above 3 falls through to the same sprites as 1 star, except that Sprite
 				// is left as it was.
-				if (UiDataStore.GetInstance().loadUiData("juqing" + k).cishu == 3)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 3)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + k).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 			}
 			// The label is the chapter number plus the slot number. For example, slot 5 reads
-			// "1-5". The modulo 9 never changes j here, because j stays within 1..8.
-			for (int j = 1; j < 9; j++)
+			// "1-5". The modulo 9 never changes i here, because i stays within 1..8.
+			for (int i = 1; i < 9; i++)
 			{
-				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + j).Find("Label")
-					.GetComponent<UILabel>().text = "1-" + j % 9;
+				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Label")
+					.GetComponent<UILabel>().text = "1-" + i % 9;
 			}
 			break;
 		case juqingtype.Row2:
-			// Chapter 2 uses keys juqing9..juqing16, shown in slots (l - 8) = 1..8. For example,
+			// Chapter 2 uses keys juqing9..juqing16, shown in slots (i - 8) = 1..8. For example,
 			// key 12 goes to guan4.
-			for (int l = 9; l < 17; l++)
+			for (int i = 9; i < 17; i++)
 			{
-				if (UiDataStore.GetInstance().loadUiData("juqing" + l).finish == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).finish == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("shuo")
 						.gameObject.SetActive(false);
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("shuo")
 						.gameObject.SetActive(true);
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + l).cishu == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				else if (UiDataStore.GetInstance().loadUiData("juqing" + l).cishu == 0)
+				else if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 0)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				else
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite3")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + l).cishu == 2)
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + l).cishu == 3)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 2)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (l - 8)).Find("Sprite3")
+				}
+				else
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite3")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+				}
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 3)
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 8)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 			}
@@ -181,133 +181,133 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 			break;
 		case juqingtype.three:
-			// Chapter 3 uses keys juqing17..juqing24, shown in slots (m - 16).
-			for (int m = 17; m < 25; m++)
+			// Chapter 3 uses keys juqing17..juqing24, shown in slots (i - 16).
+			for (int i = 17; i < 25; i++)
 			{
-				if (UiDataStore.GetInstance().loadUiData("juqing" + m).finish == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).finish == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("shuo")
 						.gameObject.SetActive(false);
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("shuo")
 						.gameObject.SetActive(true);
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + m).cishu == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				else if (UiDataStore.GetInstance().loadUiData("juqing" + m).cishu == 0)
+				else if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 0)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				else
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite3")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + m).cishu == 2)
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + m).cishu == 3)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 2)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (m - 16)).Find("Sprite3")
+				}
+				else
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite3")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+				}
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 3)
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 16)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 			}
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + num).Find("Label")
-					.GetComponent<UILabel>().text = "3-" + num % 9;
+				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Label")
+					.GetComponent<UILabel>().text = "3-" + i % 9;
 			}
 			break;
 		case juqingtype.FourthStage:
-			// Chapter 4 uses keys juqing25..juqing32, shown in slots (n - 24).
-			for (int n = 25; n < 33; n++)
+			// Chapter 4 uses keys juqing25..juqing32, shown in slots (i - 24).
+			for (int i = 25; i < 33; i++)
 			{
-				if (UiDataStore.GetInstance().loadUiData("juqing" + n).finish == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).finish == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("shuo")
 						.gameObject.SetActive(false);
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("shuo")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("shuo")
 						.gameObject.SetActive(true);
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + n).cishu == 1)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 1)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				else if (UiDataStore.GetInstance().loadUiData("juqing" + n).cishu == 0)
+				else if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 0)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				else
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite3")
-						.gameObject.GetComponent<UISprite>().spriteName = "3";
-				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + n).cishu == 2)
-				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
-						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 				else
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite3")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "3";
 				}
-				if (UiDataStore.GetInstance().loadUiData("juqing" + n).cishu == 3)
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 2)
 				{
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite2")
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite2")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
-					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (n - 24)).Find("Sprite3")
+				}
+				else
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite3")
+						.gameObject.GetComponent<UISprite>().spriteName = "3";
+				}
+				if (UiDataStore.GetInstance().loadUiData("juqing" + i).cishu == 3)
+				{
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite2")
+						.gameObject.GetComponent<UISprite>().spriteName = "2";
+					UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + (i - 24)).Find("Sprite3")
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 			}
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + num).Find("Label")
-					.GetComponent<UILabel>().text = "4-" + num % 9;
+				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Label")
+					.GetComponent<UILabel>().text = "4-" + i % 9;
 			}
 			break;
 		case juqingtype.FifthStage:
@@ -369,10 +369,10 @@ public partial class ActivityRewardController : MonoBehaviour
 						.gameObject.GetComponent<UISprite>().spriteName = "2";
 				}
 			}
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + num).Find("Label")
-					.GetComponent<UILabel>().text = "5-" + num % 9;
+				UIManager._intance.Jiemian[7].transform.Find("guan").Find("guan" + i).Find("Label")
+					.GetComponent<UILabel>().text = "5-" + i % 9;
 			}
 			break;
 		}
@@ -385,9 +385,9 @@ public partial class ActivityRewardController : MonoBehaviour
 		{
 		// The key ranges here must match the ranges used in the star switch above.
 		case juqingtype.FirstStage:
-			for (int num = 1; num < 9; num++)
+			for (int i = 1; i < 9; i++)
 			{
-				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + num).cishu;
+				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + i).cishu;
 			}
 			if (starTotal >= 24)
 			{
@@ -399,9 +399,9 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 			break;
 		case juqingtype.Row2:
-			for (int num = 9; num < 17; num++)
+			for (int i = 9; i < 17; i++)
 			{
-				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + num).cishu;
+				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + i).cishu;
 			}
 			if (starTotal >= 24)
 			{
@@ -413,9 +413,9 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 			break;
 		case juqingtype.three:
-			for (int num = 17; num < 25; num++)
+			for (int i = 17; i < 25; i++)
 			{
-				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + num).cishu;
+				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + i).cishu;
 			}
 			if (starTotal >= 24)
 			{
@@ -427,9 +427,9 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 			break;
 		case juqingtype.FourthStage:
-			for (int num = 25; num < 33; num++)
+			for (int i = 25; i < 33; i++)
 			{
-				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + num).cishu;
+				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + i).cishu;
 			}
 			if (starTotal >= 24)
 			{
@@ -441,9 +441,9 @@ public partial class ActivityRewardController : MonoBehaviour
 			}
 			break;
 		case juqingtype.FifthStage:
-			for (int num = 33; num < 41; num++)
+			for (int i = 33; i < 41; i++)
 			{
-				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + num).cishu;
+				starTotal += UiDataStore.GetInstance().loadUiData("juqing" + i).cishu;
 			}
 			if (starTotal >= 24)
 			{
