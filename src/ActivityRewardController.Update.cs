@@ -827,7 +827,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     return false;
                 }
-                ShowPanel(10, UIManager._intance.choujiangSprite);
+                ShowPanel((int)ActivityRewardController.JieMian.LunpanBtu, UIManager._intance.choujiangSprite);
                 // A new day gives the free draws again: Onchoujiang2 offers them while
                 // "choujiang" holds today's day of the year.
                 if (UiDataStore.GetInstance().loadUiData("choujiang").finish != DateTime.Now.DayOfYear)
