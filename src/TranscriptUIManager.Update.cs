@@ -572,14 +572,14 @@ public partial class TranscriptUIManager : MonoBehaviour
 					// moves the level into the climbing phase.
 					if (Input.GetKeyUp(KeyCode.JoystickButton0) || Input.GetKeyUp(KeyCode.Return) || Boolqueding)
 					{
-						int num = gundongtiao.GetComponent<Gundongtiao>().Stop();
+						int gaugeResult = gundongtiao.GetComponent<Gundongtiao>().Stop();
 						if (Tools.Getinstance().BoolAudio)
 						{
 							CameraGo.GetComponent<AudioSource>().PlayOneShot(_instance.Audio[7]);
 						}
 						// A gauge result of 7 counts toward daily task meiri5, only while that
 						// task is unfinished, and always toward achievement chengjiu8.
-						if (num == 7)
+						if (gaugeResult == 7)
 						{
 							if (UiDataStore.GetInstance().loadUiData("meiri5").finish == 0)
 							{
@@ -587,7 +587,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 							}
 							UiDataStore.GetInstance().WriteUiDate("chengjiu8", csenum.cishu, UiDataStore.GetInstance().loadUiData("chengjiu8").cishu + 1);
 						}
-						playerGo.GetComponent<player>().Move2(num);
+						playerGo.GetComponent<player>().Move2(gaugeResult);
 						// Switching to Two before the return means climbing starts on the next
 						// frame.
 						_type = NpcKind.Two;
@@ -912,15 +912,15 @@ public partial class TranscriptUIManager : MonoBehaviour
 			// enemy can hit the player while the result shows.
 			if (_type == NpcKind.three)
 			{
-				GameObject[] array = GameObject.FindGameObjectsWithTag("GameController");
-				foreach (GameObject obj in array)
+				GameObject[] npcs = GameObject.FindGameObjectsWithTag("GameController");
+				foreach (GameObject npc in npcs)
 				{
-					Object.Destroy(obj);
+					Object.Destroy(npc);
 				}
-				GameObject[] array2 = GameObject.FindGameObjectsWithTag("npcDie");
-				foreach (GameObject obj2 in array2)
+				GameObject[] npcDies = GameObject.FindGameObjectsWithTag("npcDie");
+				foreach (GameObject npcDie in npcDies)
 				{
-					Object.Destroy(obj2);
+					Object.Destroy(npcDie);
 				}
 				playerGo.SetActive(false);
 				BloodGo.gameObject.SetActive(false);
@@ -946,15 +946,15 @@ public partial class TranscriptUIManager : MonoBehaviour
 			// A loss clears the field the same way as a win, then hands off to EndGame2.
 			if (_type == NpcKind.four)
 			{
-				GameObject[] array = GameObject.FindGameObjectsWithTag("GameController");
-				foreach (GameObject obj in array)
+				GameObject[] npcs = GameObject.FindGameObjectsWithTag("GameController");
+				foreach (GameObject npc in npcs)
 				{
-					Object.Destroy(obj);
+					Object.Destroy(npc);
 				}
-				GameObject[] array2 = GameObject.FindGameObjectsWithTag("npcDie");
-				foreach (GameObject obj2 in array2)
+				GameObject[] npcDies = GameObject.FindGameObjectsWithTag("npcDie");
+				foreach (GameObject npcDie in npcDies)
 				{
-					Object.Destroy(obj2);
+					Object.Destroy(npcDie);
 				}
 				playerGo.SetActive(false);
 				BloodGo.gameObject.SetActive(false);
@@ -1137,15 +1137,15 @@ public partial class TranscriptUIManager : MonoBehaviour
 				{
 					CameraGo.GetComponent<AudioSource>().PlayOneShot(_instance.Audio[5]);
 				}
-				int num2 = 2;
+				int threeStarHp = 2;
 				// The star threshold is the remaining HP needed for three stars. It is 2 below
 				// level 10, 3 for levels 10 to 19, 4 for 20 to 29 and 5 for 30 to 39. For example,
 				// level 15 needs 3 HP.
-				num2 = ((Tools.Getinstance().IntLeve < 10) ? 2 : ((Tools.Getinstance().IntLeve < 20) ? 3 : ((Tools.Getinstance().IntLeve < 30) ? 4 : ((Tools.Getinstance().IntLeve < 40) ? 5 : num2))));
+				threeStarHp = ((Tools.Getinstance().IntLeve < 10) ? 2 : ((Tools.Getinstance().IntLeve < 20) ? 3 : ((Tools.Getinstance().IntLeve < 30) ? 4 : ((Tools.Getinstance().IntLeve < 40) ? 5 : threeStarHp))));
 				// Three stars are stored when HP meets the threshold. Otherwise one star is
 				// stored, and the panel's second and third star sprites are switched to their
 				// empty look.
-				if (int.Parse(HpLabel.text) >= num2)
+				if (int.Parse(HpLabel.text) >= threeStarHp)
 				{
 					// The star count is written into the level's juqing cishu, replacing any
 					// earlier value for that level.
@@ -1161,7 +1161,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 					shengliGo.transform.Find("dui").GetComponent<UISprite>().spriteName = "9";
 					UiDataStore.GetInstance().WriteUiDate("chengjiu9", csenum.cishu, UiDataStore.GetInstance().loadUiData("chengjiu9").cishu + 1);
 				}
-				shengliLabe.text = string.Empty + num2;
+				shengliLabe.text = string.Empty + threeStarHp;
 				shengliLabe2.text = CoinLabel.text;
 				// Winning coins are credited without the VIP bonus used on the loss paths.
 				UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + int.Parse(CoinLabel.text));
