@@ -1055,7 +1055,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 				{
 					// A VIP player gets 10% more coins, truncated. For example, 25 coins give 25 +
 					// (int)2.5 = 27.
-					UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + int.Parse(CoinLabel.text) + (int)((float)int.Parse(CoinLabel.text) * 0.1f));
+					UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + int.Parse(CoinLabel.text) + (int)(int.Parse(CoinLabel.text) * 0.1f));
 				}
 				if (UiDataStore.GetInstance().loadUiData("meiri4").finish == 0)
 				{
@@ -1239,7 +1239,7 @@ public partial class TranscriptUIManager : MonoBehaviour
 				{
 					// The VIP bonus works the same as on the revive path: 10% extra, truncated
 					// toward zero.
-					UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + int.Parse(CoinLabel.text) + (int)((float)int.Parse(CoinLabel.text) * 0.1f));
+					UiDataStore.GetInstance().WriteUiDate("jinbi", csenum.finish, UiDataStore.GetInstance().loadUiData("jinbi").finish + int.Parse(CoinLabel.text) + (int)(int.Parse(CoinLabel.text) * 0.1f));
 				}
 				if (UiDataStore.GetInstance().loadUiData("meiri4").finish == 0)
 				{
