@@ -49,12 +49,12 @@ public partial class TranscriptUIManager : MonoBehaviour
         // there is none, at z -6.
         if (shouleigo2 == null)
         {
-            GameObject[] go = GameObject.FindGameObjectsWithTag("GameController");
-            foreach (var a in go)
+            GameObject[] npcs = GameObject.FindGameObjectsWithTag("GameController");
+            foreach (var npc in npcs)
             {
-                if (a != null)
+                if (npc != null)
                 {
-                    shouleigo2 = GameObject.Instantiate(shoulei, new Vector3(a.transform.position.x, a.transform.position.y, -6), Quaternion.identity);
+                    shouleigo2 = GameObject.Instantiate(shoulei, new Vector3(npc.transform.position.x, npc.transform.position.y, -6), Quaternion.identity);
                     break;
                 }
             }

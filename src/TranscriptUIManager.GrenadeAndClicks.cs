@@ -8,8 +8,8 @@ public partial class TranscriptUIManager : MonoBehaviour {
 		if(shouleigo != null){
 			Destroy(shouleigo);
 		}
-		GameObject[] player = GameObject.FindGameObjectsWithTag("GameController");
-		foreach(GameObject g in player){
+		GameObject[] npcs = GameObject.FindGameObjectsWithTag("GameController");
+		foreach(GameObject g in npcs){
 			if(g != null){
 				shouleigo  = (GameObject)Instantiate (shoulei, new Vector3(g.transform.position.x , g.transform.position.y, -6), Quaternion.identity);
 				break;
@@ -21,7 +21,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 		shouleigo .GetComponent<SkeletonAnimation>().state.Complete += shouleiEvent;
 	}
 
-	private void shouleiEvent(Spine.AnimationState state,int a,int b){
+	private void shouleiEvent(Spine.AnimationState state,int track,int loopCount){
 		if(shouleigo != null && shouleigo.GetComponent<SkeletonAnimation>().AnimationName == "animation"){
 			GameObject[] players = GameObject.FindGameObjectsWithTag("GameController");
 			foreach(GameObject g in players){
@@ -37,7 +37,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 					}
 				}
 			}
-			if(b >= 3){
+			if(loopCount >= 3){
 				Destroy(shouleigo);
 			}
 		}else if(shouleigo2 != null && shouleigo2.GetComponent<SkeletonAnimation>().AnimationName == "animation"){
@@ -55,7 +55,7 @@ public partial class TranscriptUIManager : MonoBehaviour {
 					}
 				}
 			}
-			if(b >= 3){
+			if(loopCount >= 3){
 				Destroy(shouleigo2);
 			}
 		}

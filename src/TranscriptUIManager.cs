@@ -531,10 +531,10 @@ public partial class TranscriptUIManager : MonoBehaviour {
 				// MeshRenderer. For each one it hides the mesh and attaches a skill5Go child in
 				// its place. Objects without a renderer are skipped.
 				GameObject[] gameObjects =GameObject.FindGameObjectsWithTag("GameController");
-				foreach(GameObject i in gameObjects){
-					if(i!=null&&i.GetComponent<MeshRenderer>()!=null){
-						i.GetComponent<MeshRenderer>().enabled=false;
-						NGUITools.AddChild(i,skill5Go);
+				foreach(GameObject npc in gameObjects){
+					if(npc!=null&&npc.GetComponent<MeshRenderer>()!=null){
+						npc.GetComponent<MeshRenderer>().enabled=false;
+						NGUITools.AddChild(npc,skill5Go);
 					}
 				}
 				BoolSkill5=true;
