@@ -85,9 +85,9 @@ public partial class TranscriptUIManager : MonoBehaviour
 
 
 
-    public void Skillbtn(int skillLength)
+    public void Skillbtn(int buttonIndex)
     {
-        switch (skillLength)
+        switch (buttonIndex)
         {
             case 0:
                 if (UiDataStore.GetInstance().loadUiData("player").finish == 1)
@@ -209,9 +209,9 @@ public partial class TranscriptUIManager : MonoBehaviour
         }
     }
 
-    public void Zantingbtn(int skillLength)
+    public void Zantingbtn(int buttonIndex)
     {
-        switch (skillLength)
+        switch (buttonIndex)
         {
             case 0:
                 // The scene load is queued until the end of the frame, so the flag and blessing
@@ -252,7 +252,7 @@ public partial class TranscriptUIManager : MonoBehaviour
         }
     }
 
-    public void Shenglibtn(int skillLength)
+    public void Shenglibtn(int buttonIndex)
     {
         // Progress writes run before the button branch, so every victory button records them.
         if (Tools.Getinstance().IntLeve == 5)
@@ -269,7 +269,7 @@ public partial class TranscriptUIManager : MonoBehaviour
         {
             UiDataStore.GetInstance().WriteUiDate("meiri1", csenum.cishu, UiDataStore.GetInstance().loadUiData("meiri1").cishu + 1);
         }
-        switch (skillLength)
+        switch (buttonIndex)
         {
             case 0:
                 // Both branches load through LoadSceness and clear the Boolxunbao and
@@ -493,9 +493,9 @@ public partial class TranscriptUIManager : MonoBehaviour
         kaipaiGo.transform.Find("Panel/Label5").gameObject.SetActive(true);
     }
 
-    public void Shibaibtn(int skillLength)
+    public void Shibaibtn(int buttonIndex)
     {
-        switch (skillLength)
+        switch (buttonIndex)
         {
             case 0:
                 Tools.Getinstance().Boolxunbao = false;

@@ -69,54 +69,54 @@ public partial class TranscriptUIManager : MonoBehaviour {
 		}
 	}
 
-	public void Teshuguan(int a){
+	public void Teshuguan(int progress){
 		if(Tools.Getinstance().IntLeve == 5){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭10只怪物即可快速通关！\n\n" + a + "/10";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭10只怪物即可快速通关！\n\n" + progress + "/10";
 		}
 		if(Tools.Getinstance().IntLeve == 7){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭8只怪物即可快速通关！\n\n" + a + "/8";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭8只怪物即可快速通关！\n\n" + progress + "/8";
 		}
 		if(Tools.Getinstance().IntLeve == 8){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n" + a + "/5";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n" + progress + "/5";
 		}
 		if(Tools.Getinstance().IntLeve == 11){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭15只怪物即可快速通关！\n\n" + a + "/15";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭15只怪物即可快速通关！\n\n" + progress + "/15";
 		}
 		if(Tools.Getinstance().IntLeve == 16){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭4只怪物即可快速通关！\n\n" + a + "/4";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭4只怪物即可快速通关！\n\n" + progress + "/4";
 		}
 		if(Tools.Getinstance().IntLeve == 19){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + a + "/30";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + progress + "/30";
 		}
 		if(Tools.Getinstance().IntLeve == 23){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + a + "/30";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + progress + "/30";
 		}
 		if(Tools.Getinstance().IntLeve == 24){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭3只怪物即可快速通关！\n\n" + a + "/3";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭3只怪物即可快速通关！\n\n" + progress + "/3";
 		}
 		if(Tools.Getinstance().IntLeve == 28){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + a + "/30";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭30只怪物即可快速通关！\n\n" + progress + "/30";
 		}
 		if(Tools.Getinstance().IntLeve == 32){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭4只怪物即可快速通关！\n\n" + a + "/4";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭4只怪物即可快速通关！\n\n" + progress + "/4";
 		}
 		if(Tools.Getinstance().IntLeve == 38){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n" + a + "/5";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭5只怪物即可快速通关！\n\n" + progress + "/5";
 		}
 		if(Tools.Getinstance().IntLeve == 40){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭BOSS！\n\n" + a + "/1";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "消灭BOSS！\n\n" + progress + "/1";
 		}
 		if(Tools.Getinstance().IntLeve == 14){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n" + a + "/120";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n" + progress + "/120";
 		}
 		if(Tools.Getinstance().IntLeve == 21){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n" + a + "/120";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "120秒内通关！\n\n" + progress + "/120";
 		}
 		if(Tools.Getinstance().IntLeve == 26){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n" + a + "/150";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n" + progress + "/150";
 		}
 		if(Tools.Getinstance().IntLeve == 36){
-			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n" + a + "/150";
+			tishiSprtie.transform.Find("Label").GetComponent<UILabel>().text = "150秒内通关！\n\n" + progress + "/150";
 		}
 	}
 
