@@ -448,7 +448,7 @@ public class UIManager : MonoBehaviour
             Floattishi -= Time.deltaTime;
             if (Floattishi <= 0f)
             {
-                jiemian[15].GetComponent<TweenScale>().PlayReverse();
+                jiemian[(int)ActivityRewardController.JieMian.TishiTishi].GetComponent<TweenScale>().PlayReverse();
                 Floattishi = 0.5f;
                 Booltishi = false;
                 
@@ -461,7 +461,7 @@ public class UIManager : MonoBehaviour
             Floattishi2 -= Time.deltaTime;
             if (Floattishi2 <= 0f)
             {
-                jiemian[16].GetComponent<TweenScale>().PlayReverse();
+                jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().PlayReverse();
                 Floattishi2 = 0.5f;
                 Booltishi2 = false;
                 
@@ -497,8 +497,8 @@ public class UIManager : MonoBehaviour
     /// </summary>
     void Start()
     {
-        jiemian[15].GetComponent<TweenScale>().AddOnFinished(Event2);
-        jiemian[16].GetComponent<TweenScale>().AddOnFinished(Event3);
+        jiemian[(int)ActivityRewardController.JieMian.TishiTishi].GetComponent<TweenScale>().AddOnFinished(Event2);
+        jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].GetComponent<TweenScale>().AddOnFinished(Event3);
     }
 
     float Floattishi = 0.5f;
@@ -515,13 +515,13 @@ public class UIManager : MonoBehaviour
     {
         
 
-        if (jiemian[15].transform.localScale.x >= 0.5f)
+        if (jiemian[(int)ActivityRewardController.JieMian.TishiTishi].transform.localScale.x >= 0.5f)
         {
             Booltishi = true;
         }
         else
         {
-            jiemian[15].gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.TishiTishi].gameObject.SetActive(false);
         }
         
     }
@@ -532,18 +532,18 @@ public class UIManager : MonoBehaviour
     /// </summary>
     public void Event3()
     {
-        if (jiemian[16].transform.localScale.x >= 1)
+        if (jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.localScale.x >= 1)
         {
             Booltishi2 = true;
         }
         else
         {
-            jiemian[16].transform.Find("ge1").gameObject.SetActive(false);
-            jiemian[16].transform.Find("ge2").gameObject.SetActive(false);
-            jiemian[16].transform.Find("ge3").gameObject.SetActive(false);
-            jiemian[16].transform.Find("ge4").gameObject.SetActive(false);
-            jiemian[16].transform.Find("ge5").gameObject.SetActive(false);
-            jiemian[16].gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge1").gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge2").gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge3").gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge4").gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].transform.Find("ge5").gameObject.SetActive(false);
+            jiemian[(int)ActivityRewardController.JieMian.SuijiChenggong].gameObject.SetActive(false);
 
         }
         
