@@ -173,7 +173,7 @@ public class UIManager : MonoBehaviour
 
 
     /// <summary>
-    /// Holds 40 price entries read through Prices. Code that indexes this array depends on the
+    /// Holds 40 level distance targets read through Prices. Code that indexes this array depends on the
     /// order of the entries.
     /// </summary>
     int[] mi = new int[] { 100, 200, 300, 400, 600, 600, 800, 1000, 800, 1000, 
