@@ -222,21 +222,21 @@ public class ChaserNpc : Npc
 
         if (UnityEngine.Random.Range(0, 101) > 50)
         {
-            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
             // Each effect's lifetime matches its own clip, 0.86 s or 0.53 s.
             Destroy(go, 0.86f);
         }
         else
          {
-            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
             Destroy(go, 0.53f);
          }
-        GameObject sprite = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity) as GameObject;
-        GameObject sprite2 = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity) as GameObject;
-        sprite.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
-        sprite.GetComponent<DeathDebris>().FromRight = false;
-        sprite2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
-        sprite2.GetComponent<DeathDebris>().FromRight = true;
+        GameObject godie = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+        GameObject godie2 = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+        godie.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
+        godie.GetComponent<DeathDebris>().FromRight = false;
+        godie2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
+        godie2.GetComponent<DeathDebris>().FromRight = true;
 
         Destroy(this.gameObject);
     }

@@ -69,25 +69,25 @@ public class Npc1 : Npc {
         int RandomDie = Random.Range(0, 101);
         if (RandomDie > 50)
         {
-            GameObject goo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect1, transform.position, Quaternion.identity);
-            Destroy(goo, 0.86f);
+            GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.86f);
         }
         else
         {
-            GameObject goo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect2, transform.position, Quaternion.identity);
-            Destroy(goo, 0.53f);
+            GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.53f);
         }
 
         //死亡特效
-        GameObject goo3 = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
-        GameObject goo2 = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
+        GameObject godie = Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
+        GameObject godie2 = Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
         // ID is 1-based; it indexes the debris sprite arrays at ID - 1, so 0 would be out of
         // range.
-        goo3.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
+        godie.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
         // Two debris halves share the prefab and differ only in sprite and side.
-        goo3.GetComponent<DeathDebris>().FromRight = false;
-        goo2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
-        goo2.GetComponent<DeathDebris>().FromRight = true;
+        godie.GetComponent<DeathDebris>().FromRight = false;
+        godie2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
+        godie2.GetComponent<DeathDebris>().FromRight = true;
         Destroy(gameObject);
     }
 }

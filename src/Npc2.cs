@@ -80,23 +80,23 @@ public class Npc2 : ByDamage
         // effect's length.
         if (RandomDie > 50)
         {
-            GameObject goo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect1, transform.position, Quaternion.identity);
-            Destroy(goo, 0.86f);
+            GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.86f);
         }
         else
         {
-            GameObject goo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect2, transform.position, Quaternion.identity);
-            Destroy(goo, 0.53f);
+            GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.53f);
         }
 
         //死亡特效
-        GameObject goo3 = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
-        GameObject goo2 = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
+        GameObject godie = Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
+        GameObject godie2 = Instantiate(TranscriptUIManager._instance.Godie, transform.position, Quaternion.identity);
         // ID is 1-based into the debris sprite arrays.
-        goo3.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
-        goo3.GetComponent<DeathDebris>().FromRight = false;
-        goo2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
-        goo2.GetComponent<DeathDebris>().FromRight = true;
+        godie.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
+        godie.GetComponent<DeathDebris>().FromRight = false;
+        godie2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
+        godie2.GetComponent<DeathDebris>().FromRight = true;
         Destroy(gameObject);
     }
 }

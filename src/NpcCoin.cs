@@ -37,13 +37,13 @@ public class NpcCoin : ByDamage {
     {
         if (Random.Range(0, 101) > 50)
         {
-			GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
-            Destroy(foo, 0.86f);
+			GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.86f);
         }
         else
         {
-			GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
-            Destroy(foo, 0.53f);
+			GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.53f);
         }
 		
 		// 0 grants a coin, 1 a bomb, 2 health; any other value grants nothing.

@@ -32,7 +32,7 @@ public class PatrolNpc : ByDamage
         npcAni.state.Complete += new Spine.AnimationState.CompleteDelegate(npcEvent);
     }
     private SkeletonAnimation npcAni;
-    private void npcEvent(Spine.AnimationState state, int tr, int loopCount)
+    private void npcEvent(Spine.AnimationState state, int track, int loopCount)
     {
         if (npcAni.AnimationName == "DIE")
         {
@@ -97,8 +97,8 @@ public class PatrolNpc : ByDamage
                         // in front.
                         if (this.transform.position.x > TraCamera.transform.position.x)
                         {
-							GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.npc12zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
-							foo.GetComponent<EnemyProjectile>().FacesLeft = true;
+							GameObject zidan = Instantiate(TranscriptUIManager._instance.npc12zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
+							zidan.GetComponent<EnemyProjectile>().FacesLeft = true;
                         }
                         else
                         {
@@ -115,8 +115,8 @@ public class PatrolNpc : ByDamage
                     {
                         if (this.transform.position.x > TraCamera.transform.position.x)
                         {
-							GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.npc14zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
-							foo.GetComponent<EnemyProjectile>().FacesLeft = true;
+							GameObject zidan = Instantiate(TranscriptUIManager._instance.npc14zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
+							zidan.GetComponent<EnemyProjectile>().FacesLeft = true;
                         }
                         else
                         {
@@ -133,8 +133,8 @@ public class PatrolNpc : ByDamage
                     {
                         if (this.transform.position.x > TraCamera.transform.position.x)
                         {
-							GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.npc20zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
-							foo.GetComponent<EnemyProjectile>().FacesLeft = true;
+							GameObject zidan = Instantiate(TranscriptUIManager._instance.npc20zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
+							zidan.GetComponent<EnemyProjectile>().FacesLeft = true;
                         }
                         else
                         {
@@ -151,8 +151,8 @@ public class PatrolNpc : ByDamage
                     {
                         if (this.transform.position.x > TraCamera.transform.position.x)
                         {
-							GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.npc35zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
-							foo.GetComponent<EnemyProjectile>().FacesLeft = true;
+							GameObject zidan = Instantiate(TranscriptUIManager._instance.npc35zidan, new Vector3(this.transform.position.x-0.8f,this.transform.position.y+0.8f, -3), Quaternion.identity);
+							zidan.GetComponent<EnemyProjectile>().FacesLeft = true;
                         }
                         else
                         {
@@ -251,23 +251,23 @@ public class PatrolNpc : ByDamage
         // chance.
         if (Random.Range(0, 101) > 50)
         {
-            GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
+            GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
             // Lifetimes match each effect, 0.86 s and 0.53 s.
-            Destroy(foo, 0.86f);
+            Destroy(dieTx, 0.86f);
         }
         else
         {
-			GameObject foo = (GameObject)Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
-            Destroy(foo, 0.53f);
+			GameObject dieTx = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
+            Destroy(dieTx, 0.53f);
         }
-		GameObject godie = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
-		GameObject god = (GameObject)Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+		GameObject godie = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+		GameObject godie2 = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
 		// Two debris pieces, one per sprite half, fly off in opposite directions; ID starts at 1,
 		// so ID - 1 indexes the sprite arrays.
 		godie.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
 		godie.GetComponent<DeathDebris>().FromRight = false;
-		god.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
-		god.GetComponent<DeathDebris>().FromRight = true;
+		godie2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
+		godie2.GetComponent<DeathDebris>().FromRight = true;
         Destroy(this.gameObject);
     }
 }

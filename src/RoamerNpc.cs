@@ -35,7 +35,7 @@ public class RoamerNpc : ByDamage
     /// After ATTACK it returns to UP and attaches the Complete handler again, because Reset
     /// follows.
     /// </summary>
-    void npcEvent(Spine.AnimationState state, int a, int b)
+    void npcEvent(Spine.AnimationState state, int track, int loopCount)
     {
         if (npcAni.AnimationName == "ATTACK")
         {
@@ -219,12 +219,12 @@ public class RoamerNpc : ByDamage
 
         if (UnityEngine.Random.Range(0, 101) > 50)
         {
-            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position,Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.transform.position,Quaternion.identity);
             Destroy(go, 0.86f);
         }
         else
         {
-            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
             Destroy(go, 0.53f);
         }
         // npc22 keeps its object and plays DIE. DieBool is assumed to be set elsewhere so that it
@@ -238,12 +238,12 @@ public class RoamerNpc : ByDamage
         }
         else
         {
-            GameObject sprite = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity) as GameObject;
-            GameObject sprite2 = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity) as GameObject;
-            sprite.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
-            sprite.GetComponent<DeathDebris>().FromRight = false;
-            sprite2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
-            sprite2.GetComponent<DeathDebris>().FromRight = true;
+            GameObject godie = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+            GameObject godie2 = Instantiate(TranscriptUIManager._instance.Godie, this.transform.position, Quaternion.identity);
+            godie.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie[ID - 1];
+            godie.GetComponent<DeathDebris>().FromRight = false;
+            godie2.GetComponent<DeathDebris>().sprite2 = TranscriptUIManager._instance.SpritenpcDie2[ID - 1];
+            godie2.GetComponent<DeathDebris>().FromRight = true;
             Destroy(this.gameObject);
 
         }
