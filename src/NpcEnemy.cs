@@ -190,10 +190,10 @@ public class NpcEnemy : ByDamage
 				{                                                       
 					if (NpcId == 7)
 					{
-						// h runs from 0 to 100. So ATTACK gets 50 of 101 values and ATTACK_2 gets
+						// roll runs from 0 to 100. So ATTACK gets 50 of 101 values and ATTACK_2 gets
 						// 51.
-						int h = Random.Range (0, 101);
-						if (h > 50)
+						int roll = Random.Range (0, 101);
+						if (roll > 50)
 						{
 							npcAni.AnimationName = string.Empty;
 							npcAni.AnimationName = "ATTACK";
@@ -208,7 +208,7 @@ public class NpcEnemy : ByDamage
 							npcAni.state.Complete += npcEvent;
 						}
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						// zidanBool starts the 0.3 s delay below, so the shot leaves partway into
@@ -222,7 +222,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -234,7 +234,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -246,7 +246,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npcAttackTx3, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -258,7 +258,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 	
-						attackTx = Instantiate (TranscriptUIManager._instance.npc16AttackTx4, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc16AttackTx4, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -270,7 +270,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 	
-						attackTx = Instantiate (TranscriptUIManager._instance.npc25AttackTx5, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc25AttackTx5, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -282,7 +282,7 @@ public class NpcEnemy : ByDamage
 						npcAni.Reset ();
 						npcAni.state.Complete += npcEvent;
 
-						attackTx = Instantiate (TranscriptUIManager._instance.npc38AttackTx6, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+						attackTx = Instantiate (TranscriptUIManager._instance.npc38AttackTx6, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
 						attackTx.GetComponent<SkeletonAnimation>().state.Complete += TxEvent;
 
 						zidanBool = true;
@@ -401,7 +401,7 @@ public class NpcEnemy : ByDamage
 
 							// The skill is kept in wushiSkill so that movement pauses while it
 							// exists and the ATTACK completion can destroy it.
-							wushiSkill = Instantiate (TranscriptUIManager._instance.npc19zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity) as GameObject;
+							wushiSkill = Instantiate (TranscriptUIManager._instance.npc19zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity);
 							zidanBool = false;
 							zidanTime = 0.3f;
 						}
@@ -417,7 +417,7 @@ public class NpcEnemy : ByDamage
 								TraCamera.GetComponent<AudioSource> ().PlayOneShot (TranscriptUIManager._instance.Audio [3]);
 							}
 
-							wushiSkill = Instantiate (TranscriptUIManager._instance.npc34zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity) as GameObject;
+							wushiSkill = Instantiate (TranscriptUIManager._instance.npc34zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity);
 							zidanBool = false;
 							zidanTime = 0.3f;
 						}
@@ -433,7 +433,7 @@ public class NpcEnemy : ByDamage
 								TraCamera.GetComponent<AudioSource> ().PlayOneShot (TranscriptUIManager._instance.Audio [3]);
 							}
 
-							wushiSkill = Instantiate (TranscriptUIManager._instance.npc39zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity) as GameObject;
+							wushiSkill = Instantiate (TranscriptUIManager._instance.npc39zidan, new Vector3 (this.transform.position.x, this.transform.position.y + 0.8f, -3f), Quaternion.identity);
 							zidanBool = false;
 							zidanTime = 0.3f;
 						}
@@ -621,7 +621,7 @@ public class NpcEnemy : ByDamage
 						}
 						else
 						{
-							attackqianzou = Instantiate (TranscriptUIManager._instance.AttackTx7, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity) as GameObject;
+							attackqianzou = Instantiate (TranscriptUIManager._instance.AttackTx7, new Vector3 (this.transform.position.x, this.transform.position.y + 1, -3f), Quaternion.identity);
                             Boolcolor = true;
 						}
 					}
@@ -643,12 +643,12 @@ public class NpcEnemy : ByDamage
 		// after its own lifetime.
 		if (Random.Range (0, 101) > 50)
 		{
-			GameObject dieTx = Instantiate (TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject dieTx = Instantiate (TranscriptUIManager._instance.NpcDieEffect1, this.transform.position, Quaternion.identity);
 			Destroy (dieTx, 0.86f);
 		}
 		else
 		{
-			GameObject dieTx = Instantiate (TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject dieTx = Instantiate (TranscriptUIManager._instance.NpcDieEffect2, this.transform.position, Quaternion.identity);
 			Destroy (dieTx, 0.53f);
 		}
 

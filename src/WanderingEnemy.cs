@@ -58,7 +58,7 @@ public class WanderingEnemy : ByDamage {
         // stops after one level instead of repeating forever.
         if (!BoolTwo)
         {
-            var go = Instantiate(TranscriptUIManager._instance.Npc30Go, new Vector2(transform.position.x + 1,transform.position.y), Quaternion.identity) as GameObject;
+            var go = Instantiate(TranscriptUIManager._instance.Npc30Go, new Vector2(transform.position.x + 1,transform.position.y), Quaternion.identity);
         go.GetComponent<WanderingEnemy>().BoolTwo2 = true;
         }
     }
@@ -74,7 +74,7 @@ public class WanderingEnemy : ByDamage {
 
        
             // Both Range bounds are 3, so x is always 3 and only y varies between -2 and 2.
-            transform.position = (Vector2)new Vector2(UnityEngine.Random.Range(3f, 3f), UnityEngine.Random.Range(-2f, 2f));
+            transform.position = new Vector2(UnityEngine.Random.Range(3f, 3f), UnityEngine.Random.Range(-2f, 2f));
             // Clearing the name first makes the following assignment count as a change, so the
             // animation restarts.
             npcAni.AnimationName = string.Empty;
@@ -241,18 +241,18 @@ public class WanderingEnemy : ByDamage {
 
         if (UnityEngine.Random.Range(0, 100 + 1) > 50)
         {
-            var go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.gameObject.transform.position, Quaternion.identity) as GameObject;
+            var go = Instantiate(TranscriptUIManager._instance.NpcDieEffect1, this.gameObject.transform.position, Quaternion.identity);
             Destroy(go, 0.86f);
         }
         else
         {
-          var  go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.gameObject.transform.position, Quaternion.identity) as GameObject;
+          var  go = Instantiate(TranscriptUIManager._instance.NpcDieEffect2, this.gameObject.transform.position, Quaternion.identity);
             Destroy(go, 0.53f);
         }
 
-        var godie=   Instantiate(TranscriptUIManager._instance.Godie, this.gameObject.transform.position, Quaternion.identity) as GameObject;
+        var godie=   Instantiate(TranscriptUIManager._instance.Godie, this.gameObject.transform.position, Quaternion.identity);
 
-        var godie2 = Instantiate(TranscriptUIManager._instance.Godie, this.gameObject.transform.position, Quaternion.identity) as GameObject;
+        var godie2 = Instantiate(TranscriptUIManager._instance.Godie, this.gameObject.transform.position, Quaternion.identity);
 
         // SpriteIndex starts at 1, so it must be at least 1 to index the sprite arrays.
         godie.GetComponent<DeathDebris>().sprite2=TranscriptUIManager._instance.SpritenpcDie[SpriteIndex-1];
