@@ -6,9 +6,9 @@ public class Lianji : MonoBehaviour {
     public GameObject labelPrefab;
     public Sprite[] numberArray;
     public Sprite[] lianjiArray;
-    GameObject goo;
-    GameObject goo2;
-    GameObject goo3;
+    GameObject onesDigit;
+    GameObject tensDigit;
+    GameObject label;
 
     int a;
 
@@ -25,58 +25,58 @@ public class Lianji : MonoBehaviour {
         //只有一位数
         if (number < 10)
         {
-            if (goo != null)
+            if (onesDigit != null)
             {
-                Destroy(goo);
+                Destroy(onesDigit);
             }
-            if (goo2 != null)
+            if (tensDigit != null)
             {
-                Destroy(goo2);
+                Destroy(tensDigit);
             }
-            if (goo3 != null)
+            if (label != null)
             {
-                Destroy(goo3);
+                Destroy(label);
             }
             // The label is recreated alongside the digit so it restarts its own pulse and lifetime
             // with each new count.
-            goo = (GameObject)Instantiate(digitPrefab, transform.position, Quaternion.identity);
-            goo3 = (GameObject)Instantiate(labelPrefab, new Vector3(transform.position.x - 1.5f, transform.position.y, -1.9f), Quaternion.identity);
+            onesDigit = Instantiate(digitPrefab, transform.position, Quaternion.identity);
+            label = Instantiate(labelPrefab, new Vector3(transform.position.x - 1.5f, transform.position.y, -1.9f), Quaternion.identity);
             // labelPrefab must already carry Lianji2, otherwise GetComponent returns null here.
-            goo3.GetComponent<Lianji2>().LianjiArray = lianjiArray;
-            goo.GetComponent<SpriteRenderer>().sprite = numberArray[number];
-            goo.transform.parent = gameObject.transform;
-            goo.AddComponent<Lianji2>();
+            label.GetComponent<Lianji2>().LianjiArray = lianjiArray;
+            onesDigit.GetComponent<SpriteRenderer>().sprite = numberArray[number];
+            onesDigit.transform.parent = gameObject.transform;
+            onesDigit.AddComponent<Lianji2>();
         }
         //两位数：个位和十位
         if (number >= 10)
         {
-            if (goo != null)
+            if (onesDigit != null)
             {
-                Destroy(goo);
+                Destroy(onesDigit);
             }
-            if (goo2 != null)
+            if (tensDigit != null)
             {
-                Destroy(goo2);
+                Destroy(tensDigit);
             }
-            if (goo3 != null)
+            if (label != null)
             {
-                Destroy(goo3);
+                Destroy(label);
             }
             //获取个位数后创建图片
-            goo = (GameObject)Instantiate(digitPrefab, transform.position, Quaternion.identity);
-            goo.GetComponent<SpriteRenderer>().sprite = numberArray[number % 10];
+            onesDigit = Instantiate(digitPrefab, transform.position, Quaternion.identity);
+            onesDigit.GetComponent<SpriteRenderer>().sprite = numberArray[number % 10];
             //十位数在个位数左侧创建
-            goo2 = (GameObject)Instantiate(digitPrefab, new Vector3(goo.transform.position.x - (goo.GetComponent<SpriteRenderer>().sprite.rect.width / 100), goo.transform.position.y, -2), Quaternion.identity);
+            tensDigit = Instantiate(digitPrefab, new Vector3(onesDigit.transform.position.x - (onesDigit.GetComponent<SpriteRenderer>().sprite.rect.width / 100), onesDigit.transform.position.y, -2), Quaternion.identity);
             //获取十位数后创建图片
-            goo2.GetComponent<SpriteRenderer>().sprite = numberArray[number / 10];
-            goo3 = (GameObject)Instantiate(labelPrefab, new Vector3(transform.position.x - 1.5f, transform.position.y, -1.9f), Quaternion.identity);
-            goo3.GetComponent<Lianji2>().LianjiArray = lianjiArray;
-            goo.transform.parent = gameObject.transform;
-            goo2.transform.parent = gameObject.transform;
+            tensDigit.GetComponent<SpriteRenderer>().sprite = numberArray[number / 10];
+            label = Instantiate(labelPrefab, new Vector3(transform.position.x - 1.5f, transform.position.y, -1.9f), Quaternion.identity);
+            label.GetComponent<Lianji2>().LianjiArray = lianjiArray;
+            onesDigit.transform.parent = gameObject.transform;
+            tensDigit.transform.parent = gameObject.transform;
             // Digits get a fresh Lianji2 each time, so each one pulses and destroys itself after
             // two seconds on its own.
-            goo.AddComponent<Lianji2>();
-            goo2.AddComponent<Lianji2>();
+            onesDigit.AddComponent<Lianji2>();
+            tensDigit.AddComponent<Lianji2>();
 
 
         }

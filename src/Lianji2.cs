@@ -16,7 +16,7 @@ public class Lianji2 : MonoBehaviour {
     Sprite[] lianjiArray;
 
     public bool Boolqie;
-    int b;
+    int frameIndex;
 
     public Sprite[] LianjiArray
     {
@@ -69,14 +69,14 @@ public class Lianji2 : MonoBehaviour {
                 SpriteTime -= Time.deltaTime;
                 if (SpriteTime <= 0)
                 {
-                    b += 1;
-                    // Wraps the frame index so lianjiArray loops; an empty array leaves b at 0 and
-                    // indexing then fails.
-                    if (b >= lianjiArray.Length)
+                    frameIndex += 1;
+                    // Wraps the frame index so lianjiArray loops; an empty array leaves frameIndex at 0
+                    // and indexing then fails.
+                    if (frameIndex >= lianjiArray.Length)
                     {
-                        b = 0;
+                        frameIndex = 0;
                     }
-                    transform.Find("lianjiSprite").GetComponent<SpriteRenderer>().sprite = lianjiArray[b];
+                    transform.Find("lianjiSprite").GetComponent<SpriteRenderer>().sprite = lianjiArray[frameIndex];
                     SpriteTime = 0.1f;
                 }
             }
