@@ -24,35 +24,35 @@ public class Gundongtiao : MonoBehaviour {
     public int Stop()
     {
         StopBool = true;
-        int a = 1;
+        int segment = 1;
         // eulerAngles.z is always in [0, 360), so the last branch (7) is only reached for angles 0
         // to 20 inclusive; 330 to 360 gives 6.
         if (this.transform.eulerAngles.z > 20 && this.transform.eulerAngles.z <= 72)
         {
-            a = 1;
+            segment = 1;
         }
         else if (this.transform.eulerAngles.z > 72 && this.transform.eulerAngles.z <= 144)
         {
-            a = 2;
+            segment = 2;
         }
         else if (this.transform.eulerAngles.z > 144 && this.transform.eulerAngles.z <= 216)
         {
-            a = 3;
+            segment = 3;
         }
         else if (this.transform.eulerAngles.z > 216 && this.transform.eulerAngles.z <= 270)
         {
-            a = 4;
+            segment = 4;
         }
         else if (this.transform.eulerAngles.z > 270 && this.transform.eulerAngles.z <= 330)
         {
-            a = 5;
+            segment = 5;
         }
         else if (this.transform.eulerAngles.z > 330 && this.transform.eulerAngles.z <= 360)
         {
-            a = 6;
+            segment = 6;
         }
-        else a = 7;
+        else segment = 7;
 
-        return a;
+        return segment;
     }
 }

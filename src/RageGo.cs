@@ -11,16 +11,16 @@ public class RageGo : MonoBehaviour {
 
     void Start()
     {
-        GameObject goo = (GameObject)Instantiate(TranscriptUIManager._instance.GoPlayer, transform.position, Quaternion.identity);
-        goo.transform.parent = transform;
-        goo = (GameObject)Instantiate(TranscriptUIManager._instance.GoPlayer2, transform.position, Quaternion.identity);
-        goo.transform.parent = transform;
+        GameObject rageEffect = Instantiate(TranscriptUIManager._instance.GoPlayer, transform.position, Quaternion.identity);
+        rageEffect.transform.parent = transform;
+        rageEffect = Instantiate(TranscriptUIManager._instance.GoPlayer2, transform.position, Quaternion.identity);
+        rageEffect.transform.parent = transform;
         GameObject[] NpcList = GameObject.FindGameObjectsWithTag("GameController");
         foreach (GameObject NpcGo in NpcList)
         {
             // On the screen: inside what the main camera shows.
-            Vector3 p = Camera.main.WorldToScreenPoint(NpcGo.transform.position);
-            if (p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height)
+            Vector3 screenPos = Camera.main.WorldToScreenPoint(NpcGo.transform.position);
+            if (screenPos.x >= 0 && screenPos.x <= Screen.width && screenPos.y >= 0 && screenPos.y <= Screen.height)
             {
                 NpcGo.GetComponent<ByDamage>().byDamage(player._instance.intAttack);
             }

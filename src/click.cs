@@ -11,9 +11,9 @@ public class click : MonoBehaviour
     /// Called with true on press and false on release. The flag stays set only while the button is
     /// held.
     /// </summary>
-    void OnPress(bool o)
+    void OnPress(bool isPressed)
     {
-        if (o)
+        if (isPressed)
         {
             if (RightSide == false)
             {
