@@ -49,16 +49,16 @@ public class UiDataStore
     {
 
         StreamWriter sw;
-        FileInfo t = new FileInfo(path + "//" + name);
-        if (!t.Exists)
+        FileInfo file = new FileInfo(path + "//" + name);
+        if (!file.Exists)
         {
             //如果此文件不存在则创建  
-            sw = t.CreateText();
+            sw = file.CreateText();
         }
         else
         {
             //如果此文件存在则打开  
-            sw = t.AppendText();
+            sw = file.AppendText();
         }
         //以行的形式写入信息  
         sw.WriteLine(info);
@@ -75,8 +75,8 @@ public class UiDataStore
     public void reading()
     {
         zidian.Clear();
-        string[] arr = File.ReadAllLines(Application.persistentDataPath + "//uidate.txt");
-        foreach (string item in arr)
+        string[] lines = File.ReadAllLines(Application.persistentDataPath + "//uidate.txt");
+        foreach (string item in lines)
         {
             string[] data = item.Split(',');
             if (data[0] == "注释")
@@ -84,17 +84,17 @@ public class UiDataStore
                 continue;
             }
 
-            ResourceEntry c;
-            c=new ResourceEntry();
+            ResourceEntry entry;
+            entry=new ResourceEntry();
             if (data[0] == string.Empty)
             {
                 return;
             }
             
-            c.id = data[1];
-            c.finish = int.Parse(data[3]);
-            c.cishu = int.Parse(data[5]);
-            zidian.Add(c.id, c);
+            entry.id = data[1];
+            entry.finish = int.Parse(data[3]);
+            entry.cishu = int.Parse(data[5]);
+            zidian.Add(entry.id, entry);
         }
         
         return;
@@ -105,9 +105,9 @@ public class UiDataStore
     /// </summary>
     public ResourceEntry loadUiData(string _str)
     {
-        ResourceEntry csss;
-        zidian.TryGetValue(_str, out csss);
-        return csss;
+        ResourceEntry entry;
+        zidian.TryGetValue(_str, out entry);
+        return entry;
     }
     /// <summary>
     /// Updates the cached entry, rebuilds its line in the file with fields 0, 2 and 4 kept as they
@@ -115,21 +115,21 @@ public class UiDataStore
     /// </summary>
     public void WriteUiDate(string str, csenum _csenum, int zhi)
     {
-        ResourceEntry cs = loadUiData(str);
+        ResourceEntry entry = loadUiData(str);
         switch (_csenum)
         {
             case csenum.finish:
-                cs.finish = zhi;
+                entry.finish = zhi;
                 break;
             case csenum.cishu:
-                cs.cishu = zhi;
+                entry.cishu = zhi;
                 break;
             default:
                 break;
         }
-        string[] arr = File.ReadAllLines(Application.persistentDataPath + "//uidate.txt");
+        string[] lines = File.ReadAllLines(Application.persistentDataPath + "//uidate.txt");
         int id = 0;
-        foreach (string item in arr)
+        foreach (string item in lines)
         {
             string[] data = item.Split(',');
             if (data[0] == "注释")
@@ -143,14 +143,14 @@ public class UiDataStore
             }
             id++;
             
-            if (data[1] == cs.id)
+            if (data[1] == entry.id)
             {
-                arr[id] = data[0] + "," + data[1] + "," + data[2] + "," + cs.finish + "," + data[4] + "," + cs.cishu;
+                lines[id] = data[0] + "," + data[1] + "," + data[2] + "," + entry.finish + "," + data[4] + "," + entry.cishu;
                 
                 break;
             }
         }
-        System.IO.File.WriteAllLines(Application.persistentDataPath + "//uidate.txt", arr);
+        System.IO.File.WriteAllLines(Application.persistentDataPath + "//uidate.txt", lines);
         reading();
         return;
     }
