@@ -270,48 +270,48 @@ public class player : MonoBehaviour
 
 								Startfly -= Time.deltaTime;
 								if (!BoolOneMap) {
-										((GameObject)GameObject.Find ("map1")).GetComponent<MapMove> ().Speedy = floatMapSpeedy;
-										((GameObject)GameObject.Find ("map1_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy;
-										((GameObject)GameObject.Find ("map1_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy;
+										GameObject.Find ("map1").GetComponent<MapMove> ().Speedy = floatMapSpeedy;
+										GameObject.Find ("map1_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy;
+										GameObject.Find ("map1_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy;
 										// The map2 layer group may be absent from a scene, so only
 										// it is null-checked; map1 and map3 must exist or Find
 										// returns null and this line throws.
 										if (GameObject.Find ("map2") != null) {
-												((GameObject)GameObject.Find ("map2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
-												((GameObject)GameObject.Find ("map2_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
-												((GameObject)GameObject.Find ("map2_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
+												GameObject.Find ("map2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
+												GameObject.Find ("map2_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
+												GameObject.Find ("map2_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.8f;
 										}
 
-										((GameObject)GameObject.Find ("map3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
-										((GameObject)GameObject.Find ("map3_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
-										((GameObject)GameObject.Find ("map3_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
+										GameObject.Find ("map3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
+										GameObject.Find ("map3_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
+										GameObject.Find ("map3_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * 0.5f;
 										BoolOneMap = true;
 								}
-								((GameObject)GameObject.Find ("map1")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
-								((GameObject)GameObject.Find ("map1_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
-								((GameObject)GameObject.Find ("map1_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
+								GameObject.Find ("map1").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
+								GameObject.Find ("map1_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
+								GameObject.Find ("map1_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2);
 								if (GameObject.Find ("map2") != null) {
-										((GameObject)GameObject.Find ("map2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
-										((GameObject)GameObject.Find ("map2_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
-										((GameObject)GameObject.Find ("map2_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
+										GameObject.Find ("map2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
+										GameObject.Find ("map2_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
+										GameObject.Find ("map2_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.8f;
 								}
 
-								((GameObject)GameObject.Find ("map3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
-								((GameObject)GameObject.Find ("map3_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
-								((GameObject)GameObject.Find ("map3_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
-								if (((GameObject)GameObject.Find ("map1")).GetComponent<MapMove> ().Speedy < floatMapSpeedy2) {
-										((GameObject)GameObject.Find ("map1")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
-										((GameObject)GameObject.Find ("map1_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
-										((GameObject)GameObject.Find ("map1_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
+								GameObject.Find ("map3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
+								GameObject.Find ("map3_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
+								GameObject.Find ("map3_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy * (Startfly / Startfly2) * 0.5f;
+								if (GameObject.Find ("map1").GetComponent<MapMove> ().Speedy < floatMapSpeedy2) {
+										GameObject.Find ("map1").GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
+										GameObject.Find ("map1_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
+										GameObject.Find ("map1_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy2;
 										if (GameObject.Find ("map2") != null) {
-												((GameObject)GameObject.Find ("map2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
-												((GameObject)GameObject.Find ("map2_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
-												((GameObject)GameObject.Find ("map2_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
+												GameObject.Find ("map2").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
+												GameObject.Find ("map2_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
+												GameObject.Find ("map2_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.8f;
 										}
 
-										((GameObject)GameObject.Find ("map3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
-										((GameObject)GameObject.Find ("map3_2")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
-										((GameObject)GameObject.Find ("map3_3")).GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
+										GameObject.Find ("map3").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
+										GameObject.Find ("map3_2").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
+										GameObject.Find ("map3_3").GetComponent<MapMove> ().Speedy = floatMapSpeedy2 * 0.5f;
 
 								}
 								// The launch ends when its timer runs out: the static picture is
@@ -340,7 +340,7 @@ public class player : MonoBehaviour
 										attackBool = true;
 										BoolAttackNuqi = false;
 								}
-								((SkeletonAnimation)playAni).gameObject.SetActive (true);
+								playAni.gameObject.SetActive (true);
 								Move ();
 						}
 						if (_type == PlayerState.three) {
@@ -351,7 +351,7 @@ public class player : MonoBehaviour
 						// Boolnuqi latches this block to once per entry into state five; it is
 						// cleared again only when the state returns to two or seven.
 						if (_type == PlayerState.five && !Boolnuqi) {
-								((SkeletonAnimation)playAni).gameObject.SetActive (false);
+								playAni.gameObject.SetActive (false);
 								UiDataStore.GetInstance ().WriteUiDate ("chengjiu10", csenum.cishu, UiDataStore.GetInstance ().loadUiData ("chengjiu10").cishu + 1);//成就大招次数添加
 								// RageGos is indexed by the selected hero minus one, so hero value
 								// 1 picks element 0; a value of 0 or above the array length throws
@@ -377,7 +377,7 @@ public class player : MonoBehaviour
 										BoolAttackNuqi = true;
 								}
 								Boolnuqi = false;
-								((SkeletonAnimation)playAni).gameObject.SetActive (true);
+								playAni.gameObject.SetActive (true);
 								Move ();
 								SevenBool = true;
 						}
@@ -536,20 +536,20 @@ public class player : MonoBehaviour
 						}
 				}
 				transform.Translate (new Vector2 (0, speedy * Time.deltaTime));//减速进行位移
-				float num = 0;
+				float speedx = 0;
 				// Held keys or buttons speed up sideways motion in steps: 5 units/s at first, 20
 				// after 0.5 s, 30 after 1.5 s. Left is checked after right, so holding both moves
 				// left; the shared timers are reset once neither side is held.
 				if (!BoolClick) {
 						if (Input.GetKey (KeyCode.RightArrow)) {
-								num = 5;
+								speedx = 5;
 								speedxTime -= Time.deltaTime;
 								if (speedxTime <= 0) {
-										num = 20;
+										speedx = 20;
 								}
 								speedxTime2 -= Time.deltaTime;
 								if (speedxTime2 <= 0) {
-										num = 30;
+										speedx = 30;
 								}
 								enumZuoyou = FacingDirection.Right;
 								boolATTACk2 = true;
@@ -564,14 +564,14 @@ public class player : MonoBehaviour
 								}
 						}
 						if (Input.GetKey (KeyCode.LeftArrow)) {//同样的步骤
-								num = -5;
+								speedx = -5;
 								speedxTime -= Time.deltaTime;
 								if (speedxTime <= 0) {
-										num = -20;
+										speedx = -20;
 								}
 								speedxTime2 -= Time.deltaTime;
 								if (speedxTime2 <= 0) {
-										num = -30;
+										speedx = -30;
 								}
 								enumZuoyou = FacingDirection.Left;
 								boolATTACk3 = true;
@@ -593,14 +593,14 @@ public class player : MonoBehaviour
 						}
 				} else {
 						if (clickyuo) {
-								num = 5;
+								speedx = 5;
 								speedxTime -= Time.deltaTime;
 								if (speedxTime <= 0) {
-										num = 20;
+										speedx = 20;
 								}
 								speedxTime2 -= Time.deltaTime;
 								if (speedxTime2 <= 0) {
-										num = 30;
+										speedx = 30;
 								}
 								enumZuoyou = FacingDirection.Right;
 								boolATTACk2 = true;
@@ -615,14 +615,14 @@ public class player : MonoBehaviour
 								}
 						}
 						if (clickzuo) {
-								num = -5;
+								speedx = -5;
 								speedxTime -= Time.deltaTime;
 								if (speedxTime <= 0) {
-										num = -20;
+										speedx = -20;
 								}
 								speedxTime2 -= Time.deltaTime;
 								if (speedxTime2 <= 0) {
-										num = -30;
+										speedx = -30;
 								}
 								enumZuoyou = FacingDirection.Left;
 								boolATTACk3 = true;
@@ -674,7 +674,7 @@ public class player : MonoBehaviour
 								transform.Translate (new Vector2 (0, 5 * Time.deltaTime));
 						}
 				}
-				transform.Translate (new Vector2 (num * Time.deltaTime, 0));
+				transform.Translate (new Vector2 (speedx * Time.deltaTime, 0));
 				// Keep the hero within 5 units either side of the camera centre.
 				if (transform.localPosition.x < Camera.transform.localPosition.x - 5f) {
 						transform.localPosition = new Vector2 (Camera.transform.localPosition.x - 5f, transform.localPosition.y);
@@ -691,9 +691,9 @@ public class player : MonoBehaviour
 		/// Startfly2 keeps the starting value as the divisor for the map slow-down, so it must not
 		/// be zero.
 		/// </summary>
-		public void Move2(int a)
+		public void Move2(int power)
 		{
-				switch (a)
+				switch (power)
 				{
 				case 1:
 						Startfly=2;
