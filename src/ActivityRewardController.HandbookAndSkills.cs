@@ -197,9 +197,9 @@ public partial class ActivityRewardController : MonoBehaviour
         }
         else
         {
-            // Inside a row, handRigthMove finds the neighbour. The step argument of 50 is passed
+            // Inside a row, handRightMove finds the neighbour. The step argument of 50 is passed
             // the same way in every direction.
-            currentButton = handRigthMove(UIManager._intance.tujianSprite, 50).gameObject;
+            currentButton = handRightMove(UIManager._intance.tujianSprite, 50).gameObject;
             Tujian();
             transform.localPosition = currentButton.transform.localPosition;
 

@@ -33,10 +33,10 @@ public partial class ActivityRewardController : MonoBehaviour
             // window, instead of stopping wherever it happens to be.
             if (floatchoujiangTime <= 0)
             {
-                // The stop window is 10 degrees wide, centred on flaotchoujiangdu. At the creep
+                // The stop window is 10 degrees wide, centred on floatchoujiangdu. At the creep
                 // step of 2 degrees, the angle cannot jump over it. For example, a target of 100
                 // accepts any angle from 95 to 105.
-                if (floatchoujiang >= (flaotchoujiangdu - 5.0f) && floatchoujiang <= (flaotchoujiangdu + 5.0f))
+                if (floatchoujiang >= (floatchoujiangdu - 5.0f) && floatchoujiang <= (floatchoujiangdu + 5.0f))
                 {
                     //停留结束
 
@@ -383,7 +383,7 @@ public partial class ActivityRewardController : MonoBehaviour
     /// Picks the nearest button to the right within fanwei vertically. It returns the current
     /// button when no button qualifies.
     /// </summary>
-    GameObject handRigthMove(UISprite[] shuzu, float fanwei)
+    GameObject handRightMove(UISprite[] shuzu, float fanwei)
     {
         GameObject _go = currentButton;
         GameObject[] candidates = new GameObject[shuzu.Length];
@@ -447,7 +447,7 @@ public partial class ActivityRewardController : MonoBehaviour
         return _go;
     }
     /// <summary>
-    /// This mirrors handRigthMove for buttons at or to the left of the pointer. It returns the
+    /// This mirrors handRightMove for buttons at or to the left of the pointer. It returns the
     /// current button when no button qualifies.
     /// </summary>
     GameObject handLeftMove(UISprite[] shuzu, float fanwei)
@@ -463,7 +463,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 {
                     if (Mathf.Abs(transform.localPosition.y - shuzu[i].transform.localPosition.y) < fanwei)
                     {
-                        // Uses the same ±640 horizontal band around the camera as handRigthMove.
+                        // Uses the same ±640 horizontal band around the camera as handRightMove.
                         if (
                             shuzu[i].transform.localPosition.x < (CameraTra.transform.localPosition.x + 640)
                             && shuzu[i].transform.localPosition.x > (CameraTra.transform.localPosition.x - 640)

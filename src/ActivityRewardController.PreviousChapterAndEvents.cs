@@ -8,7 +8,7 @@ public partial class ActivityRewardController : MonoBehaviour
 	/// FifthStage. Any other value of _juqingtype is left as is, and none of the switches below
 	/// then match, so nothing is redrawn.
 	/// </summary>
-	private void AdvanceStage()
+	private void PreviousStage()
 	{
 		// The step happens before the redraw, so each call shows the chapter before the one that
 		// was showing.

@@ -164,7 +164,7 @@ public partial class ActivityRewardController : MonoBehaviour {  //控制所有�
             }
         }
         // This runs only when no wrap or jump happened.
-        currentButton = handRigthMove(UIManager._intance.jinengSprite, 50);
+        currentButton = handRightMove(UIManager._intance.jinengSprite, 50);
         transform.localPosition = currentButton.transform.localPosition;
     }
    public void Onjineng8()   //右移

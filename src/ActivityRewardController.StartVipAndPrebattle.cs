@@ -568,7 +568,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 }
                 // A free draw always stops on the same wheel angle of 60, unlike the random
                 // outcome of the paid path below.
-                flaotchoujiangdu = 60;
+                floatchoujiangdu = 60;
                 floatchoujiang2 = 30;
                 floatchoujiang3 = floatchoujiang2;
                 floatchoujiang = 0;
@@ -598,19 +598,19 @@ public partial class ActivityRewardController : MonoBehaviour
             int gailv = UnityEngine.Random.Range(1, 101);
             if (gailv < 50)
             {
-                flaotchoujiangdu = 10;
+                floatchoujiangdu = 10;
             }
             else if (gailv < 70)
             {
-                flaotchoujiangdu = 60;
+                floatchoujiangdu = 60;
             }
             else if (gailv < 100)
             {
-                flaotchoujiangdu = 210;
+                floatchoujiangdu = 210;
             }
             else
             {
-                flaotchoujiangdu = 310;
+                floatchoujiangdu = 310;
             }
             // Same spin setup as the free path: the speed values are reset, the accumulator is
             // zeroed and the wheel is set back to 0 degrees, so every spin starts from the same

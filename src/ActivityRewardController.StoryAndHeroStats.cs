@@ -225,7 +225,7 @@ public partial class ActivityRewardController : MonoBehaviour
 		}else if( currentButton.CompareTag( UIManager._intance.JuqingTag[5])){
 			// The stage steps back before searching for the target. This leaves the pointer on
 			// the target-tag button of the new stage.
-			AdvanceStage();
+			PreviousStage();
 			for(int i=0;i< UIManager._intance.juqingSprite.Length ;i++){
 				if( UIManager._intance.juqingSprite[i].CompareTag( UIManager._intance.JuqingTag[12])){
 					currentButton =  UIManager._intance.juqingSprite[i].gameObject;
@@ -296,8 +296,8 @@ public partial class ActivityRewardController : MonoBehaviour
 				}
 			}
 		}else{
-			// With no special tag, the pointer moves right using handRigthMove with 50.
-			currentButton = handRigthMove( UIManager._intance.juqingSprite,50).gameObject;
+			// With no special tag, the pointer moves right using handRightMove with 50.
+			currentButton = handRightMove( UIManager._intance.juqingSprite,50).gameObject;
 			transform.localPosition = currentButton.transform.localPosition;
 		}
 	}

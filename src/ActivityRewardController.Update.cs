@@ -151,7 +151,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 else if (Input.GetKeyUp(KeyCode.RightArrow))
                 {
                     OnChongzhiLiyou();
-                    currentButton = handRigthMove(ChongzhiShuzu(), 50);
+                    currentButton = handRightMove(ChongzhiShuzu(), 50);
                     transform.localPosition = currentButton.transform.localPosition;
                 }
                 else
@@ -472,7 +472,7 @@ public partial class ActivityRewardController : MonoBehaviour
                             Onjuqing9();
                             break;
                         case 1:
-                            AdvanceStage();
+                            PreviousStage();
                             break;
                         case 2:
                             xingyou();
@@ -803,7 +803,7 @@ public partial class ActivityRewardController : MonoBehaviour
                 ShowPanel(7, UIManager._intance.juqingSprite);
                 // One step forward and one back draws the chapter that is shown.
                 xingyou();
-                AdvanceStage();
+                PreviousStage();
                 juqingOneBool = true;
                 return true;
 
@@ -923,7 +923,7 @@ public partial class ActivityRewardController : MonoBehaviour
         }
         else if (Input.GetKeyUp(KeyCode.RightArrow))
         {
-            currentButton = handRigthMove(shuzu, 50);
+            currentButton = handRightMove(shuzu, 50);
         }
         else
         {

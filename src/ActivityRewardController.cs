@@ -62,7 +62,7 @@ public partial class ActivityRewardController : MonoBehaviour
     float floatchoujiangTime=3;
     float floatchoujiang2=30;
     float floatchoujiang3;
-    float flaotchoujiangdu;
+    float floatchoujiangdu;
     /// <summary>
     /// Top level for attributes and skills; 9 steps of 0.112 fill 1.008 of a bar, which UISprite
     /// clamps to a full bar.
